@@ -1,0 +1,218 @@
+using DG.Tweening;
+using UnityEngine;
+
+/// <summary>
+/// Scroll-to-bottom guide popup for the Pokdeng guide; same flow as the Kaokay guide, with its own
+/// scroll depth and text keys.
+/// </summary>
+public class Popup_NewbieGuide_Pokdeng : Popup_Base
+{
+    Popup_NewbieGuide_Main parent;
+
+    // Irin Object
+    public GameObject Irin_polite;
+    public GameObject Irin_excited;
+    public GameObject Irin_smile;
+
+    public UIButton button_final_reward;
+    public GameObject obj_final_reward;
+    public GameObject obj_upArrow;
+    public GameObject obj_downArrow;
+    public UILabel label_desc;
+
+    public UIScrollView scrollview;
+
+    public GameObject obj_reward;
+
+    bool isComplete = false;
+    bool didRequested = false;
+
+    // Irin Setter
+    Popup_NewbieGuide_Main.IRIN_TYPE SetIrin
+    {
+        set
+        {
+            Irin_polite.SetActive(value == Popup_NewbieGuide_Main.IRIN_TYPE.POLITED);
+            Irin_smile.SetActive(value == Popup_NewbieGuide_Main.IRIN_TYPE.SMILE);
+            Irin_excited.SetActive(value == Popup_NewbieGuide_Main.IRIN_TYPE.EXCITED);
+        }
+    }
+
+    private void Awake()
+    {
+        base.Awake();
+    }
+    void Start()
+    {
+        // Set ScrollView function when scrolling ends 
+        scrollview.onDragFinished = CheckBottom;
+
+        // 완료 상태인지 검사
+        string a = GameManager.Get().newbieGuide.Find(obj => obj == Constants.NEWBIEBUIDE_TYPE.GUIDE_POKDENG);
+        // A non-null Find result means this guide's reward was already claimed.
+        isComplete = (a == null ? false : true);
+
+        // 팝업 퀘스트 완료에 따른 분기
+        if (isComplete)
+        {
+            SetIrin = Popup_NewbieGuide_Main.IRIN_TYPE.SMILE;
+            label_desc.text = Localization.Get("P00578");
+        }
+        else
+        {
+            SetIrin = Popup_NewbieGuide_Main.IRIN_TYPE.POLITED;
+            label_desc.text = Localization.Get("P00577");
+        }
+
+        // Set Arrow Dir
+        obj_final_reward.SetActive(false);
+        SetArrowDir();
+    }
+
+    void Update()
+    {
+
+    }
+
+    // Start로 완료를 받기에 Init에서 받음
+    public void Initilize(Popup_NewbieGuide_Main _parent)
+    {
+        parent = _parent;
+    }
+
+    // 스크롤 끝 확인
+    public void CheckBottom()
+    {
+        // 현재 Y값이 어느정도 down 했는지 확인
+        Vector2 b = scrollview.panel.clipOffset;
+        // -1150 is the clip offset treated as the end of this guide's shorter content.
+        if (b.y <= -1150)
+        {
+            SetIrin = Popup_NewbieGuide_Main.IRIN_TYPE.SMILE;
+            label_desc.text = Localization.Get("P00578");
+            // The reward button appears only if the guide was not completed when the popup opened.
+            if (!isComplete)
+            {
+                obj_final_reward.SetActive(true);
+            }
+            SetArrowDir("UP");
+        }
+        if (b.y >= 0f)
+        {
+            SetArrowDir("DOWN");
+        }
+    }
+
+    // 화살표 회전
+    void SetArrowDir(string _dir = "DOWN")
+    {
+        obj_downArrow.SetActive(_dir == "DOWN");
+        obj_upArrow.SetActive(_dir == "UP");
+
+        var arr = (_dir == "DOWN" ? obj_downArrow : obj_upArrow);
+        var posY = (_dir == "DOWN" ? -5f : 5f);
+
+        // Every call adds another endless tween to the arrow transform.
+        arr.transform.DOLocalMoveY(posY, 1f).SetEase(Ease.InOutExpo).SetLoops(-1);
+    }
+
+    //----------------------------------------------------------
+
+    public void RequestReward()
+    {
+        PlayFX("SE_Button");
+
+        button_final_reward.enabled = false;
+
+        dravira.Packet packet = new dravira.Packet();
+        packet.type = dravira.Packet.Type.EVENT_REWARD;
+
+        dravira.EventReward evt = new dravira.EventReward();
+        evt.type = Constants.EVENT_TYPE.NEWBIEGUIDE;
+        evt.args.Add(Constants.NEWBIEBUIDE_TYPE.GUIDE_POKDENG);
+
+        Utility.AppendValue(packet, evt);
+
+        GameClient.Get().SendPacket(packet);
+
+        // Lets HandleEvent skip reward results this popup did not request.
+        didRequested = true;
+    }
+
+    void EffectReward()
+    {
+        PlayFX("SE_Guide_Reward");
+
+        var obj = Instantiate(obj_reward, obj_reward.transform.position, obj_reward.transform.rotation) as GameObject;
+        obj.transform.parent = obj_reward.transform.parent;
+        obj.transform.localScale = Vector3.one;
+        var tweenM = obj.transform.DOLocalMoveY(50f, 1.0f);
+        tweenM.OnComplete(() =>
+        {
+            GameObject.DestroyObject(obj);
+            obj_final_reward.SetActive(false);
+        });
+        var tweenA = TweenAlpha.Begin(obj, 1f, 1f);
+        tweenA.from = 1f;
+        tweenA.to = 0.5f;
+    }
+
+    //----------------------------------------------------------
+
+    public override void HandleEvent(GameEvent e)
+    {
+        switch (e.type)
+        {
+            case GameEventType.SOCKET_GOT_PACKET:
+                {
+                    dravira.Packet packet = e.args[0] as dravira.Packet;
+                    {
+                        switch (packet.type)
+                        {
+                            case dravira.Packet.Type.EVENT_REWARD_RESULT:
+                                {
+                                    // Results requested by other guide popups arrive on the same
+                                    // packet type and are ignored here.
+                                    if (!didRequested)
+                                    {
+                                        return;
+                                    }
+
+                                    dravira.EventRewardResult evt = Utility.GetExtensible<dravira.EventRewardResult>(packet);
+                                    if (evt.type == Constants.EVENT_TYPE.NEWBIEGUIDE)
+                                    {
+                                        button_final_reward.enabled = true;
+                                        // Cleared so a later unrelated result is not taken as this
+                                        // popup's answer.
+                                        didRequested = false;
+
+                                        if (evt.status == "PS0000")
+                                        {
+                                            GameManager.Get().myPlayer.tplayer.@base.jewel = evt.player.@base.jewel;
+                                            GameManager.Get().DispatchEvent(new GameEvent(GameEventType.MY_PLAYER_UPDATED));
+
+                                            EffectReward();
+
+                                            // Add Complete
+                                            GameManager.Get().newbieGuide.Add(Constants.NEWBIEBUIDE_TYPE.GUIDE_POKDENG);
+
+                                            // 팝업닫기 완료처리
+                                            doit = result =>
+                                            {
+                                                parent.CompletedPokdeng();
+                                            };
+                                        } 
+                                        else
+                                        {
+                                            GameManager.Get().ShowAlertGry(Localization.Get(evt.status));
+                                        }
+                                    } 
+                                } 
+                                break;
+                        }
+                    }
+                }
+                break;
+        }
+    }
+}

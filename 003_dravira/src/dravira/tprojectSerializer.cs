@@ -1,0 +1,9 @@
+using ProtoBuf;
+using dravira;
+using ProtoBuf.Meta;
+namespace dravira
+{
+    public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
+    {
+    }
+}
