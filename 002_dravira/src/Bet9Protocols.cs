@@ -180,6 +180,11 @@ namespace dravira
     {
       return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
+
+    public enum Event
+    {
+      THROW = 15,
+    }
   }
 
 

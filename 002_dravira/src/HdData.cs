@@ -606,6 +606,11 @@ namespace dravira
         {
             return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }
+
+        public enum Event
+        {
+            THROW = 15,
+        }
     }
 
     // 게임 시작

@@ -355,6 +355,20 @@ namespace dravira
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+
+    public enum Event
+    {
+      THROW = 20,
+    }
+
+    public enum TYPE
+    {
+      REFRESH = 1,
+      AUTO_HIT = 12,
+      PLAYER_FAKE_ALL_IN = 14,
+      MISSION_ALERT = 31,
+      EVENT_ALERT = 100,
+    }
   }
   
     /// <summary>

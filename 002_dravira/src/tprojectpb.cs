@@ -681,6 +681,10 @@ namespace dravira {
     }
     ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
             => ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+
+    public enum Event {
+      THROW = 20,
+    }
   }
   
     /// <summary>

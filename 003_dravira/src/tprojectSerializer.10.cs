@@ -88,23 +88,23 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                 int num = reader.ReadInt32();
                 if (num == -1)
                 {
-                    betType = dravira.HdBet.BetType.CHK;
+                    betType = dravira.HdBet.BetType.NONE;
                 }
                 else if (num == 2)
                 {
-                    betType = dravira.HdBet.BetType.CALL;
+                    betType = dravira.HdBet.BetType.FOLD;
                 }
                 else if (num == 3)
                 {
-                    betType = dravira.HdBet.BetType.ALLIN;
+                    betType = dravira.HdBet.BetType.CALL;
                 }
                 else if (num == 4)
                 {
-                    betType = dravira.HdBet.BetType.HALF;
+                    betType = dravira.HdBet.BetType.RAISE;
                 }
                 else if (num == 5)
                 {
-                    betType = dravira.HdBet.BetType.DBL;
+                    betType = dravira.HdBet.BetType.CHECK;
                 }
                 else
                 {
@@ -529,11 +529,11 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         dravira.Friend_Status num = obj.friendStatus;
         // NOT_FRIEND is the default and is omitted entirely. Any other status is written as 1, 2
         // or 3. A value outside the four named members throws through ThrowEnumException.
-        if (num != dravira.Friend_Status.NOT_FRIEND)
+        if (num != dravira.Friend_Status.NONE)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             dravira.Friend_Status num2 = num;
-            if (num2 == dravira.Friend_Status.NOT_FRIEND)
+            if (num2 == dravira.Friend_Status.NONE)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             }
@@ -541,11 +541,11 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
             {
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             }
-            else if (num2 == dravira.Friend_Status.REQUEST_WAIT)
+            else if (num2 == dravira.Friend_Status.NOT_FRIEND)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             }
-            else if (num2 == dravira.Friend_Status.REQUEST_RESPONSE_WAIT)
+            else if (num2 == dravira.Friend_Status.DELETE_RESERVATION)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             }
@@ -611,7 +611,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                 int num = reader.ReadInt32();
                 if (num == 0)
                 {
-                    status = dravira.Friend_Status.NOT_FRIEND;
+                    status = dravira.Friend_Status.NONE;
                 }
                 else if (num == 1)
                 {
@@ -619,11 +619,11 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                 }
                 else if (num == 2)
                 {
-                    status = dravira.Friend_Status.REQUEST_WAIT;
+                    status = dravira.Friend_Status.NOT_FRIEND;
                 }
                 else if (num == 3)
                 {
-                    status = dravira.Friend_Status.REQUEST_RESPONSE_WAIT;
+                    status = dravira.Friend_Status.DELETE_RESERVATION;
                 }
                 else
                 {

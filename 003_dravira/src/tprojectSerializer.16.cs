@@ -34,7 +34,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
         // Only the exact type is accepted. A subclass would lose its extra members on the wire, so
         // it throws instead.
         if ((((object)(((dravira.PDBossUpdatedDecks)(obj))).GetType()) != typeof(dravira.PDBossUpdatedDecks))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PDBossUpdatedDecks), ((object)(((dravira.PDBossUpdatedDecks)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PDBossUpdatedDecks), (((object)((dravira.PDBossUpdatedDecks)(obj))).GetType()));
         }
         dravira.TPDBossRoom subObject = ((dravira.PDBossUpdatedDecks)(obj)).room;
         // A null room writes nothing, and the reader then leaves its room untouched.
@@ -106,7 +106,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PdPlayerRecord obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PdPlayerRecord)(obj))).GetType()) != typeof(dravira.PdPlayerRecord))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PdPlayerRecord), ((object)(((dravira.PdPlayerRecord)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PdPlayerRecord), (((object)((dravira.PdPlayerRecord)(obj))).GetType()));
         }
         long tmp = ((dravira.PdPlayerRecord)(obj)).playerID;
         // Zero is omitted. For example, playerID 300 is written as 08 AC 02, while 0 writes no
@@ -159,7 +159,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PdPlayerRecordResult obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PdPlayerRecordResult)(obj))).GetType()) != typeof(dravira.PdPlayerRecordResult))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PdPlayerRecordResult), ((object)(((dravira.PdPlayerRecordResult)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PdPlayerRecordResult), (((object)((dravira.PdPlayerRecordResult)(obj))).GetType()));
         }
         System.Collections.Generic.List<dravira.TPdPlayerRecord> tmp = ((dravira.PdPlayerRecordResult)(obj)).playerRecord;
         // A null list and an empty list both write nothing, so a reader cannot tell the two apart.
@@ -177,22 +177,22 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
         dravira.Friend_Status tmp_2 = ((dravira.PdPlayerRecordResult)(obj)).friendStatus;
         // STRANGER maps to wire value 0 and is omitted, so a reader receiving no field 2 leaves
         // friendStatus unchanged.
-        if ((tmp_2 != dravira.Friend_Status.Friend_Status_STRANGER)) {
+        if ((tmp_2 != dravira.Friend_Status.NONE)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             dravira.Friend_Status tmp_3 = tmp_2;
             // The wire numbers 0 to 3 are fixed here and do not come from the enum's numeric
             // values. Any new Friend_Status member needs its own case, or writing it throws.
             switch (tmp_3) {
-                case dravira.Friend_Status.Friend_Status_STRANGER:
+                case dravira.Friend_Status.NONE:
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-                case dravira.Friend_Status.Friend_Status_SENDED:
+                case dravira.Friend_Status.FRIEND:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-                case dravira.Friend_Status.Friend_Status_RECV:
+                case dravira.Friend_Status.NOT_FRIEND:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-                case dravira.Friend_Status.Friend_Status_FRIEND:
+                case dravira.Friend_Status.DELETE_RESERVATION:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
                 default:
@@ -254,16 +254,16 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
                 int tmp_5 = source.ReadInt32();
                 switch (tmp_5) {
                     case 0:
-                    val = dravira.Friend_Status.Friend_Status_STRANGER;
+                    val = dravira.Friend_Status.NONE;
                     break;
                     case 1:
-                    val = dravira.Friend_Status.Friend_Status_SENDED;
+                    val = dravira.Friend_Status.FRIEND;
                     break;
                     case 2:
-                    val = dravira.Friend_Status.Friend_Status_RECV;
+                    val = dravira.Friend_Status.NOT_FRIEND;
                     break;
                     case 3:
-                    val = dravira.Friend_Status.Friend_Status_FRIEND;
+                    val = dravira.Friend_Status.DELETE_RESERVATION;
                     break;
                     default:
                     // A wire value outside 0 to 3, for example 4 from a peer with more statuses,
@@ -296,7 +296,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.Ping obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.Ping)(obj))).GetType()) != typeof(dravira.Ping))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.Ping), ((object)(((dravira.Ping)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.Ping), (((object)((dravira.Ping)(obj))).GetType()));
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)(obj)), dest);
     }
@@ -329,7 +329,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PlayerAddInfo obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PlayerAddInfo)(obj))).GetType()) != typeof(dravira.PlayerAddInfo))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerAddInfo), ((object)(((dravira.PlayerAddInfo)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerAddInfo), (((object)((dravira.PlayerAddInfo)(obj))).GetType()));
         }
         dravira.TPlayerAddInfo subObject = ((dravira.PlayerAddInfo)(obj)).info;
         if ((subObject != null)) {
@@ -407,7 +407,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PlayerAddInfoResult obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PlayerAddInfoResult)(obj))).GetType()) != typeof(dravira.PlayerAddInfoResult))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerAddInfoResult), ((object)(((dravira.PlayerAddInfoResult)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerAddInfoResult), (((object)((dravira.PlayerAddInfoResult)(obj))).GetType()));
         }
         dravira.TPlayerAddInfo subObject = ((dravira.PlayerAddInfoResult)(obj)).info;
         if ((subObject != null)) {
@@ -467,7 +467,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PlayerInfo obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PlayerInfo)(obj))).GetType()) != typeof(dravira.PlayerInfo))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerInfo), ((object)(((dravira.PlayerInfo)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerInfo), (((object)((dravira.PlayerInfo)(obj))).GetType()));
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)(obj)), dest);
     }
@@ -498,7 +498,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PlayerJoined obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PlayerJoined)(obj))).GetType()) != typeof(dravira.PlayerJoined))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerJoined), ((object)(((dravira.PlayerJoined)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerJoined), (((object)((dravira.PlayerJoined)(obj))).GetType()));
         }
         dravira.TPlayer subObject = ((dravira.PlayerJoined)(obj)).player;
         if ((subObject != null)) {
@@ -557,7 +557,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PlayerLeft obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PlayerLeft)(obj))).GetType()) != typeof(dravira.PlayerLeft))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerLeft), ((object)(((dravira.PlayerLeft)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerLeft), (((object)((dravira.PlayerLeft)(obj))).GetType()));
         }
         long tmp = ((dravira.PlayerLeft)(obj)).playerID;
         // Zero is omitted. A negative id, being a plain two's-complement varint, always takes 10
@@ -607,7 +607,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PlayerPPC obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PlayerPPC)(obj))).GetType()) != typeof(dravira.PlayerPPC))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerPPC), ((object)(((dravira.PlayerPPC)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerPPC), (((object)((dravira.PlayerPPC)(obj))).GetType()));
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)(obj)), dest);
     }
@@ -639,7 +639,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PlayerPPCResult obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PlayerPPCResult)(obj))).GetType()) != typeof(dravira.PlayerPPCResult))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerPPCResult), ((object)(((dravira.PlayerPPCResult)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerPPCResult), (((object)((dravira.PlayerPPCResult)(obj))).GetType()));
         }
         System.Collections.Generic.List<dravira.TPPCInfo> tmp = ((dravira.PlayerPPCResult)(obj)).ppcInfos;
         // A null list and an empty list produce identical output.
@@ -723,7 +723,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PlayerUpdated obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PlayerUpdated)(obj))).GetType()) != typeof(dravira.PlayerUpdated))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerUpdated), ((object)(((dravira.PlayerUpdated)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayerUpdated), (((object)((dravira.PlayerUpdated)(obj))).GetType()));
         }
         dravira.TPlayer subObject = ((dravira.PlayerUpdated)(obj)).player;
         if ((subObject != null)) {
@@ -784,7 +784,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(dravira.PlayRecord obj, ProtoBuf.ProtoWriter dest) {
         if ((((object)(((dravira.PlayRecord)(obj))).GetType()) != typeof(dravira.PlayRecord))) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayRecord), ((object)(((dravira.PlayRecord)(obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.PlayRecord), (((object)((dravira.PlayRecord)(obj))).GetType()));
         }
         int tmp = ((dravira.PlayRecord)(obj)).win;
         // For example, win = 5 is written as 08 05, and win = 0 writes no bytes.

@@ -116,16 +116,16 @@ public sealed partial class tprojectSerializer : TypeModel
         global::dravira.Game tmp1 = obj.game;
         // MB1 counts as the default and is never written, so on the wire an MB1 game is just an
         // absent field 1.
-        if (tmp1 != global::dravira.Game.MB1) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); switch(tmp1) {
+        if (tmp1 != global::dravira.Game.ALL) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); switch(tmp1) {
                 // Any Game value not listed here fails the write. Adding an enum member means
                 // adding a case both here and in the read switch.
-                case global::dravira.Game.MB1: ProtoWriter.WriteInt32((int)global::dravira.Game.MB1, writer); break;
-                case global::dravira.Game.MB2: ProtoWriter.WriteInt32((int)global::dravira.Game.MB2, writer); break;
-                case global::dravira.Game.MB3: ProtoWriter.WriteInt32((int)global::dravira.Game.MB3, writer); break;
-                case global::dravira.Game.MB4: ProtoWriter.WriteInt32((int)global::dravira.Game.MB4, writer); break;
-                case global::dravira.Game.MB5: ProtoWriter.WriteInt32((int)global::dravira.Game.MB5, writer); break;
-                case global::dravira.Game.MB6: ProtoWriter.WriteInt32((int)global::dravira.Game.MB6, writer); break;
-                case global::dravira.Game.MBT1: ProtoWriter.WriteInt32((int)global::dravira.Game.MBT1, writer); break;
+                case global::dravira.Game.ALL: ProtoWriter.WriteInt32((int)global::dravira.Game.ALL, writer); break;
+                case global::dravira.Game.POKDENG: ProtoWriter.WriteInt32((int)global::dravira.Game.POKDENG, writer); break;
+                case global::dravira.Game.SYRIBEX: ProtoWriter.WriteInt32((int)global::dravira.Game.SYRIBEX, writer); break;
+                case global::dravira.Game.HOLDEM: ProtoWriter.WriteInt32((int)global::dravira.Game.HOLDEM, writer); break;
+                case global::dravira.Game.POKDENG_BOSS: ProtoWriter.WriteInt32((int)global::dravira.Game.POKDENG_BOSS, writer); break;
+                case global::dravira.Game.BACCARAT: ProtoWriter.WriteInt32((int)global::dravira.Game.BACCARAT, writer); break;
+                case global::dravira.Game.EMPTY: ProtoWriter.WriteInt32((int)global::dravira.Game.EMPTY, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, tmp1); break;
             }
         }
@@ -139,15 +139,15 @@ public sealed partial class tprojectSerializer : TypeModel
             // The read side maps raw numbers, while the write side casts the enum. Both must stay
             // in step with the enum's underlying values.
             case 1: if(obj == null)ProtoReader.NoteObject(obj = new global::dravira.PrivateRoomList(), reader);  { int tmpValue = reader.ReadInt32(); switch(tmpValue) {
-                    case 1: obj.game = global::dravira.Game.MB1; break;
-                    case 2: obj.game = global::dravira.Game.MB2; break;
-                    case 3: obj.game = global::dravira.Game.MB3; break;
-                    case 4: obj.game = global::dravira.Game.MB4; break;
-                    case 5: obj.game = global::dravira.Game.MB5; break;
-                    case 6: obj.game = global::dravira.Game.MB6; break;
+                    case 1: obj.game = global::dravira.Game.ALL; break;
+                    case 2: obj.game = global::dravira.Game.POKDENG; break;
+                    case 3: obj.game = global::dravira.Game.SYRIBEX; break;
+                    case 4: obj.game = global::dravira.Game.HOLDEM; break;
+                    case 5: obj.game = global::dravira.Game.POKDENG_BOSS; break;
+                    case 6: obj.game = global::dravira.Game.BACCARAT; break;
                     // MBT1 travels as -1. As an Int32 varint that is ten bytes, so this field
                     // costs eleven bytes with its tag.
-                    case -1: obj.game = global::dravira.Game.MBT1; break;
+                    case -1: obj.game = global::dravira.Game.EMPTY; break;
                     // An unknown game number throws instead of going to extension data, so a
                     // single unexpected value rejects the whole message.
                     default: reader.ThrowEnumException(typeof(global::dravira.Game), tmpValue); break;

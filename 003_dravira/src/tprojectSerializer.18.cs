@@ -15,7 +15,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		dravira.Game tmp5 = obj.game;
 		// GAME_ROULETTE is the value left out of the stream. A reader gets ROULETTE back only if
 		// the instance it fills already holds ROULETTE.
-		if (tmp5 != dravira.Game.GAME_ROULETTE)
+		if (tmp5 != dravira.Game.ALL)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			// These wire numbers must stay in step with the table in Read. Changing one side alone
@@ -23,25 +23,25 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 			// written as the header byte 0x08 (field 1, varint) followed by 0x06.
 			switch (tmp5)
 			{
-				case dravira.Game.GAME_ROULETTE:
+				case dravira.Game.ALL:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-				case dravira.Game.GAME_DICEPOKER:
+				case dravira.Game.POKDENG:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-				case dravira.Game.GAME_HOLDEM:
+				case dravira.Game.SYRIBEX:
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-				case dravira.Game.GAME_BACCARAT:
+				case dravira.Game.HOLDEM:
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
-				case dravira.Game.GAME_BLACKJACK:
+				case dravira.Game.POKDENG_BOSS:
 				ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 				break;
-				case dravira.Game.GAME_RACING:
+				case dravira.Game.BACCARAT:
 				ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 				break;
-				case dravira.Game.GAME_FRUITSLOT:
+				case dravira.Game.EMPTY:
 				// -1 is written as a sign-extended varint. This field costs ten bytes plus the
 				// header, against one byte for the values 1 to 6.
 				ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
@@ -200,25 +200,25 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 				switch (tmp22)
 				{
 					case 1:
-					tmpInstance1.game = dravira.Game.GAME_ROULETTE;
+					tmpInstance1.game = dravira.Game.ALL;
 					break;
 					case 2:
-					tmpInstance1.game = dravira.Game.GAME_DICEPOKER;
+					tmpInstance1.game = dravira.Game.POKDENG;
 					break;
 					case 3:
-					tmpInstance1.game = dravira.Game.GAME_HOLDEM;
+					tmpInstance1.game = dravira.Game.SYRIBEX;
 					break;
 					case 4:
-					tmpInstance1.game = dravira.Game.GAME_BACCARAT;
+					tmpInstance1.game = dravira.Game.HOLDEM;
 					break;
 					case 5:
-					tmpInstance1.game = dravira.Game.GAME_BLACKJACK;
+					tmpInstance1.game = dravira.Game.POKDENG_BOSS;
 					break;
 					case 6:
-					tmpInstance1.game = dravira.Game.GAME_RACING;
+					tmpInstance1.game = dravira.Game.BACCARAT;
 					break;
 					case -1:
-					tmpInstance1.game = dravira.Game.GAME_FRUITSLOT;
+					tmpInstance1.game = dravira.Game.EMPTY;
 					break;
 					default:
 					// An unknown game number throws here. Unlike unknown field numbers, it is not
@@ -246,30 +246,30 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 	{
 		if (obj.GetType() != typeof(dravira.TAchievementInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(dravira.TAchievementInfo), obj.GetType());
 		dravira.Game tmp3 = obj.game;
-		if (tmp3 != dravira.Game.GAME_ROULETTE)
+		if (tmp3 != dravira.Game.ALL)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch (tmp3)
 			{
-				case dravira.Game.GAME_ROULETTE:
+				case dravira.Game.ALL:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-				case dravira.Game.GAME_DICEPOKER:
+				case dravira.Game.POKDENG:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-				case dravira.Game.GAME_HOLDEM:
+				case dravira.Game.SYRIBEX:
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-				case dravira.Game.GAME_BACCARAT:
+				case dravira.Game.HOLDEM:
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
-				case dravira.Game.GAME_BLACKJACK:
+				case dravira.Game.POKDENG_BOSS:
 				ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 				break;
-				case dravira.Game.GAME_RACING:
+				case dravira.Game.BACCARAT:
 				ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 				break;
-				case dravira.Game.GAME_FRUITSLOT:
+				case dravira.Game.EMPTY:
 				ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 				break;
 				default:
@@ -367,25 +367,25 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 				switch (tmp0)
 				{
 					case 1:
-					tmpInstance0.game = dravira.Game.GAME_ROULETTE;
+					tmpInstance0.game = dravira.Game.ALL;
 					break;
 					case 2:
-					tmpInstance0.game = dravira.Game.GAME_DICEPOKER;
+					tmpInstance0.game = dravira.Game.POKDENG;
 					break;
 					case 3:
-					tmpInstance0.game = dravira.Game.GAME_HOLDEM;
+					tmpInstance0.game = dravira.Game.SYRIBEX;
 					break;
 					case 4:
-					tmpInstance0.game = dravira.Game.GAME_BACCARAT;
+					tmpInstance0.game = dravira.Game.HOLDEM;
 					break;
 					case 5:
-					tmpInstance0.game = dravira.Game.GAME_BLACKJACK;
+					tmpInstance0.game = dravira.Game.POKDENG_BOSS;
 					break;
 					case 6:
-					tmpInstance0.game = dravira.Game.GAME_RACING;
+					tmpInstance0.game = dravira.Game.BACCARAT;
 					break;
 					case -1:
-					tmpInstance0.game = dravira.Game.GAME_FRUITSLOT;
+					tmpInstance0.game = dravira.Game.EMPTY;
 					break;
 					default:
 					source.ThrowEnumException(typeof(dravira.Game), tmp0);

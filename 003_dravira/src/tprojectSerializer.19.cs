@@ -19,7 +19,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         // object starts with that default.
         if (id != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(id, dest);
         }
         else { }
@@ -42,7 +42,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         // bytes, so a jackpot of -1 costs 10 bytes where 1 costs one.
         if (jackpotMoney != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(jackpotMoney, dest);
         }
         else { }
@@ -50,7 +50,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         status = obj.status;
         if (status != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(status, dest);
         }
         else { }
@@ -58,7 +58,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         order = obj.order;
         if (order != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(order, dest);
         }
         else { }
@@ -66,7 +66,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         entryMinMoney = obj.entryMinMoney;
         if (entryMinMoney != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(entryMinMoney, dest);
         }
         else { }
@@ -74,7 +74,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         entryMaxMoney = obj.entryMaxMoney;
         if (entryMaxMoney != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(entryMaxMoney, dest);
         }
         else { }
@@ -82,7 +82,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         minBet = obj.minBet;
         if (minBet != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(minBet, dest);
         }
         else { }
@@ -91,7 +91,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         // Only true is written. False is the default and goes out as no field at all.
         if (isPrivate)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(isPrivate, dest);
         }
         else { }
@@ -182,7 +182,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         status = obj.status;
         if (status != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(status, dest);
         }
         else { }
@@ -192,7 +192,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         // reader sees no difference between version 0 and a missing version.
         if (latestIOSVersion != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(latestIOSVersion, dest);
         }
         else { }
@@ -200,7 +200,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         latestAndroidVersion = obj.latestAndroidVersion;
         if (latestAndroidVersion != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(latestAndroidVersion, dest);
         }
         else { }
@@ -243,7 +243,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         refillCheckAmount = obj.refillCheckAmount;
         if (refillCheckAmount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(refillCheckAmount, dest);
         }
         else { }
@@ -251,7 +251,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         friendInviteRewardAmount = obj.friendInviteRewardAmount;
         if (friendInviteRewardAmount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(friendInviteRewardAmount, dest);
         }
         else { }
@@ -259,7 +259,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         friendGiftRewardAmount = obj.friendGiftRewardAmount;
         if (friendGiftRewardAmount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(friendGiftRewardAmount, dest);
         }
         else { }
@@ -267,7 +267,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         friendGiftAmount = obj.friendGiftAmount;
         if (friendGiftAmount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(friendGiftAmount, dest);
         }
         else { }
@@ -277,7 +277,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         // independent on the wire.
         if (iOSLocalBillingOn)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(iOSLocalBillingOn, dest);
         }
         else { }
@@ -285,7 +285,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         aOSLocalBillingOn = obj.aOSLocalBillingOn;
         if (aOSLocalBillingOn)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(aOSLocalBillingOn, dest);
         }
         else { }
@@ -379,7 +379,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         id = obj.id;
         if (id != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(id, dest);
         }
         else { }
@@ -455,7 +455,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         id = obj.id;
         if (id != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(id, dest);
         }
         else { }
@@ -463,18 +463,18 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         game = obj.game;
         // GAME_TYPE_INDIVIDUAL is skipped here, so its case in the switch below is never reached
         // on this path. A mission with that game reads back as the target's default game.
-        if (game != dravira.Game.GAME_TYPE_INDIVIDUAL)
+        if (game != dravira.Game.ALL)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             switch (game)
             {
-                case dravira.Game.GAME_TYPE_INDIVIDUAL: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.GAME_TYPE_INDIVIDUAL, dest); break;
-                case dravira.Game.GAME_TYPE_GROUP: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.GAME_TYPE_GROUP, dest); break;
-                case dravira.Game.GAME_TYPE_POKER: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.GAME_TYPE_POKER, dest); break;
-                case dravira.Game.GAME_TYPE_TOPCARD: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.GAME_TYPE_TOPCARD, dest); break;
-                case dravira.Game.GAME_TYPE_LOW6: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.GAME_TYPE_LOW6, dest); break;
-                case dravira.Game.GAME_TYPE_LOW9: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.GAME_TYPE_LOW9, dest); break;
-                case dravira.Game.GAME_TYPE_INVALID: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.GAME_TYPE_INVALID, dest); break;
+                case dravira.Game.ALL: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.ALL, dest); break;
+                case dravira.Game.POKDENG: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.POKDENG, dest); break;
+                case dravira.Game.SYRIBEX: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.SYRIBEX, dest); break;
+                case dravira.Game.HOLDEM: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.HOLDEM, dest); break;
+                case dravira.Game.POKDENG_BOSS: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.POKDENG_BOSS, dest); break;
+                case dravira.Game.BACCARAT: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.BACCARAT, dest); break;
+                case dravira.Game.EMPTY: ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Game.EMPTY, dest); break;
                 // A game value outside the listed members makes the write throw. This stops
                 // undefined numbers from reaching the stream.
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)game); break;
@@ -499,7 +499,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         missionCount = obj.mission_count;
         if (missionCount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(missionCount, dest);
         }
         else { }
@@ -507,7 +507,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         playerCount = obj.player_count;
         if (playerCount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(playerCount, dest);
         }
         else { }
@@ -515,7 +515,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         reward = obj.reward;
         if (reward != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(reward, dest);
         }
         else { }
@@ -523,7 +523,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         isComplete = obj.is_complete;
         if (isComplete)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(isComplete, dest);
         }
         else { }
@@ -531,7 +531,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         rewardItem = obj.rewardItem;
         if (rewardItem != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(rewardItem, dest);
         }
         else { }
@@ -560,13 +560,13 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                     rawGame = source.ReadInt32();
                     switch (rawGame)
                     {
-                        case (int)dravira.Game.GAME_TYPE_INDIVIDUAL: game = dravira.Game.GAME_TYPE_INDIVIDUAL; break;
-                        case (int)dravira.Game.GAME_TYPE_GROUP: game = dravira.Game.GAME_TYPE_GROUP; break;
-                        case (int)dravira.Game.GAME_TYPE_POKER: game = dravira.Game.GAME_TYPE_POKER; break;
-                        case (int)dravira.Game.GAME_TYPE_TOPCARD: game = dravira.Game.GAME_TYPE_TOPCARD; break;
-                        case (int)dravira.Game.GAME_TYPE_LOW6: game = dravira.Game.GAME_TYPE_LOW6; break;
-                        case (int)dravira.Game.GAME_TYPE_LOW9: game = dravira.Game.GAME_TYPE_LOW9; break;
-                        case (int)dravira.Game.GAME_TYPE_INVALID: game = dravira.Game.GAME_TYPE_INVALID; break;
+                        case (int)dravira.Game.ALL: game = dravira.Game.ALL; break;
+                        case (int)dravira.Game.POKDENG: game = dravira.Game.POKDENG; break;
+                        case (int)dravira.Game.SYRIBEX: game = dravira.Game.SYRIBEX; break;
+                        case (int)dravira.Game.HOLDEM: game = dravira.Game.HOLDEM; break;
+                        case (int)dravira.Game.POKDENG_BOSS: game = dravira.Game.POKDENG_BOSS; break;
+                        case (int)dravira.Game.BACCARAT: game = dravira.Game.BACCARAT; break;
+                        case (int)dravira.Game.EMPTY: game = dravira.Game.EMPTY; break;
                         // An int that matches no Game member throws rather than being stored. A
                         // newer sender with extra game types will fail this read.
                         default: source.ThrowEnumException(typeof(dravira.Game), rawGame); break;
@@ -624,7 +624,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         totalGiftCount = obj.totalGiftCount;
         if (totalGiftCount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(totalGiftCount, dest);
         }
         else { }
@@ -632,7 +632,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         lastRewardCount = obj.lastRewardCount;
         if (lastRewardCount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(lastRewardCount, dest);
         }
         else { }
@@ -678,7 +678,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         totalInviteCount = obj.totalInviteCount;
         if (totalInviteCount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(totalInviteCount, dest);
         }
         else { }
@@ -686,7 +686,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         lastRewardCount = obj.lastRewardCount;
         if (lastRewardCount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(lastRewardCount, dest);
         }
         else { }

@@ -247,7 +247,7 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
         global::dravira.BacBetType.BetType betType = instance.betType;
         // UNKNOWN is left off the wire. On read, betType then keeps whatever value the constructor
         // gave it.
-        if (betType != global::dravira.BacBetType.BetType.UNKNOWN)
+        if (betType != global::dravira.BacBetType.BetType.NONE)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (betType)
@@ -255,41 +255,41 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, betType);
                     break;
-                case global::dravira.BacBetType.BetType.UNKNOWN:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.UNKNOWN, dest);
+                case global::dravira.BacBetType.BetType.NONE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.NONE, dest);
                     break;
-                case global::dravira.BacBetType.BetType.player:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.player, dest);
+                case global::dravira.BacBetType.BetType.PLAYER:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PLAYER, dest);
                     break;
-                case global::dravira.BacBetType.BetType.banker:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.banker, dest);
+                case global::dravira.BacBetType.BetType.BANKER:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.BANKER, dest);
                     break;
-                case global::dravira.BacBetType.BetType.tie:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.tie, dest);
+                case global::dravira.BacBetType.BetType.TIE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.TIE, dest);
                     break;
-                case global::dravira.BacBetType.BetType.perfectPair:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.perfectPair, dest);
+                case global::dravira.BacBetType.BetType.PLAYER_PAIR:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PLAYER_PAIR, dest);
                     break;
-                case global::dravira.BacBetType.BetType.eitherPair:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.eitherPair, dest);
+                case global::dravira.BacBetType.BetType.BANKER_PAIR:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.BANKER_PAIR, dest);
                     break;
-                case global::dravira.BacBetType.BetType.royal7:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.royal7, dest);
+                case global::dravira.BacBetType.BetType.PERPECT_PAIR:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PERPECT_PAIR, dest);
                     break;
-                case global::dravira.BacBetType.BetType.bonus7:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.bonus7, dest);
+                case global::dravira.BacBetType.BetType.EITHER_PAIR:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.EITHER_PAIR, dest);
                     break;
-                case global::dravira.BacBetType.BetType.player6:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.player6, dest);
+                case global::dravira.BacBetType.BetType.PLAYER_BONUS:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PLAYER_BONUS, dest);
                     break;
-                case global::dravira.BacBetType.BetType.player8:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.player8, dest);
+                case global::dravira.BacBetType.BetType.BANKER_BONUS:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.BANKER_BONUS, dest);
                     break;
-                case global::dravira.BacBetType.BetType.banker6:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.banker6, dest);
+                case global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO, dest);
                     break;
-                case global::dravira.BacBetType.BetType.banker8:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.banker8, dest);
+                case global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE, dest);
                     break;
             }
         }
@@ -355,40 +355,40 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
                                 source.ThrowEnumException(typeof(global::dravira.BacBetType.BetType), value);
                                 break;
                             case -1:
-                                betType = global::dravira.BacBetType.BetType.UNKNOWN;
+                                betType = global::dravira.BacBetType.BetType.NONE;
                                 break;
                             case 1:
-                                betType = global::dravira.BacBetType.BetType.player;
+                                betType = global::dravira.BacBetType.BetType.PLAYER;
                                 break;
                             case 2:
-                                betType = global::dravira.BacBetType.BetType.banker;
+                                betType = global::dravira.BacBetType.BetType.BANKER;
                                 break;
                             case 3:
-                                betType = global::dravira.BacBetType.BetType.tie;
+                                betType = global::dravira.BacBetType.BetType.TIE;
                                 break;
                             case 4:
-                                betType = global::dravira.BacBetType.BetType.perfectPair;
+                                betType = global::dravira.BacBetType.BetType.PLAYER_PAIR;
                                 break;
                             case 5:
-                                betType = global::dravira.BacBetType.BetType.eitherPair;
+                                betType = global::dravira.BacBetType.BetType.BANKER_PAIR;
                                 break;
                             case 6:
-                                betType = global::dravira.BacBetType.BetType.royal7;
+                                betType = global::dravira.BacBetType.BetType.PERPECT_PAIR;
                                 break;
                             case 7:
-                                betType = global::dravira.BacBetType.BetType.bonus7;
+                                betType = global::dravira.BacBetType.BetType.EITHER_PAIR;
                                 break;
                             case 8:
-                                betType = global::dravira.BacBetType.BetType.player6;
+                                betType = global::dravira.BacBetType.BetType.PLAYER_BONUS;
                                 break;
                             case 9:
-                                betType = global::dravira.BacBetType.BetType.player8;
+                                betType = global::dravira.BacBetType.BetType.BANKER_BONUS;
                                 break;
                             case 10:
-                                betType = global::dravira.BacBetType.BetType.banker6;
+                                betType = global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO;
                                 break;
                             case 11:
-                                betType = global::dravira.BacBetType.BetType.banker8;
+                                betType = global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE;
                                 break;
                         }
                         target.betType = betType;
@@ -580,41 +580,41 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, betType);
                 break;
-            case global::dravira.BacBetType.BetType.UNKNOWN:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.UNKNOWN, dest);
+            case global::dravira.BacBetType.BetType.NONE:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.NONE, dest);
                 break;
-            case global::dravira.BacBetType.BetType.player:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.player, dest);
+            case global::dravira.BacBetType.BetType.PLAYER:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PLAYER, dest);
                 break;
-            case global::dravira.BacBetType.BetType.banker:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.banker, dest);
+            case global::dravira.BacBetType.BetType.BANKER:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.BANKER, dest);
                 break;
-            case global::dravira.BacBetType.BetType.tie:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.tie, dest);
+            case global::dravira.BacBetType.BetType.TIE:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.TIE, dest);
                 break;
-            case global::dravira.BacBetType.BetType.perfectPair:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.perfectPair, dest);
+            case global::dravira.BacBetType.BetType.PLAYER_PAIR:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PLAYER_PAIR, dest);
                 break;
-            case global::dravira.BacBetType.BetType.eitherPair:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.eitherPair, dest);
+            case global::dravira.BacBetType.BetType.BANKER_PAIR:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.BANKER_PAIR, dest);
                 break;
-            case global::dravira.BacBetType.BetType.royal7:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.royal7, dest);
+            case global::dravira.BacBetType.BetType.PERPECT_PAIR:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PERPECT_PAIR, dest);
                 break;
-            case global::dravira.BacBetType.BetType.bonus7:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.bonus7, dest);
+            case global::dravira.BacBetType.BetType.EITHER_PAIR:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.EITHER_PAIR, dest);
                 break;
-            case global::dravira.BacBetType.BetType.player6:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.player6, dest);
+            case global::dravira.BacBetType.BetType.PLAYER_BONUS:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PLAYER_BONUS, dest);
                 break;
-            case global::dravira.BacBetType.BetType.player8:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.player8, dest);
+            case global::dravira.BacBetType.BetType.BANKER_BONUS:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.BANKER_BONUS, dest);
                 break;
-            case global::dravira.BacBetType.BetType.banker6:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.banker6, dest);
+            case global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO, dest);
                 break;
-            case global::dravira.BacBetType.BetType.banker8:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.banker8, dest);
+            case global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE, dest);
                 break;
         }
         // amount shares field 2 with nothing else in this message. Zero is omitted, and negative
@@ -666,40 +666,40 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
                                 source.ThrowEnumException(typeof(global::dravira.BacBetType.BetType), value);
                                 break;
                             case -1:
-                                betType = global::dravira.BacBetType.BetType.UNKNOWN;
+                                betType = global::dravira.BacBetType.BetType.NONE;
                                 break;
                             case 1:
-                                betType = global::dravira.BacBetType.BetType.player;
+                                betType = global::dravira.BacBetType.BetType.PLAYER;
                                 break;
                             case 2:
-                                betType = global::dravira.BacBetType.BetType.banker;
+                                betType = global::dravira.BacBetType.BetType.BANKER;
                                 break;
                             case 3:
-                                betType = global::dravira.BacBetType.BetType.tie;
+                                betType = global::dravira.BacBetType.BetType.TIE;
                                 break;
                             case 4:
-                                betType = global::dravira.BacBetType.BetType.perfectPair;
+                                betType = global::dravira.BacBetType.BetType.PLAYER_PAIR;
                                 break;
                             case 5:
-                                betType = global::dravira.BacBetType.BetType.eitherPair;
+                                betType = global::dravira.BacBetType.BetType.BANKER_PAIR;
                                 break;
                             case 6:
-                                betType = global::dravira.BacBetType.BetType.royal7;
+                                betType = global::dravira.BacBetType.BetType.PERPECT_PAIR;
                                 break;
                             case 7:
-                                betType = global::dravira.BacBetType.BetType.bonus7;
+                                betType = global::dravira.BacBetType.BetType.EITHER_PAIR;
                                 break;
                             case 8:
-                                betType = global::dravira.BacBetType.BetType.player6;
+                                betType = global::dravira.BacBetType.BetType.PLAYER_BONUS;
                                 break;
                             case 9:
-                                betType = global::dravira.BacBetType.BetType.player8;
+                                betType = global::dravira.BacBetType.BetType.BANKER_BONUS;
                                 break;
                             case 10:
-                                betType = global::dravira.BacBetType.BetType.banker6;
+                                betType = global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO;
                                 break;
                             case 11:
-                                betType = global::dravira.BacBetType.BetType.banker8;
+                                betType = global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE;
                                 break;
                         }
                         target.betType = betType;
@@ -738,41 +738,41 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, e);
                 break;
-            case global::dravira.BacBetType.BetType.UNKNOWN:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.UNKNOWN, dest);
+            case global::dravira.BacBetType.BetType.NONE:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.NONE, dest);
                 break;
-            case global::dravira.BacBetType.BetType.player:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.player, dest);
+            case global::dravira.BacBetType.BetType.PLAYER:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PLAYER, dest);
                 break;
-            case global::dravira.BacBetType.BetType.banker:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.banker, dest);
+            case global::dravira.BacBetType.BetType.BANKER:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.BANKER, dest);
                 break;
-            case global::dravira.BacBetType.BetType.tie:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.tie, dest);
+            case global::dravira.BacBetType.BetType.TIE:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.TIE, dest);
                 break;
-            case global::dravira.BacBetType.BetType.perfectPair:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.perfectPair, dest);
+            case global::dravira.BacBetType.BetType.PLAYER_PAIR:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PLAYER_PAIR, dest);
                 break;
-            case global::dravira.BacBetType.BetType.eitherPair:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.eitherPair, dest);
+            case global::dravira.BacBetType.BetType.BANKER_PAIR:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.BANKER_PAIR, dest);
                 break;
-            case global::dravira.BacBetType.BetType.royal7:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.royal7, dest);
+            case global::dravira.BacBetType.BetType.PERPECT_PAIR:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PERPECT_PAIR, dest);
                 break;
-            case global::dravira.BacBetType.BetType.bonus7:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.bonus7, dest);
+            case global::dravira.BacBetType.BetType.EITHER_PAIR:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.EITHER_PAIR, dest);
                 break;
-            case global::dravira.BacBetType.BetType.player6:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.player6, dest);
+            case global::dravira.BacBetType.BetType.PLAYER_BONUS:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PLAYER_BONUS, dest);
                 break;
-            case global::dravira.BacBetType.BetType.player8:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.player8, dest);
+            case global::dravira.BacBetType.BetType.BANKER_BONUS:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.BANKER_BONUS, dest);
                 break;
-            case global::dravira.BacBetType.BetType.banker6:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.banker6, dest);
+            case global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO, dest);
                 break;
-            case global::dravira.BacBetType.BetType.banker8:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.banker8, dest);
+            case global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE, dest);
                 break;
         }
     }
@@ -790,40 +790,40 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
                 source.ThrowEnumException(typeof(global::dravira.BacBetType.BetType), raw);
                 break;
             case -1:
-                result = global::dravira.BacBetType.BetType.UNKNOWN;
+                result = global::dravira.BacBetType.BetType.NONE;
                 break;
             case 1:
-                result = global::dravira.BacBetType.BetType.player;
+                result = global::dravira.BacBetType.BetType.PLAYER;
                 break;
             case 2:
-                result = global::dravira.BacBetType.BetType.banker;
+                result = global::dravira.BacBetType.BetType.BANKER;
                 break;
             case 3:
-                result = global::dravira.BacBetType.BetType.tie;
+                result = global::dravira.BacBetType.BetType.TIE;
                 break;
             case 4:
-                result = global::dravira.BacBetType.BetType.perfectPair;
+                result = global::dravira.BacBetType.BetType.PLAYER_PAIR;
                 break;
             case 5:
-                result = global::dravira.BacBetType.BetType.eitherPair;
+                result = global::dravira.BacBetType.BetType.BANKER_PAIR;
                 break;
             case 6:
-                result = global::dravira.BacBetType.BetType.royal7;
+                result = global::dravira.BacBetType.BetType.PERPECT_PAIR;
                 break;
             case 7:
-                result = global::dravira.BacBetType.BetType.bonus7;
+                result = global::dravira.BacBetType.BetType.EITHER_PAIR;
                 break;
             case 8:
-                result = global::dravira.BacBetType.BetType.player6;
+                result = global::dravira.BacBetType.BetType.PLAYER_BONUS;
                 break;
             case 9:
-                result = global::dravira.BacBetType.BetType.player8;
+                result = global::dravira.BacBetType.BetType.BANKER_BONUS;
                 break;
             case 10:
-                result = global::dravira.BacBetType.BetType.banker6;
+                result = global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO;
                 break;
             case 11:
-                result = global::dravira.BacBetType.BetType.banker8;
+                result = global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE;
                 break;
         }
         return result;

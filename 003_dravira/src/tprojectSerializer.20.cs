@@ -90,37 +90,37 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
 					{
 						case 1:
 							{
-								val6 = global::dravira.Game.UNITED_BADUG;
+								val6 = global::dravira.Game.ALL;
 								break;
 							}
 
 						case 2:
 							{
-								val6 = global::dravira.Game.UNITED_TWOPAIR;
+								val6 = global::dravira.Game.POKDENG;
 								break;
 							}
 
 						case 3:
 							{
-								val6 = global::dravira.Game.UNITED_DOMINO;
+								val6 = global::dravira.Game.SYRIBEX;
 								break;
 							}
 
 						case 4:
 							{
-								val6 = global::dravira.Game.UNITED_HORSE;
+								val6 = global::dravira.Game.HOLDEM;
 								break;
 							}
 
 						case 5:
 							{
-								val6 = global::dravira.Game.UNITED_HOLDEM;
+								val6 = global::dravira.Game.POKDENG_BOSS;
 								break;
 							}
 
 						case 6:
 							{
-								val6 = global::dravira.Game.UNITED_MIX;
+								val6 = global::dravira.Game.BACCARAT;
 								break;
 							}
 
@@ -128,7 +128,7 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
 						// throws, so a peer that sends a newer game value fails the whole read.
 						case -1:
 							{
-								val6 = global::dravira.Game.NONE;
+								val6 = global::dravira.Game.EMPTY;
 								break;
 							}
 
@@ -221,7 +221,7 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
 		// UNITED_BADUG is treated as the default and never written. A friend read back without
 		// field 6 keeps the game value the object already had, so round-tripping UNITED_BADUG
 		// works only if that starting value is UNITED_BADUG.
-		if(val6 != global::dravira.Game.UNITED_BADUG)
+		if(val6 != global::dravira.Game.ALL)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 			// The enum is mapped to fixed wire numbers rather than its own numeric value, so
@@ -229,43 +229,43 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
 			// be added here and in the reader, or they throw.
 			switch(val6)
 			{
-				case global::dravira.Game.UNITED_BADUG:
+				case global::dravira.Game.ALL:
 					{
 						global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 						break;
 					}
 
-				case global::dravira.Game.UNITED_TWOPAIR:
+				case global::dravira.Game.POKDENG:
 					{
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 						break;
 					}
 
-				case global::dravira.Game.UNITED_DOMINO:
+				case global::dravira.Game.SYRIBEX:
 					{
 						global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 						break;
 					}
 
-				case global::dravira.Game.UNITED_HORSE:
+				case global::dravira.Game.HOLDEM:
 					{
 						global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 						break;
 					}
 
-				case global::dravira.Game.UNITED_HOLDEM:
+				case global::dravira.Game.POKDENG_BOSS:
 					{
 						global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 						break;
 					}
 
-				case global::dravira.Game.UNITED_MIX:
+				case global::dravira.Game.BACCARAT:
 					{
 						global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 						break;
 					}
 
-				case global::dravira.Game.NONE:
+				case global::dravira.Game.EMPTY:
 					{
 						// NONE travels as -1. As a protobuf varint, a negative int32 takes ten
 						// bytes on the wire.
@@ -585,19 +585,19 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
 					{
 						case 1:
 							{
-								val4 = global::dravira.TInvitePlayer.PlayerStatus.NONE_STATUS;
+								val4 = global::dravira.TInvitePlayer.PlayerStatus.InGame;
 								break;
 							}
 
 						case 2:
 							{
-								val4 = global::dravira.TInvitePlayer.PlayerStatus.PLAY;
+								val4 = global::dravira.TInvitePlayer.PlayerStatus.Lobby;
 								break;
 							}
 
 						case 3:
 							{
-								val4 = global::dravira.TInvitePlayer.PlayerStatus.WAIT;
+								val4 = global::dravira.TInvitePlayer.PlayerStatus.LogOut;
 								break;
 							}
 
@@ -670,24 +670,24 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
 		global::dravira.TInvitePlayer.PlayerStatus val5 = instance.status;
 		// NONE_STATUS is the omitted default. On read, a missing field 5 leaves status as it was,
 		// so NONE_STATUS survives a round trip only when that is the starting value.
-		if(val5 != global::dravira.TInvitePlayer.PlayerStatus.NONE_STATUS)
+		if(val5 != global::dravira.TInvitePlayer.PlayerStatus.InGame)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 			switch(val5)
 			{
-				case global::dravira.TInvitePlayer.PlayerStatus.NONE_STATUS:
+				case global::dravira.TInvitePlayer.PlayerStatus.InGame:
 					{
 						global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 						break;
 					}
 
-				case global::dravira.TInvitePlayer.PlayerStatus.PLAY:
+				case global::dravira.TInvitePlayer.PlayerStatus.Lobby:
 					{
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 						break;
 					}
 
-				case global::dravira.TInvitePlayer.PlayerStatus.WAIT:
+				case global::dravira.TInvitePlayer.PlayerStatus.LogOut:
 					{
 						global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 						break;
@@ -714,19 +714,19 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch(value)
 		{
-			case global::dravira.TInvitePlayer.PlayerStatus.NONE_STATUS:
+			case global::dravira.TInvitePlayer.PlayerStatus.InGame:
 				{
 					global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
 				}
 
-			case global::dravira.TInvitePlayer.PlayerStatus.PLAY:
+			case global::dravira.TInvitePlayer.PlayerStatus.Lobby:
 				{
 					global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 				}
 
-			case global::dravira.TInvitePlayer.PlayerStatus.WAIT:
+			case global::dravira.TInvitePlayer.PlayerStatus.LogOut:
 				{
 					global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 					break;
@@ -751,19 +751,19 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
 		{
 			case 1:
 				{
-					val = global::dravira.TInvitePlayer.PlayerStatus.NONE_STATUS;
+					val = global::dravira.TInvitePlayer.PlayerStatus.InGame;
 					break;
 				}
 
 			case 2:
 				{
-					val = global::dravira.TInvitePlayer.PlayerStatus.PLAY;
+					val = global::dravira.TInvitePlayer.PlayerStatus.Lobby;
 					break;
 				}
 
 			case 3:
 				{
-					val = global::dravira.TInvitePlayer.PlayerStatus.WAIT;
+					val = global::dravira.TInvitePlayer.PlayerStatus.LogOut;
 					break;
 				}
 

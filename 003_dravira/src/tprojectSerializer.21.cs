@@ -14,7 +14,7 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
         dravira.Game val = instance.lastPlayGame;
         // Game.None is the default and is skipped, which keeps an unset lobby down to its
         // extension bytes only.
-        if(val != dravira.Game.None)
+        if(val != dravira.Game.ALL)
         {
             // The header is written before the value is checked. An unknown Game value therefore
             // throws after the header is already in the stream, so the writer's output is unusable
@@ -26,12 +26,12 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
             // with the one in Read, or values will come back as different games.
             switch (value)
             {
-                case dravira.Game.None: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                case dravira.Game.Mat: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                case dravira.Game.Jute: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-                case dravira.Game.SickBo: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
-                case dravira.Game.Slot: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
-                case dravira.Game.Soccer: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+                case dravira.Game.ALL: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case dravira.Game.POKDENG: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                case dravira.Game.SYRIBEX: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                case dravira.Game.HOLDEM: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+                case dravira.Game.POKDENG_BOSS: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+                case dravira.Game.BACCARAT: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
                 // The member with underlying value -1 is sent as -1. As a negative Int32 varint,
                 // that takes ten bytes on the wire.
                 case unchecked((dravira.Game)(-1)): global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer); break;
@@ -42,18 +42,18 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
         }
         dravira.Game val2 = instance.topPlayGame;
         // The same rule as field 1 applies here: a topPlayGame of Game.None is omitted.
-        if(val2 != dravira.Game.None)
+        if(val2 != dravira.Game.ALL)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             dravira.Game value = val2;
             switch (value)
             {
-                case dravira.Game.None: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                case dravira.Game.Mat: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                case dravira.Game.Jute: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-                case dravira.Game.SickBo: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
-                case dravira.Game.Slot: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
-                case dravira.Game.Soccer: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+                case dravira.Game.ALL: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case dravira.Game.POKDENG: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                case dravira.Game.SYRIBEX: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                case dravira.Game.HOLDEM: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+                case dravira.Game.POKDENG_BOSS: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+                case dravira.Game.BACCARAT: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
                 case unchecked((dravira.Game)(-1)): global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
             }
@@ -103,12 +103,12 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
 					// because it has no entry in the table.
 					switch (num2)
 					{
-						case 1: val = dravira.Game.None; break;
-						case 2: val = dravira.Game.Mat; break;
-						case 3: val = dravira.Game.Jute; break;
-						case 4: val = dravira.Game.SickBo; break;
-						case 5: val = dravira.Game.Slot; break;
-						case 6: val = dravira.Game.Soccer; break;
+						case 1: val = dravira.Game.ALL; break;
+						case 2: val = dravira.Game.POKDENG; break;
+						case 3: val = dravira.Game.SYRIBEX; break;
+						case 4: val = dravira.Game.HOLDEM; break;
+						case 5: val = dravira.Game.POKDENG_BOSS; break;
+						case 6: val = dravira.Game.BACCARAT; break;
 						case -1: val = unchecked((dravira.Game)(-1)); break;
 						default: reader.ThrowEnumException(typeof(dravira.Game), num2); break;
 					}
@@ -126,12 +126,12 @@ public sealed partial class tprojectSerializer : global::ProtoBuf.Meta.TypeModel
                 int num3 = reader.ReadInt32();
 				switch (num3)
 				{
-					case 1: val = dravira.Game.None; break;
-					case 2: val = dravira.Game.Mat; break;
-					case 3: val = dravira.Game.Jute; break;
-					case 4: val = dravira.Game.SickBo; break;
-					case 5: val = dravira.Game.Slot; break;
-					case 6: val = dravira.Game.Soccer; break;
+					case 1: val = dravira.Game.ALL; break;
+					case 2: val = dravira.Game.POKDENG; break;
+					case 3: val = dravira.Game.SYRIBEX; break;
+					case 4: val = dravira.Game.HOLDEM; break;
+					case 5: val = dravira.Game.POKDENG_BOSS; break;
+					case 6: val = dravira.Game.BACCARAT; break;
 					case -1: val = unchecked((dravira.Game)(-1)); break;
 					default: reader.ThrowEnumException(typeof(dravira.Game), num3); break;
 				}

@@ -20,37 +20,37 @@ public sealed partial class tprojectSerializer : TypeModel
     // 500 put only field 2 on the wire.
     if (num1 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num1, writer);
     }
     long num2 = obj.maxBat;
     if (num2 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num2, writer);
     }
     long num3 = obj.bet1;
     if (num3 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num3, writer);
     }
     long num4 = obj.bet2;
     if (num4 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num4, writer);
     }
     long num5 = obj.bet3;
     if (num5 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num5, writer);
     }
     long num6 = obj.entryMin;
     if (num6 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num6, writer);
     }
     // This re-emits fields that Read stored through AppendExtensionData. A message with a field
@@ -175,25 +175,25 @@ public sealed partial class tprojectSerializer : TypeModel
     int num1 = obj.jokboPok;
     if (num1 != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num1, writer);
     }
     int num2 = obj.jokboTong;
     if (num2 != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num2, writer);
     }
     int num3 = obj.jokbo3Lueang;
     if (num3 != 0)
     {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num3, writer);
     }
     int num4 = obj.jokboStraight;
     if (num4 != 0)
     {
-      ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num4, writer);
     }
     ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
@@ -301,7 +301,7 @@ public sealed partial class tprojectSerializer : TypeModel
     long num1 = obj.id;
     if (num1 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num1, writer);
     }
     // The @ prefix is needed because base and private are C# keywords. The field names themselves
@@ -507,7 +507,7 @@ public sealed partial class tprojectSerializer : TypeModel
     int num = obj.gender;
     if (num != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num, writer);
     }
     string str2 = obj.email;
@@ -744,7 +744,7 @@ public sealed partial class tprojectSerializer : TypeModel
     int num1 = obj.level;
     if (num1 != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num1, writer);
     }
     string name = obj.name;
@@ -758,7 +758,7 @@ public sealed partial class tprojectSerializer : TypeModel
     long num2 = obj.gameMoney;
     if (num2 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num2, writer);
     }
     string str = obj.imageURL;
@@ -778,13 +778,13 @@ public sealed partial class tprojectSerializer : TypeModel
     int num3 = obj.key;
     if (num3 != 0)
     {
-      ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num3, writer);
     }
     int num4 = obj.jewel;
     if (num4 != 0)
     {
-      ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num4, writer);
     }
     string csCode = obj.csCode;
@@ -796,7 +796,7 @@ public sealed partial class tprojectSerializer : TypeModel
     int num5 = obj.pPoint;
     if (num5 != 0)
     {
-      ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num5, writer);
     }
     dravira.TShopHotItem shopItem = obj.shopItem;

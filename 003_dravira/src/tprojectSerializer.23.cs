@@ -176,7 +176,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
 		// GAMES_POKER is treated as this field's default and is left out, like the zero values
 		// elsewhere. The reader must therefore start from an object whose game is already
 		// GAMES_POKER, or a poker room comes back with another game.
-		if (obj.game != Game.GAMES_POKER)
+		if (obj.game != Game.ALL)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			// The wire numbers differ from the member order: poker through blackjack are 1 to 6,
@@ -184,25 +184,25 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
 			// match the switch in Read exactly, or rooms change game across a round trip.
 			switch (obj.game)
 			{
-				case Game.GAMES_POKER:
+				case Game.ALL:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case Game.GAMES_HOLDEM:
+				case Game.POKDENG:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case Game.GAMES_MYPOKER:
+				case Game.SYRIBEX:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
-				case Game.GAMES_CHINESEPOKER:
+				case Game.HOLDEM:
 					ProtoWriter.WriteInt32(4, writer);
 					break;
-				case Game.GAMES_BACCARAT:
+				case Game.POKDENG_BOSS:
 					ProtoWriter.WriteInt32(5, writer);
 					break;
-				case Game.GAMES_BLACKJACK:
+				case Game.BACCARAT:
 					ProtoWriter.WriteInt32(6, writer);
 					break;
-				case Game.GAMES_NONE:
+				case Game.EMPTY:
 					ProtoWriter.WriteInt32(-1, writer);
 					break;
 				default:
@@ -281,13 +281,13 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel {
 						// same number.
 						switch (value)
 						{ 
-							case 1: sub = Game.GAMES_POKER; break;
-							case 2: sub = Game.GAMES_HOLDEM; break;
-							case 3: sub = Game.GAMES_MYPOKER; break;
-							case 4: sub = Game.GAMES_CHINESEPOKER; break;
-							case 5: sub = Game.GAMES_BACCARAT; break;
-							case 6: sub = Game.GAMES_BLACKJACK; break;
-							case -1: sub = Game.GAMES_NONE; break;
+							case 1: sub = Game.ALL; break;
+							case 2: sub = Game.POKDENG; break;
+							case 3: sub = Game.SYRIBEX; break;
+							case 4: sub = Game.HOLDEM; break;
+							case 5: sub = Game.POKDENG_BOSS; break;
+							case 6: sub = Game.BACCARAT; break;
+							case -1: sub = Game.EMPTY; break;
 							// An unmapped number throws. The continue only stops the compiler from
 							// seeing sub as unassigned, so the field is never silently skipped.
 							default: reader.ThrowEnumException(typeof(dravira.Game), value); continue;

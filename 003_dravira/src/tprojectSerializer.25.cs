@@ -11,7 +11,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
     /// 296 with WaitPingPongTimer. Keys run densely from 0 to 296, 297 kinds in all. The method
     /// writes nothing of its own besides the chosen body, and it never flushes or closes dest.
     /// </summary>
-    protected internal void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
         // Each case casts value to a single concrete type, and that static type picks the Write
         // overload at compile time. A value whose type does not match the key fails at the cast

@@ -9,7 +9,7 @@ public sealed partial class tprojectSerializer : TypeModel
 	/// Each key must match the key the rest of the model assigns to the same type. If a case points
 	/// at the wrong type, the bytes are read as that type, or the cast throws.
 	/// </summary>
-	protected internal override System.Object Deserialize
+	protected override System.Object Deserialize
 	(
 	    int key,
 	    System.Object value,

@@ -141,14 +141,14 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
       global::dravira.Friend_Status status = obj.friendStatus;
       // The STATUS_NOTFEIRNDS status is not written. A reader that finds no field 2 leaves
       // friendStatus as constructed.
-      if(status != global::dravira.Friend_Status.STATUS_NOTFEIRNDS) {
+      if(status != global::dravira.Friend_Status.NONE) {
          ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
          switch (status)
          {
-            case global::dravira.Friend_Status.STATUS_NOTFEIRNDS:
-            case global::dravira.Friend_Status.STATUS_FRIEND:
-            case global::dravira.Friend_Status.STATUS_REQUEST:
-            case global::dravira.Friend_Status.STATUS_FORWARD:
+            case global::dravira.Friend_Status.NONE:
+            case global::dravira.Friend_Status.FRIEND:
+            case global::dravira.Friend_Status.NOT_FRIEND:
+            case global::dravira.Friend_Status.DELETE_RESERVATION:
                // The status is written as its numeric value. Read accepts only 0 to 3, so a new
                // enum member needs a matching case there as well.
                ProtoBuf.ProtoWriter.WriteInt32((int)status, writer);
@@ -207,16 +207,16 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                   switch (value)
                   {
                      case 0:
-                        status = global::dravira.Friend_Status.STATUS_NOTFEIRNDS;
+                        status = global::dravira.Friend_Status.NONE;
                         break;
                      case 1:
-                        status = global::dravira.Friend_Status.STATUS_FRIEND;
+                        status = global::dravira.Friend_Status.FRIEND;
                         break;
                      case 2:
-                        status = global::dravira.Friend_Status.STATUS_REQUEST;
+                        status = global::dravira.Friend_Status.NOT_FRIEND;
                         break;
                      case 3:
-                        status = global::dravira.Friend_Status.STATUS_FORWARD;
+                        status = global::dravira.Friend_Status.DELETE_RESERVATION;
                         break;
                      default:
                         reader.ThrowEnumException(typeof(global::dravira.Friend_Status), value);
@@ -304,18 +304,18 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
             // Values that are not named members throw instead of being written as raw numbers.
             switch (betType)
             {
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_UNKNOW:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_BANKER:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_PLAYER:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_SEQUAL:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_BAZI_BAO:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_PLAYER_DUI:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_BANKER_DUI:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_2:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_3:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_4:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_5:
-               case global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_6:
+               case global::dravira.BacBetType.BetType.NONE:
+               case global::dravira.BacBetType.BetType.PLAYER:
+               case global::dravira.BacBetType.BetType.BANKER:
+               case global::dravira.BacBetType.BetType.TIE:
+               case global::dravira.BacBetType.BetType.PLAYER_PAIR:
+               case global::dravira.BacBetType.BetType.BANKER_PAIR:
+               case global::dravira.BacBetType.BetType.PERPECT_PAIR:
+               case global::dravira.BacBetType.BetType.EITHER_PAIR:
+               case global::dravira.BacBetType.BetType.PLAYER_BONUS:
+               case global::dravira.BacBetType.BetType.BANKER_BONUS:
+               case global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO:
+               case global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE:
                   ProtoBuf.ProtoWriter.WriteInt32((int)betType, writer);
                   break;
                default:
@@ -488,40 +488,40 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                         switch (value)
                         {
                            case -1:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_UNKNOW;
+                              betType = global::dravira.BacBetType.BetType.NONE;
                               break;
                            case 1:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_BANKER;
+                              betType = global::dravira.BacBetType.BetType.PLAYER;
                               break;
                            case 2:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_PLAYER;
+                              betType = global::dravira.BacBetType.BetType.BANKER;
                               break;
                            case 3:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_SEQUAL;
+                              betType = global::dravira.BacBetType.BetType.TIE;
                               break;
                            case 4:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_BAZI_BAO;
+                              betType = global::dravira.BacBetType.BetType.PLAYER_PAIR;
                               break;
                            case 5:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_PLAYER_DUI;
+                              betType = global::dravira.BacBetType.BetType.BANKER_PAIR;
                               break;
                            case 6:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_BANKER_DUI;
+                              betType = global::dravira.BacBetType.BetType.PERPECT_PAIR;
                               break;
                            case 7:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_2;
+                              betType = global::dravira.BacBetType.BetType.EITHER_PAIR;
                               break;
                            case 8:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_3;
+                              betType = global::dravira.BacBetType.BetType.PLAYER_BONUS;
                               break;
                            case 9:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_4;
+                              betType = global::dravira.BacBetType.BetType.BANKER_BONUS;
                               break;
                            case 10:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_5;
+                              betType = global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO;
                               break;
                            case 11:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_6;
+                              betType = global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE;
                               break;
                            default:
                               reader.ThrowEnumException(typeof(global::dravira.BacBetType.BetType), value);
@@ -542,40 +542,40 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                         switch (value)
                         {
                            case -1:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_UNKNOW;
+                              betType = global::dravira.BacBetType.BetType.NONE;
                               break;
                            case 1:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_BANKER;
+                              betType = global::dravira.BacBetType.BetType.PLAYER;
                               break;
                            case 2:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_PLAYER;
+                              betType = global::dravira.BacBetType.BetType.BANKER;
                               break;
                            case 3:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_SEQUAL;
+                              betType = global::dravira.BacBetType.BetType.TIE;
                               break;
                            case 4:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_BAZI_BAO;
+                              betType = global::dravira.BacBetType.BetType.PLAYER_PAIR;
                               break;
                            case 5:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_PLAYER_DUI;
+                              betType = global::dravira.BacBetType.BetType.BANKER_PAIR;
                               break;
                            case 6:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_BANKER_DUI;
+                              betType = global::dravira.BacBetType.BetType.PERPECT_PAIR;
                               break;
                            case 7:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_2;
+                              betType = global::dravira.BacBetType.BetType.EITHER_PAIR;
                               break;
                            case 8:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_3;
+                              betType = global::dravira.BacBetType.BetType.PLAYER_BONUS;
                               break;
                            case 9:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_4;
+                              betType = global::dravira.BacBetType.BetType.BANKER_BONUS;
                               break;
                            case 10:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_5;
+                              betType = global::dravira.BacBetType.BetType.PERFECT_PAIR_TWO;
                               break;
                            case 11:
-                              betType = global::dravira.BacBetType.BetType.BAC_BET_TYPE_LUCKLY6_6;
+                              betType = global::dravira.BacBetType.BetType.PERFECT_PAIR_ONE;
                               break;
                            default:
                               reader.ThrowEnumException(typeof(global::dravira.BacBetType.BetType), value);

@@ -228,11 +228,11 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
             case dravira.Bet9Bet.BetType.RAISE:
                 ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.RAISE, dest);
                 break;
-            case dravira.Bet9Bet.BetType.ONLYME:
-                ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.ONLYME, dest);
+            case dravira.Bet9Bet.BetType.CHECK:
+                ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.CHECK, dest);
                 break;
-            case dravira.Bet9Bet.BetType.ALLIN:
-                ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.ALLIN, dest);
+            case dravira.Bet9Bet.BetType.NONE:
+                ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.NONE, dest);
                 break;
             default:
                 ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp0_0);
@@ -283,11 +283,11 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                             case (int)dravira.Bet9Bet.BetType.RAISE:
                                 tmp0_0 = dravira.Bet9Bet.BetType.RAISE;
                                 break;
-                            case (int)dravira.Bet9Bet.BetType.ONLYME:
-                                tmp0_0 = dravira.Bet9Bet.BetType.ONLYME;
+                            case (int)dravira.Bet9Bet.BetType.CHECK:
+                                tmp0_0 = dravira.Bet9Bet.BetType.CHECK;
                                 break;
-                            case (int)dravira.Bet9Bet.BetType.ALLIN:
-                                tmp0_0 = dravira.Bet9Bet.BetType.ALLIN;
+                            case (int)dravira.Bet9Bet.BetType.NONE:
+                                tmp0_0 = dravira.Bet9Bet.BetType.NONE;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(dravira.Bet9Bet.BetType), value);
@@ -353,11 +353,11 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
             case dravira.Bet9Bet.BetType.RAISE:
                 ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.RAISE, dest);
                 break;
-            case dravira.Bet9Bet.BetType.ONLYME:
-                ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.ONLYME, dest);
+            case dravira.Bet9Bet.BetType.CHECK:
+                ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.CHECK, dest);
                 break;
-            case dravira.Bet9Bet.BetType.ALLIN:
-                ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.ALLIN, dest);
+            case dravira.Bet9Bet.BetType.NONE:
+                ProtoBuf.ProtoWriter.WriteInt32((int)dravira.Bet9Bet.BetType.NONE, dest);
                 break;
             default:
                 ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
@@ -383,11 +383,11 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
             case (int)dravira.Bet9Bet.BetType.RAISE:
                 result = dravira.Bet9Bet.BetType.RAISE;
                 break;
-            case (int)dravira.Bet9Bet.BetType.ONLYME:
-                result = dravira.Bet9Bet.BetType.ONLYME;
+            case (int)dravira.Bet9Bet.BetType.CHECK:
+                result = dravira.Bet9Bet.BetType.CHECK;
                 break;
-            case (int)dravira.Bet9Bet.BetType.ALLIN:
-                result = dravira.Bet9Bet.BetType.ALLIN;
+            case (int)dravira.Bet9Bet.BetType.NONE:
+                result = dravira.Bet9Bet.BetType.NONE;
                 break;
             default:
                 source.ThrowEnumException(typeof(dravira.Bet9Bet.BetType), value);

@@ -946,16 +946,16 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         // below.
         switch (val)
         {
-            case dravira.Friend_Status.None:
+            case dravira.Friend_Status.NONE:
                 ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
 
-            case dravira.Friend_Status.Invite:
+            case dravira.Friend_Status.FRIEND:
                 ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
 
-            case dravira.Friend_Status.BeInvited:
+            case dravira.Friend_Status.NOT_FRIEND:
                 ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
 
-            case dravira.Friend_Status.Mutual:
+            case dravira.Friend_Status.DELETE_RESERVATION:
                 ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
 
             default:
@@ -977,22 +977,22 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         switch (num)
         {
             case 0:
-                val = dravira.Friend_Status.None;
+                val = dravira.Friend_Status.NONE;
 
                 break;
 
             case 1:
-                val = dravira.Friend_Status.Invite;
+                val = dravira.Friend_Status.FRIEND;
 
                 break;
 
             case 2:
-                val = dravira.Friend_Status.BeInvited;
+                val = dravira.Friend_Status.NOT_FRIEND;
 
                 break;
 
             case 3:
-                val = dravira.Friend_Status.Mutual;
+                val = dravira.Friend_Status.DELETE_RESERVATION;
 
                 break;
 

@@ -10,9 +10,9 @@ public sealed partial class tprojectSerializer : TypeModel
   private static void Write(global::dravira.Friend_Type obj, global::ProtoBuf.ProtoWriter dest)
   {
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-    if (obj != global::dravira.Friend_Type.Eft_Sys)
+    if (obj != global::dravira.Friend_Type.LOBBY)
     {
-      if (obj == global::dravira.Friend_Type.Eft_Qq)
+      if (obj == global::dravira.Friend_Type.GAME)
       {
         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
       }
@@ -35,10 +35,10 @@ public sealed partial class tprojectSerializer : TypeModel
     switch (value)
     {
       case 1:
-        result = global::dravira.Friend_Type.Eft_Sys;
+        result = global::dravira.Friend_Type.LOBBY;
         break;
       case 2:
-        result = global::dravira.Friend_Type.Eft_Qq;
+        result = global::dravira.Friend_Type.GAME;
         break;
       default:
         source.ThrowEnumException(typeof (global::dravira.Friend_Type), value);
@@ -715,21 +715,21 @@ public sealed partial class tprojectSerializer : TypeModel
   private static void Write(global::dravira.Game obj, global::ProtoBuf.ProtoWriter dest)
   {
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-    if (obj != global::dravira.Game.Eg_LOTTERY)
+    if (obj != global::dravira.Game.ALL)
     {
-      if (obj != global::dravira.Game.Eg_CAPTAIN)
+      if (obj != global::dravira.Game.POKDENG)
       {
-        if (obj != global::dravira.Game.Eg_LUCKY0B)
+        if (obj != global::dravira.Game.SYRIBEX)
         {
-          if (obj != global::dravira.Game.Eg_MARK6)
+          if (obj != global::dravira.Game.HOLDEM)
           {
-            if (obj != global::dravira.Game.Eg_FRUITSUPER)
+            if (obj != global::dravira.Game.POKDENG_BOSS)
             {
-              if (obj != global::dravira.Game.Eg_FRUITLOTTERY)
+              if (obj != global::dravira.Game.BACCARAT)
               {
                 // Any value outside the seven mapped members throws, rather than writing a number
                 // the reader would reject.
-                if (obj != global::dravira.Game.Eg_INVALID)
+                if (obj != global::dravira.Game.EMPTY)
                   global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object) obj);
                 else
                   global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
@@ -761,25 +761,25 @@ public sealed partial class tprojectSerializer : TypeModel
       // Eg_INVALID travels as -1. A negative int32 is sign-extended to 64 bits, so it costs ten
       // varint bytes after the 0x08 header: nine 0xFF bytes and then 0x01.
       case -1:
-        result = dravira.Game.Eg_INVALID;
+        result = dravira.Game.EMPTY;
         break;
       case 1:
-        result = dravira.Game.Eg_LOTTERY;
+        result = dravira.Game.ALL;
         break;
       case 2:
-        result = dravira.Game.Eg_CAPTAIN;
+        result = dravira.Game.POKDENG;
         break;
       case 3:
-        result = dravira.Game.Eg_LUCKY0B;
+        result = dravira.Game.SYRIBEX;
         break;
       case 4:
-        result = dravira.Game.Eg_MARK6;
+        result = dravira.Game.HOLDEM;
         break;
       case 5:
-        result = dravira.Game.Eg_FRUITSUPER;
+        result = dravira.Game.POKDENG_BOSS;
         break;
       case 6:
-        result = dravira.Game.Eg_FRUITLOTTERY;
+        result = dravira.Game.BACCARAT;
         break;
       default:
         source.ThrowEnumException(typeof (global::dravira.Game), value);

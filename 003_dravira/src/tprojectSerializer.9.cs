@@ -65,7 +65,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		int value = obj.friend_type;
 		if (value != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 		}
 		// Unknown fields kept from an earlier read are written after the known ones, in the order
@@ -134,7 +134,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		int value = obj.enableGiftCount;
 		if (value != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -273,7 +273,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		// The jackpot total is a 64-bit varint; a negative value would take the full ten bytes.
 		if (value2 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value2, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -365,29 +365,29 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		global::dravira.HdBet.BetType betType = obj.betType;
 		// The enum field is written even when it holds its default value, unlike the zero-skipped
 		// fields below, so every HdBet on the wire carries a bet type.
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		global::dravira.HdBet.BetType betType2 = betType;
 		// Wire numbers are -1, 2, 3, 4 and 5; nothing maps to 0 or 1, so those values fail on
 		// read. Changing a mapping here also needs the same change in both readers below.
-		if (betType2 == global::dravira.HdBet.BetType.e_BT_INVALID)
+		if (betType2 == global::dravira.HdBet.BetType.NONE)
 		{
 			// A negative int32 varint is sign-extended to 64 bits, so -1 always costs ten bytes on
 			// the wire.
 			ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
 		}
-		else if (betType2 == global::dravira.HdBet.BetType.e_BT_SINGLE)
+		else if (betType2 == global::dravira.HdBet.BetType.FOLD)
 		{
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 		}
-		else if (betType2 == global::dravira.HdBet.BetType.e_BT_BIG)
+		else if (betType2 == global::dravira.HdBet.BetType.CALL)
 		{
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 		}
-		else if (betType2 == global::dravira.HdBet.BetType.e_BT_SMALL)
+		else if (betType2 == global::dravira.HdBet.BetType.RAISE)
 		{
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 		}
-		else if (betType2 == global::dravira.HdBet.BetType.e_BT_ODD)
+		else if (betType2 == global::dravira.HdBet.BetType.CHECK)
 		{
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 		}
@@ -400,13 +400,13 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		long value = obj.amount;
 		if (value != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value, writer);
 		}
 		bool value2 = obj.isTimeout;
 		if (value2)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(value2, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -446,27 +446,27 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 								}
 								else
 								{
-									betType = global::dravira.HdBet.BetType.e_BT_ODD;
+									betType = global::dravira.HdBet.BetType.CHECK;
 								}
 							}
 							else
 							{
-								betType = global::dravira.HdBet.BetType.e_BT_SMALL;
+								betType = global::dravira.HdBet.BetType.RAISE;
 							}
 						}
 						else
 						{
-							betType = global::dravira.HdBet.BetType.e_BT_BIG;
+							betType = global::dravira.HdBet.BetType.CALL;
 						}
 					}
 					else
 					{
-						betType = global::dravira.HdBet.BetType.e_BT_SINGLE;
+						betType = global::dravira.HdBet.BetType.FOLD;
 					}
 				}
 				else
 				{
-					betType = global::dravira.HdBet.BetType.e_BT_INVALID;
+					betType = global::dravira.HdBet.BetType.NONE;
 				}
 				hdBet2.betType = betType;
 			}
@@ -514,24 +514,24 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(global::dravira.HdBet.BetType obj, ProtoBuf.ProtoWriter writer)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-		if (obj == global::dravira.HdBet.BetType.e_BT_INVALID)
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		if (obj == global::dravira.HdBet.BetType.NONE)
 		{
 			ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
 		}
-		else if (obj == global::dravira.HdBet.BetType.e_BT_SINGLE)
+		else if (obj == global::dravira.HdBet.BetType.FOLD)
 		{
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 		}
-		else if (obj == global::dravira.HdBet.BetType.e_BT_BIG)
+		else if (obj == global::dravira.HdBet.BetType.CALL)
 		{
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 		}
-		else if (obj == global::dravira.HdBet.BetType.e_BT_SMALL)
+		else if (obj == global::dravira.HdBet.BetType.RAISE)
 		{
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 		}
-		else if (obj == global::dravira.HdBet.BetType.e_BT_ODD)
+		else if (obj == global::dravira.HdBet.BetType.CHECK)
 		{
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 		}
@@ -552,19 +552,19 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		{
 			if (num == 2)
 			{
-				result = global::dravira.HdBet.BetType.e_BT_SINGLE;
+				result = global::dravira.HdBet.BetType.FOLD;
 			}
 			else if (num == 3)
 			{
-				result = global::dravira.HdBet.BetType.e_BT_BIG;
+				result = global::dravira.HdBet.BetType.CALL;
 			}
 			else if (num == 4)
 			{
-				result = global::dravira.HdBet.BetType.e_BT_SMALL;
+				result = global::dravira.HdBet.BetType.RAISE;
 			}
 			else if (num == 5)
 			{
-				result = global::dravira.HdBet.BetType.e_BT_ODD;
+				result = global::dravira.HdBet.BetType.CHECK;
 			}
 			else
 			{
@@ -574,7 +574,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		}
 		else
 		{
-			result = global::dravira.HdBet.BetType.e_BT_INVALID;
+			result = global::dravira.HdBet.BetType.NONE;
 		}
 		return result;
 	}
@@ -594,7 +594,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		long value2 = obj.tableMoney;
 		if (value2 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value2, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -661,7 +661,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		long value = obj.id;
 		if (value != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value, writer);
 		}
 		string value2 = obj.name;
@@ -673,50 +673,50 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		long value3 = obj.jackpotMoney;
 		if (value3 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value3, writer);
 		}
 		int value4 = obj.status;
 		if (value4 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(value4, writer);
 		}
 		int value5 = obj.order;
 		if (value5 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(value5, writer);
 		}
 		long value6 = obj.entryMinMoney;
 		if (value6 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value6, writer);
 		}
 		long value7 = obj.entryMaxMoney;
 		if (value7 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value7, writer);
 		}
 		long value8 = obj.smallBet;
 		if (value8 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value8, writer);
 		}
 		long value9 = obj.bigBet;
 		if (value9 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value9, writer);
 		}
 		// A public channel sends no field 10; only private ones carry it.
 		bool value10 = obj.isPrivate;
 		if (value10)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(value10, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -859,25 +859,25 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
 		long value = obj.playerID;
 		if (value != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value, writer);
 		}
 		int value2 = obj.type;
 		if (value2 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(value2, writer);
 		}
 		long value3 = obj.param1;
 		if (value3 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value3, writer);
 		}
 		long value4 = obj.param2;
 		if (value4 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(value4, writer);
 		}
 		// Nested messages are written only when present. Room, player and dealer are each

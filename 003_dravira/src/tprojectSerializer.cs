@@ -9,6 +9,15 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
     private static readonly System.Collections.Generic.Dictionary<System.Type, int> knownTypes;
 
     /// <summary>
+    /// Gives the numeric key of a type from knownTypes, or -1 when the model does not know it.
+    /// </summary>
+    protected override int GetKeyImpl(System.Type key)
+    {
+        int value;
+        return knownTypes.TryGetValue(key, out value) ? value : -1;
+    }
+
+    /// <summary>
     /// Writes an AchievementInfo. The instance must not be null, because GetType is called before
     /// anything is written.
     /// </summary>
@@ -149,30 +158,30 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         // Mahjong is treated as the default and is never written. A reader that finds no field 1
         // never assigns game, so it keeps whatever value the new object was built with. Both sides
         // must therefore agree on that default.
-        if (game != Game.Mahjong)
+        if (game != Game.ALL)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            if (game == Game.Mahjong)
+            if (game == Game.ALL)
             {
                 ProtoWriter.WriteInt32(1, writer);
             }
-            else if (game == Game.BlinkkBird)
+            else if (game == Game.POKDENG)
             {
                 ProtoWriter.WriteInt32(2, writer);
             }
-            else if (game == Game.Golf)
+            else if (game == Game.SYRIBEX)
             {
                 ProtoWriter.WriteInt32(3, writer);
             }
-            else if (game == Game.Slime)
+            else if (game == Game.HOLDEM)
             {
                 ProtoWriter.WriteInt32(4, writer);
             }
-            else if (game == Game.Kururing)
+            else if (game == Game.POKDENG_BOSS)
             {
                 ProtoWriter.WriteInt32(5, writer);
             }
-            else if (game == Game.Touko)
+            else if (game == Game.BACCARAT)
             {
                 ProtoWriter.WriteInt32(6, writer);
             }
@@ -222,27 +231,27 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                         int raw = reader.ReadInt32();
                         if (raw == 1)
                         {
-                            game = Game.Mahjong;
+                            game = Game.ALL;
                         }
                         else if (raw == 2)
                         {
-                            game = Game.BlinkkBird;
+                            game = Game.POKDENG;
                         }
                         else if (raw == 3)
                         {
-                            game = Game.Golf;
+                            game = Game.SYRIBEX;
                         }
                         else if (raw == 4)
                         {
-                            game = Game.Slime;
+                            game = Game.HOLDEM;
                         }
                         else if (raw == 5)
                         {
-                            game = Game.Kururing;
+                            game = Game.POKDENG_BOSS;
                         }
                         else if (raw == 6)
                         {
-                            game = Game.Touko;
+                            game = Game.BACCARAT;
                         }
                         else if (raw == -1)
                         {
@@ -304,30 +313,30 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         if ((object)instance.GetType() != typeof(dravira.AchievementReward))
             TypeModel.ThrowUnexpectedSubtype(typeof(dravira.AchievementReward), instance.GetType());
         var game = instance.game;
-        if (game != Game.Mahjong)
+        if (game != Game.ALL)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            if (game == Game.Mahjong)
+            if (game == Game.ALL)
             {
                 ProtoWriter.WriteInt32(1, writer);
             }
-            else if (game == Game.BlinkkBird)
+            else if (game == Game.POKDENG)
             {
                 ProtoWriter.WriteInt32(2, writer);
             }
-            else if (game == Game.Golf)
+            else if (game == Game.SYRIBEX)
             {
                 ProtoWriter.WriteInt32(3, writer);
             }
-            else if (game == Game.Slime)
+            else if (game == Game.HOLDEM)
             {
                 ProtoWriter.WriteInt32(4, writer);
             }
-            else if (game == Game.Kururing)
+            else if (game == Game.POKDENG_BOSS)
             {
                 ProtoWriter.WriteInt32(5, writer);
             }
-            else if (game == Game.Touko)
+            else if (game == Game.BACCARAT)
             {
                 ProtoWriter.WriteInt32(6, writer);
             }
@@ -376,27 +385,27 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                         int raw = reader.ReadInt32();
                         if (raw == 1)
                         {
-                            game = Game.Mahjong;
+                            game = Game.ALL;
                         }
                         else if (raw == 2)
                         {
-                            game = Game.BlinkkBird;
+                            game = Game.POKDENG;
                         }
                         else if (raw == 3)
                         {
-                            game = Game.Golf;
+                            game = Game.SYRIBEX;
                         }
                         else if (raw == 4)
                         {
-                            game = Game.Slime;
+                            game = Game.HOLDEM;
                         }
                         else if (raw == 5)
                         {
-                            game = Game.Kururing;
+                            game = Game.POKDENG_BOSS;
                         }
                         else if (raw == 6)
                         {
-                            game = Game.Touko;
+                            game = Game.BACCARAT;
                         }
                         else if (raw == -1)
                         {
@@ -476,30 +485,30 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         // In this message game is field 3, not field 1 as in AchievementNotice and
         // AchievementReward. Field numbers belong to each message and must match the peer's
         // definition of that message, not one another.
-        if (game != Game.Mahjong)
+        if (game != Game.ALL)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-            if (game == Game.Mahjong)
+            if (game == Game.ALL)
             {
                 ProtoWriter.WriteInt32(1, writer);
             }
-            else if (game == Game.BlinkkBird)
+            else if (game == Game.POKDENG)
             {
                 ProtoWriter.WriteInt32(2, writer);
             }
-            else if (game == Game.Golf)
+            else if (game == Game.SYRIBEX)
             {
                 ProtoWriter.WriteInt32(3, writer);
             }
-            else if (game == Game.Slime)
+            else if (game == Game.HOLDEM)
             {
                 ProtoWriter.WriteInt32(4, writer);
             }
-            else if (game == Game.Kururing)
+            else if (game == Game.POKDENG_BOSS)
             {
                 ProtoWriter.WriteInt32(5, writer);
             }
-            else if (game == Game.Touko)
+            else if (game == Game.BACCARAT)
             {
                 ProtoWriter.WriteInt32(6, writer);
             }
@@ -573,27 +582,27 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                         int raw = reader.ReadInt32();
                         if (raw == 1)
                         {
-                            game = Game.Mahjong;
+                            game = Game.ALL;
                         }
                         else if (raw == 2)
                         {
-                            game = Game.BlinkkBird;
+                            game = Game.POKDENG;
                         }
                         else if (raw == 3)
                         {
-                            game = Game.Golf;
+                            game = Game.SYRIBEX;
                         }
                         else if (raw == 4)
                         {
-                            game = Game.Slime;
+                            game = Game.HOLDEM;
                         }
                         else if (raw == 5)
                         {
-                            game = Game.Kururing;
+                            game = Game.POKDENG_BOSS;
                         }
                         else if (raw == 6)
                         {
-                            game = Game.Touko;
+                            game = Game.BACCARAT;
                         }
                         else if (raw == -1)
                         {

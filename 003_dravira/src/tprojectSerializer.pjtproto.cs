@@ -157,7 +157,7 @@ public sealed partial class tprojectSerializer : TypeModel
 		{
 			// The header packs field number and wire type as (field << 3) | type. Field 1 as a
 			// varint is the single byte 0x08, and an id of 300 follows as 0xAC 0x02.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(tmp0, writer);
 		}
 		string tmp1;
@@ -180,7 +180,7 @@ public sealed partial class tprojectSerializer : TypeModel
 		int tmp3;
 		if((tmp3 = obj.players) != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			// A negative count is sign-extended to 64 bits on the wire, so -1 takes ten bytes.
 			// Values from 0 to 127 take one byte.
 			ProtoWriter.WriteInt32(tmp3, writer);
@@ -188,13 +188,13 @@ public sealed partial class tprojectSerializer : TypeModel
 		int tmp4;
 		if((tmp4 = obj.maxPlayers) != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(tmp4, writer);
 		}
 		long tmp5;
 		if((tmp5 = obj.channelID) != default(long))
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(tmp5, writer);
 		}
 		// Unknown fields kept by Read are written after the known ones. Protobuf readers accept
@@ -476,13 +476,13 @@ public sealed partial class tprojectSerializer : TypeModel
 		bool tmp1;
 		if((tmp1 = obj.isTutorialView) != default(bool))
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(tmp1, writer);
 		}
 		int tmp2;
 		if((tmp2 = obj.newCount) != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(tmp2, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -602,7 +602,7 @@ public sealed partial class tprojectSerializer : TypeModel
 		int tmp1;
 		if((tmp1 = obj.type) != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(tmp1, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -737,7 +737,7 @@ public sealed partial class tprojectSerializer : TypeModel
 		int tmp0;
 		if((tmp0 = obj.type) != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(tmp0, writer);
 		}
 		string tmp1;
@@ -849,13 +849,13 @@ public sealed partial class tprojectSerializer : TypeModel
 		int tmp0;
 		if((tmp0 = obj.id) != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(tmp0, writer);
 		}
 		long tmp1;
 		if((tmp1 = obj.playerID) != default(long))
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(tmp1, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);

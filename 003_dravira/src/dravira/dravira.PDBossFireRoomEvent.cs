@@ -1,8 +1,6 @@
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         /// <summary>
@@ -69,4 +67,3 @@ namespace dravira
             return instance;
         }
     }
-}

@@ -1,8 +1,6 @@
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         private static void Write(dravira.PDBossHitOrStay instance, ProtoBuf.ProtoWriter dest)
@@ -15,7 +13,7 @@ namespace dravira
             // is false on a new instance.
             if (val0 != default(bool))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val0, dest);
             }
             // Writes back fields kept from an earlier read that this type does not know.
@@ -40,4 +38,3 @@ namespace dravira
             return instance;
         }
     }
-}

@@ -2,8 +2,6 @@ using System;
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         private static void Write(dravira.PDBossHitOrStayResult instance, ProtoBuf.ProtoWriter dest)
@@ -42,4 +40,3 @@ namespace dravira
             return instance;
         }
     }
-}

@@ -1,8 +1,6 @@
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         private static void Write(dravira.PDBossJoinRoom instance, ProtoBuf.ProtoWriter dest)
@@ -14,14 +12,14 @@ namespace dravira
             {
                 // The header byte is (1 << 3) | 0 = 8. The long follows as a varint: 300 takes two
                 // bytes and any negative value takes ten.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val0, dest);
             }
             long val1 = instance.channelId;
             if (val1 != default(long))
             {
                 // The header byte for field 2 is (2 << 3) | 0 = 16.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val1, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -49,4 +47,3 @@ namespace dravira
             return instance;
         }
     }
-}

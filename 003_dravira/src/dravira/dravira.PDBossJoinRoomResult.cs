@@ -3,8 +3,6 @@ using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
 using System.Collections.Generic;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         /// <summary>
@@ -102,4 +100,3 @@ namespace dravira
             return instance;
         }
     }
-}

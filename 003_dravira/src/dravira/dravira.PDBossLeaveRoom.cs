@@ -1,8 +1,6 @@
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         /// <summary>
@@ -30,4 +28,3 @@ namespace dravira
             return instance;
         }
     }
-}

@@ -2,8 +2,6 @@ using System;
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         private static void Write(dravira.PDBossLeaveRoomResult instance, ProtoBuf.ProtoWriter dest)
@@ -41,4 +39,3 @@ namespace dravira
             return instance;
         }
     }
-}

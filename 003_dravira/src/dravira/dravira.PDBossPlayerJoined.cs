@@ -2,8 +2,6 @@ using System;
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         private static void Write(dravira.PDBossPlayerJoined instance, ProtoBuf.ProtoWriter dest)
@@ -46,4 +44,3 @@ namespace dravira
             return instance;
         }
     }
-}

@@ -1,8 +1,6 @@
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         private static void Write(dravira.PDBossPlayerLeft instance, ProtoBuf.ProtoWriter dest)
@@ -15,7 +13,7 @@ namespace dravira
             {
                 // The header byte is 8, followed by a varint. Ids from 0 to 127 take one byte and
                 // 128 takes two.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val0, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -39,4 +37,3 @@ namespace dravira
             return instance;
         }
     }
-}

@@ -2,8 +2,6 @@ using System;
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         /// <summary>
@@ -49,4 +47,3 @@ namespace dravira
             return instance;
         }
     }
-}

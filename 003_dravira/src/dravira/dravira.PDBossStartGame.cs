@@ -1,8 +1,6 @@
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         private static void Write(dravira.PDBossStartGame instance, ProtoBuf.ProtoWriter dest)
@@ -13,4 +11,3 @@ namespace dravira
             global::ProtoBuf.ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
         }
     }
-}

@@ -1,8 +1,6 @@
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         private static void Write(dravira.PdBossPlayerRecord instance, ProtoBuf.ProtoWriter dest)
@@ -13,7 +11,7 @@ namespace dravira
             // only on a new instance.
             if (val0 != default(long))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // The header byte is 8, followed by a varint. A negative id always takes ten
                 // bytes.
                 global::ProtoBuf.ProtoWriter.WriteInt64(val0, dest);
@@ -41,4 +39,3 @@ namespace dravira
             return instance;
         }
     }
-}

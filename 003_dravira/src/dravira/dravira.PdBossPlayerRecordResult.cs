@@ -3,8 +3,6 @@ using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
 using System.Collections.Generic;
-namespace dravira
-{
     public partial class tprojectSerializer
     {
         /// <summary>
@@ -32,7 +30,7 @@ namespace dravira
             // reached.
             if (val1 != default(dravira.Friend_Status))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 switch (val1)
                 {
                     case (dravira.Friend_Status)0:
@@ -116,4 +114,3 @@ namespace dravira
             return instance;
         }
     }
-}

@@ -1,9 +1,6 @@
 using ProtoBuf;
 using dravira;
 using ProtoBuf.Meta;
-namespace dravira
-{
     public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
     {
     }
-}
