@@ -221,7 +221,7 @@ public class Bet9Room
             Packet p = e.args[0] as Packet;
             switch (p.type)
             {
-                case Packet.Type.BET9_ROOM_STATE_CHANGED:
+                case Packet.Type.Bet9RoomStateChanged:
                     {
                         Bet9RoomStateChanged rsc = Utility.GetExtensible<Bet9RoomStateChanged>(p);
                         // The old state is recorded before the room is replaced so callers can
@@ -232,7 +232,7 @@ public class Bet9Room
                     }
                     break;
 
-                case Packet.Type.BET9_UPDATED_DECKS:
+                case Packet.Type.Bet9UpdatedDecks:
                     {
                         Bet9UpdatedDecks updatedData = Utility.GetExtensible<Bet9UpdatedDecks>(p);
                         this.troom = updatedData.room;
@@ -240,7 +240,7 @@ public class Bet9Room
                     }
                     break;
 
-                case Packet.Type.BET9_FIRE_ROOM_EVENT:
+                case Packet.Type.Bet9FireRoomEvent:
                     {
                         Bet9FireRoomEvent re = Utility.GetExtensible<Bet9FireRoomEvent>(p);
 

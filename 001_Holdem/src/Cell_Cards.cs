@@ -147,7 +147,7 @@ public class Cell_Cards : MonoBehaviour
 		// through RefreshCards.
 		if ( (oldDecks != null && oldDecks.Count > 0) && _decks.Count > oldDecks.Count ) // ADD NEW CARDS
 		{
-			Scene_Game.Get().centerDockPanel.HideCardsOnDealer();
+			Scene_Game.Get().centerDockPanel.HideCardsOnDealer(true);
 			
 			float pdelay = 0;
             for (int i=oldDecks.Count; i < _decks.Count; ++i)

@@ -66,7 +66,7 @@ public class Cell_GameInvite_Friend : MonoBehaviour
         Packet packet = new Packet();
         InvitePrivateRoom _InvitePrivateRoom = new InvitePrivateRoom();
 
-        packet.type = Packet.Type.ACTION_INVITE_PRIVATE_ROOM_REQUEST;
+        packet.type = Packet.Type.InvitePrivateRoom;
         _InvitePrivateRoom.id = pRoomInfo.id;
         _InvitePrivateRoom.playerID = playerInfo.tInvitePlayer.playerID;
         Utility.AppendValue(packet, _InvitePrivateRoom);

@@ -36,7 +36,7 @@ public class Cell_Game_Friend : MonoBehaviour
     {
         AudioController.Play("SE_Button");
         // The gift request is sent with this cell's friend_id, which stays 0 unless it is set.
-        GameManager.Get().RequestReward(Packet.Type.ACTION_USER_GIFT_REQUEST, this.friend_id);
+        GameManager.Get().RequestReward(Packet.Type.FriendGift, this.friend_id);
     }
 
     public void OnClickProfile()

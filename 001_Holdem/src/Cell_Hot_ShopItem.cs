@@ -157,7 +157,7 @@ public class Cell_Hot_ShopItem : MonoBehaviour {
                 GameManager.Get().LockScreen();
                 Packet packet = new Packet();
                 LocalBilling _LocalBilling = new LocalBilling();
-                packet.type = Packet.Type.ACTION_LOCAL_BILLING;
+                packet.type = Packet.Type.LocalBilling;
                 _LocalBilling.id = shopItem.id;
                 _LocalBilling.type = shopItem.type;
                 Utility.AppendValue(packet, _LocalBilling);
@@ -167,7 +167,7 @@ public class Cell_Hot_ShopItem : MonoBehaviour {
             {
                 Packet packet = new Packet();
                 BuyItem _BuyItem = new BuyItem();
-                packet.type = Packet.Type.SHOP_BUY_REQUEST;
+                packet.type = Packet.Type.BuyItem;
                 _BuyItem.id = shopItem.id;
                 _BuyItem.type = shopItem.type;
                 Utility.AppendValue(packet, _BuyItem);

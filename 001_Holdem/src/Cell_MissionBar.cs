@@ -31,6 +31,29 @@ public class Cell_MissionBar : MonoBehaviour {
     public long _longMissoinID;
     public int type;// 0=AD , 1 = Missoin
 
+    /// <summary>
+    /// Mission ids (the same ids as _ImgName) that Cell_Mission_Box looks up by GetHashCode.
+    /// </summary>
+    public enum Mission_Box_Type
+    {
+        Betting_Begin = 1,          // total play count
+        //Pokdeng
+        Flop_Tong = 13,
+        Flop_Goboom2 = 14,          // 3Lueang
+        Flop_Finish1stChance = 15,  // 3Deng
+        Flop_Finish2ndChance = 16,  // 2Deng
+        //KaoKay
+        Start_Money = 21,           // win
+        Start_Tong = 22,
+        Start_StrightFlush = 23,
+        Start_Stright = 24,
+        Start_Goboom2 = 25,         // sian
+        Start_Type6 = 26,           // flush
+        //holdem
+        Result_GetMoney = 21,       // HoldemHandleBeginState shows mission 21 for it
+        Complete_Achievement = 999, // total play count 2
+    }
+
     // Use this for initialization
     void Awake()
     {
@@ -247,7 +270,7 @@ public class Cell_MissionBar : MonoBehaviour {
         else {
                //퀘스트 수령
             GameManager.Get().LockScreen();
-            GameManager.Get().RequestReward(dravira.Packet.Type.GIVE_ACHIEVEMENT_REWARD, _longMissoinID);
+            GameManager.Get().RequestReward(dravira.Packet.Type.MissionReward, _longMissoinID);
         }
     }
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using dravira;
 using UnityEngine;
-using Serializer;
+
 
 /// <summary>
 /// Shows the progress of one mission at a time. The mission is chosen by the game-state handlers
@@ -66,7 +66,7 @@ public class Cell_Mission_Box : Popup_Base {
 		case 0:
 			// State 0 only asks for the mission list. The box is rebuilt from _tmpMission in the
 			// betting state, not here.
-			GameManager.Get().RequestList.Invoke (Packet.Type.MISSION_LIST, 0);
+			GameManager.Get().RequestList.Invoke (Packet.Type.EventMission, 0);
 			break;
         case 8:
             // GetHashCode on an int-backed enum returns its underlying value, and that value must
@@ -133,7 +133,7 @@ public class Cell_Mission_Box : Popup_Base {
         switch (state)
         {
         case 0:
-                GameManager.Get().RequestList.Invoke (Packet.Type.MISSION_LIST, 0);
+                GameManager.Get().RequestList.Invoke (Packet.Type.EventMission, 0);
             break;
         case 16:
             if (myDeck.is3Lueang && dic_mission.ContainsKey(Cell_MissionBar.Mission_Box_Type.Flop_Goboom2.GetHashCode()))
@@ -174,7 +174,7 @@ public class Cell_Mission_Box : Popup_Base {
 			}
 			break;
 		case 3:
-			GameManager.Get ().RequestList.Invoke (Packet.Type.MISSION_LIST, 0);
+			GameManager.Get ().RequestList.Invoke (Packet.Type.EventMission, 0);
 			break;
 		case 14:
 			// Literal id 12 must match the server's mission id.
@@ -192,7 +192,7 @@ public class Cell_Mission_Box : Popup_Base {
         switch (state)
         {
             case 0:
-                GameManager.Get().RequestList.Invoke(Packet.Type.MISSION_LIST, 0);
+                GameManager.Get().RequestList.Invoke(Packet.Type.EventMission, 0);
                 break;
             case 16:
                 if (myDeck.is3Lueang && dic_mission.ContainsKey(Cell_MissionBar.Mission_Box_Type.Flop_Goboom2.GetHashCode()))
@@ -238,7 +238,7 @@ public class Cell_Mission_Box : Popup_Base {
                 }
                 break;
             case 3:
-                GameManager.Get().RequestList.Invoke(Packet.Type.MISSION_LIST, 0);
+                GameManager.Get().RequestList.Invoke(Packet.Type.EventMission, 0);
                 break;
             case 14:
                 if (myDeck.isPok && dic_mission.ContainsKey(12))
@@ -257,7 +257,7 @@ public class Cell_Mission_Box : Popup_Base {
 		switch (state)
 		{
 		case 0:
-			GameManager.Get().RequestList.Invoke(Packet.Type.MISSION_LIST, 0);
+			GameManager.Get().RequestList.Invoke(Packet.Type.EventMission, 0);
 			break;
 		case 16:
 			if (myDeck.tplayer.game.gotMoney > 0 && dic_mission.ContainsKey(Cell_MissionBar.Mission_Box_Type.Result_GetMoney.GetHashCode()))

@@ -34,7 +34,7 @@ public class Cell_OneAchievement : MonoBehaviour {
     public void Request_AchievementReward()
     {
         dravira.Packet packet = new dravira.Packet();
-        packet.type = dravira.Packet.Type.ACHIEVEMENT_GET_REWARD;
+        packet.type = dravira.Packet.Type.AchievementReward;
         dravira.AchievementReward achievementReward = new dravira.AchievementReward();
         achievementReward.level = this.last_level + 1;
         achievementReward.type = this.type;

@@ -43,6 +43,6 @@ public class Cell_OneMail : Popup_Base {
 	public void OnGetIt()
     {
         Utility.SetActiveNGUI(button, false);
-        GameManager.Get().RequestReward(dravira.Packet.Type.GET_MAIL_REWARD, _longMailID);
+        GameManager.Get().RequestReward(dravira.Packet.Type.MailBoxReward, _longMailID);
 	}
 }

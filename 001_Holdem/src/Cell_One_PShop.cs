@@ -122,7 +122,7 @@ public class Cell_One_PShop : MonoBehaviour {
         dravira.Packet _packet = new dravira.Packet();
         dravira.BuyPPointItem _request = new dravira.BuyPPointItem();
 
-        _packet.type = dravira.Packet.Type.BUY_PPOINT_ITEM_REQ;
+        _packet.type = dravira.Packet.Type.BuyPPointItem;
         if(_str == "buy_top")
         {
             int _ppoint = int.Parse(this.topItem.money);

@@ -84,7 +84,7 @@ public class Cell_One_Prize : MonoBehaviour {
         Packet sendPacket = new Packet();
         ViewPPC viewPPc = new ViewPPC();
 
-        sendPacket.type = Packet.Type.VIEW_PPC;
+        sendPacket.type = Packet.Type.ViewPPC;
         viewPPc.id = this.index;
         viewPPc.isShared = _isShared; 
 
@@ -119,7 +119,7 @@ public class Cell_One_Prize : MonoBehaviour {
         else
         {
 			GameManager.Get().ShowPopup("Popup_Profile");
-			GameManager.Get().RequestList(Packet.Type.PROFILE_INFO_REQ, GameManager.Get().myPlayer.id);
+			GameManager.Get().RequestList(Packet.Type.PdPlayerRecord, GameManager.Get().myPlayer.id);
         }
     }
 

@@ -39,7 +39,7 @@ public class Cell_One_Rank_History : MonoBehaviour {
         else
         {
 			GameManager.Get().ShowPopup("Popup_Profile");
-			GameManager.Get().RequestList(Packet.Type.PROFILE_INFO_REQ, GameManager.Get().myPlayer.id);
+			GameManager.Get().RequestList(Packet.Type.PdPlayerRecord, GameManager.Get().myPlayer.id);
         }
     }
 }// end of class

@@ -186,7 +186,7 @@ public class Cell_ShopItem : MonoBehaviour
             GameManager.Get().LockScreen();
             Packet packet = new Packet();
             FacebookBilling req = new FacebookBilling();
-            packet.type = Packet.Type.FACEBOOK_GETMONEY;
+            packet.type = Packet.Type.FacebookBilling;
             req.id = _tshopItem.id;
             req.type = _tshopItem.type;
             packet.AppendValue(req);
@@ -197,7 +197,7 @@ public class Cell_ShopItem : MonoBehaviour
         GameManager.Get().LockScreen();
         Packet sendPacket = new Packet();
         LocalBilling req2 = new LocalBilling();
-        sendPacket.type = Packet.Type.LOCAL_BILLING;
+        sendPacket.type = Packet.Type.LocalBilling;
         req2.id = _tshopItem.id;
         req2.type = _tshopItem.type;
         sendPacket.AppendValue(req2);
@@ -226,7 +226,7 @@ public class Cell_ShopItem : MonoBehaviour
             GameManager.Get().LockScreen();
             Packet packet = new Packet();
             FacebookBilling req = new FacebookBilling();
-            packet.type = Packet.Type.FACEBOOK_GETMONEY;
+            packet.type = Packet.Type.FacebookBilling;
             req.id = _tshopItem.id;
             req.type = _tshopItem.type;
             packet.AppendValue(req);
@@ -249,7 +249,7 @@ public class Cell_ShopItem : MonoBehaviour
             Packet packet2 = new Packet();
             BuyItem req2 = new BuyItem();
 
-            packet2.type = Packet.Type.BUY_ITEM;
+            packet2.type = Packet.Type.BuyItem;
             req2.id = _tshopItem.id;
             req2.type = _tshopItem.type;
 
@@ -263,7 +263,7 @@ public class Cell_ShopItem : MonoBehaviour
         Packet sendPacket = new Packet();
         LocalBilling req3 = new LocalBilling();
 
-        sendPacket.type = Packet.Type.LOCAL_BILLING;
+        sendPacket.type = Packet.Type.LocalBilling;
         req3.id = _tshopItem.id;
         req3.type = _tshopItem.type;
         
@@ -278,7 +278,7 @@ public class Cell_ShopItem : MonoBehaviour
         Packet packet = new Packet();
         BuyItem req = new BuyItem();
 
-		packet.type = Packet.Type.BUY_ITEM;
+		packet.type = Packet.Type.BuyItem;
         // With no item assigned, an empty BuyItem request is still sent and the screen stays
         // locked.
         if (_tshopItem != null)

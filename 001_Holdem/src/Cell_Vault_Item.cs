@@ -250,7 +250,7 @@ public class Cell_Vault_Item : MonoBehaviour {
             dravira.Packet packet = new dravira.Packet();
             dravira.BuyItem req = new dravira.BuyItem();
 
-            packet.type = dravira.Packet.Type.BUY_ITEM;
+            packet.type = dravira.Packet.Type.BuyItem;
             req.id = item.id;
             req.type = item.type;
 

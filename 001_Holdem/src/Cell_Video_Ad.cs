@@ -37,7 +37,7 @@ public class Cell_Video_Ad : MonoBehaviour {
 		
 		if(bShow)
 		{
-			GameManager.Get().RequestReward(Packet.Type.VIDEO_AD_REWARD,Ad_id);
+			GameManager.Get().RequestReward(Packet.Type.AdViewReward,Ad_id);
 			Utility.SetActiveNGUI(SendButton,false);
 			Utility.SetActiveNGUI(CheckMark,true);
 			sendTime.text = string.Format("{0}{1}",Ad_info.intervalHour,Localization.Get("P00252"));

@@ -89,7 +89,7 @@ public class Check_New_Msg : Popup_Base
         {
             // Only achievement badges ask for their list here. Mission and mail data arrive only
             // when some other code requests those packets.
-            GameManager.Get().RequestList(Packet.Type.SCID_INFO_ACHIEVEMENT, 0);
+            GameManager.Get().RequestList(Packet.Type.AchievementInfo, 0);
         }
  	}
 
@@ -117,19 +117,19 @@ public class Check_New_Msg : Popup_Base
             // listeners.
             Packet p = e.args[0] as Packet;
 
-            if (Packet.Type.SMID_EVENT_MISSIONLIST == p.type && NewMsgType.MISSION == mType)
+            if (Packet.Type.EventMissionResult == p.type && NewMsgType.MISSION == mType)
             {
                 _tmpMission = Utility.GetExtensible<EventMissionResult>(p);
                 // The result is also published on the manager so other screens can read the last
                 // mission list.
                 GameManager.Get()._tmpMission = _tmpMission;      //매니저에 전역변수로
             }
-            else if (Packet.Type.SMID_MAILBOX_LOAD == p.type && NewMsgType.MAILBOX == mType)
+            else if (Packet.Type.LoadMailBoxResult == p.type && NewMsgType.MAILBOX == mType)
             {                
                 _MailList = Utility.GetExtensible<LoadMailBoxResult>(p);
                 GameManager.Get()._MailList = _MailList;                
             }
-            else if (Packet.Type.SMID_INFO_ACHIEVEMENT == p.type && NewMsgType.ACHIEVEMENT == mType)
+            else if (Packet.Type.AchievementInfoResult == p.type && NewMsgType.ACHIEVEMENT == mType)
             {
                 AchievementInfoResult achieveinfoResult = Utility.GetExtensible<AchievementInfoResult>(p);
                 m_TAchievement = achieveinfoResult.achievementInfos;
@@ -226,23 +226,23 @@ public class Check_New_Msg : Popup_Base
                     // 보이지 않아야 하는 녀석은 ... 숨기자 ㅡ0 ㅡ a           
                     if (tmpA.statusCount >= tmpAView.goal && tmpAView.visible == true)
                     {
-                        if (m_TAchievement[i].game == Game.BACCARAT)
+                        if (m_TAchievement[i].game == Game.ALL)
                         {
                             _Count01++;
                         }
-                        else if (m_TAchievement[i].game == Game.DOUBLE_OR_NOTHING)
+                        else if (m_TAchievement[i].game == Game.POKDENG)
                         {
                             _Count02++;
                         }
-                        else if (m_TAchievement[i].game == Game.OMAHA)
+                        else if (m_TAchievement[i].game == Game.SYRIBEX)
                         {
                             _Count03++;
                         }
-                        else if (m_TAchievement[i].game == Game.TEXAS_HOLDEM)
+                        else if (m_TAchievement[i].game == Game.HOLDEM)
                         {
                             _Count04++;
                         }
-                        else if (m_TAchievement[i].game == Game.ROULETTE)
+                        else if (m_TAchievement[i].game == Game.BACCARAT)
                         {
                             _Count06++;
                         }

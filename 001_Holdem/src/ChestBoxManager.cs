@@ -102,7 +102,7 @@ public class ChestBoxManager : MonoBehaviour
                 tmp.Initialize(Popup_Req_Info.REQUESTINFO_TYPE.PPC_WON);
 
                 Packet p = new Packet();
-                p.type = Packet.Type.SMID_INFO_PLAYERADDINFO;
+                p.type = Packet.Type.PlayerAddInfo;
                 dravira.PlayerAddInfo _info = new dravira.PlayerAddInfo();
                 _info.isUpdate = false;
                 p.AppendValue(_info);
@@ -153,7 +153,7 @@ public class ChestBoxManager : MonoBehaviour
             tmp.Initialize(Popup_Req_Info.REQUESTINFO_TYPE.PPC_WON);
 
             Packet p = new Packet();
-            p.type = Packet.Type.SMID_INFO_PLAYERADDINFO;
+            p.type = Packet.Type.PlayerAddInfo;
             dravira.PlayerAddInfo _info = new dravira.PlayerAddInfo();
             _info.isUpdate = false;
             p.AppendValue(_info);
@@ -450,7 +450,7 @@ public class ChestBoxManager : MonoBehaviour
 
         // 패킷 보내주기
         Packet p = new Packet();
-        p.type = Packet.Type.SCID_BUY_PPOINT_ITEM;
+        p.type = Packet.Type.BuyPPointItem;
         dravira.BuyPPointItem _ppointitem = new dravira.BuyPPointItem();
         //ppoint를 ppc보다 적게 가질 때 취소 선택 시...
         if (_str == "get_ppoint")

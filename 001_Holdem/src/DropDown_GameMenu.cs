@@ -112,7 +112,7 @@ public class DropDown_GameMenu : MonoBehaviour {
 		
 		// NN rooms always get the normal menu; other rooms give the host menu only to the room's
 		// host.
-		if(Scene_Game.Get().pRoomInfo.game == dravira.Game.NN) {
+		if(Scene_Game.Get().pRoomInfo.game == dravira.Game.ALL) {
 			currentType = TYPE.NORMAL;
 			
 		}else {

@@ -260,7 +260,7 @@ public class GameManager : EventPublisher {
                 // RequestReward must have been assigned before this call, or it throws a
                 // NullReferenceException. It runs after saving, so the request carries the
                 // language that was just stored.
-                RequestReward(Packet.Type.LOAD_REWARD, _language);
+                RequestReward(Packet.Type.UpdateLocalize, _language);
         }
 		public void SetLanguage( int type) {
 				
@@ -459,7 +459,7 @@ public class GameManager : EventPublisher {
 
 		public void UpdatePlayerInfo () {
 			Packet packet = new Packet ();
-			packet.type = Packet.Type.UPDATE_PLAYER_INFO;
+			packet.type = Packet.Type.PlayerInfo;
 			GameClient.Get ().SendPacket (packet);
 		}
 

@@ -218,7 +218,7 @@ public class HoldemRoom
             Packet p = e.args[0] as Packet;
             switch (p.type)
             {
-                case Packet.Type.HD_ROOM_STATED_CHANGED:
+                case Packet.Type.HdRoomStateChanged:
                     {
                         dravira.HdRoomStateChanged m = p.GetExtensible<dravira.HdRoomStateChanged>();
                         // Captured before troom is replaced so listeners can compare old and new
@@ -228,14 +228,14 @@ public class HoldemRoom
                         this.Refresh();
                     }
                     break;
-                case Packet.Type.HD_UPDATED_DECKS:
+                case Packet.Type.HdUpdatedDecks:
                     {
                         dravira.HdUpdatedDecks m = p.GetExtensible<dravira.HdUpdatedDecks>();
                         this.troom = m.room;
                         this.Refresh();
                     }
                     break;
-                case Packet.Type.HD_FIRE_ROOM_EVENT:
+                case Packet.Type.HdFireRoomEvent:
                     {
                         dravira.HdFireRoomEvent m = p.GetExtensible<dravira.HdFireRoomEvent>();
                         if (m.room != null)

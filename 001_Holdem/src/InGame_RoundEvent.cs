@@ -141,7 +141,7 @@ public class InGame_RoundEvent : Popup_Base {
         {
             Packet packet = e.args[0] as Packet;
 
-            if (packet.type == Packet.Type.ALERT)
+            if (packet.type == Packet.Type.Alert)
             {
                 Alert alert = Utility.GetExtensible<Alert>(packet);
 

@@ -51,7 +51,7 @@ public class jokboTip : MonoBehaviour {
 
 			// Only refresh once the room is past the card-distribution state, so a hand exists to
 			// highlight.
-			if(Scene_Game.Get().room.state >= (int)StateTYPE.DISTRIBUTED_CARDS + 1)
+			if(Scene_Game.Get().room.state >= (int)Room.State.DISTRIBUTE_CARDS + 1)
 			{
 				ReFresh();
 			}

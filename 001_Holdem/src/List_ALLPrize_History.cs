@@ -40,7 +40,7 @@ public class List_ALLPrize_History : MonoBehaviour {
     public void RequestNextPage()
     {
         Packet packet = new Packet();
-        packet.type = Packet.Type.Q_TOTAL_PPC;
+        packet.type = Packet.Type.TotalPPC;
         TotalPPC req = new TotalPPC();
         req.page = CurrentPageNum;
         packet.AppendValue(req);

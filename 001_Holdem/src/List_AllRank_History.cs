@@ -100,7 +100,7 @@ public class List_AllRank_History : MonoBehaviour {
         {
             // 승수별 랭킹
             Packet sendPacket = new Packet();
-            sendPacket.type = Packet.Type.TOTAL_RANKBYPPC_COUNT_REQUEST;
+            sendPacket.type = Packet.Type.TotalRankByPPCCount;
 
             TotalRankByPPCCount ranking = new TotalRankByPPCCount();
             ranking.page = CurrentPageNum_count;
@@ -112,7 +112,7 @@ public class List_AllRank_History : MonoBehaviour {
         {
             // 상금별 랭킹
             Packet sendPacket = new Packet();
-            sendPacket.type = Packet.Type.TOTAL_RANKBYPPC_REQUEST;
+            sendPacket.type = Packet.Type.TotalRankByPPC;
 
             TotalRankByPPC ranking = new TotalRankByPPC();
             ranking.page = CurrentPageNum_ppc;

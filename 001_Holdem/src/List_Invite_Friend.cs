@@ -58,9 +58,9 @@ public class List_Invite_Friend : MonoBehaviour
 		cell.label_chips.text = Utility.BeautyMoney(players[index].tInvitePlayer.money, true);
 		// The invite button appears only for waiting friends who have not been invited from this
 		// list yet.
-		cell.obj_button.SetActive (players[index].tInvitePlayer.status == TInvitePlayer.PlayerStatus.WAITING
+		cell.obj_button.SetActive (players[index].tInvitePlayer.status == TInvitePlayer.PlayerStatus.Lobby
 			&& players[index].didInvitation == false);
-		Utility.SetActive (cell.label_state, !(players[index].tInvitePlayer.status == TInvitePlayer.PlayerStatus.WAITING));
+		Utility.SetActive (cell.label_state, !(players[index].tInvitePlayer.status == TInvitePlayer.PlayerStatus.Lobby));
 		// Friends holding less money than the room's minimum entry get a greyed, disabled button.
 		cell.sprite_button.color = (players [index].tInvitePlayer.money < pRoomInfo.entryMinMoney) ? DISABLE_BUTTON_COLOR : Color.white;
 		cell.invite_button.enabled = (players [index].tInvitePlayer.money < pRoomInfo.entryMinMoney) ? false : true;
@@ -71,11 +71,11 @@ public class List_Invite_Friend : MonoBehaviour
 		{
 			return;
 		}
-		else if(players [index].tInvitePlayer.status == TInvitePlayer.PlayerStatus.WAITNG_INVITATION)
+		else if(players [index].tInvitePlayer.status == TInvitePlayer.PlayerStatus.InGame)
 		{
 			cell.label_state.text = Localization.Get("P00939");
 		}
-		else if (players [index].tInvitePlayer.status == TInvitePlayer.PlayerStatus.BLOCKED)
+		else if (players [index].tInvitePlayer.status == TInvitePlayer.PlayerStatus.LogOut)
 		{
 			cell.label_state.text = Localization.Get("P00249");
 		}

@@ -186,7 +186,7 @@ public class PDBossRoom
                     }
                     break;
 
-                case dravira.Packet.Type.PDBOSS_FireRoomEvent:
+                case dravira.Packet.Type.PDBossFireRoomEvent:
                     {
                         
                         var re = Utility.GetExtensible<dravira.PDBossFireRoomEvent>(packet);
@@ -218,7 +218,7 @@ public class PDBossRoom
                         this.Refresh();
                     }
                     break;
-                case dravira.Packet.Type.PDBOSS_SpecialRouletteChanged:
+                case dravira.Packet.Type.PDBossUpdatedDecks:
                     {
                         var re = Utility.GetExtensible<dravira.PDBossRoomStateChanged>(packet);
                         this.troom = re.room;

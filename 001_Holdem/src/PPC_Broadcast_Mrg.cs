@@ -158,7 +158,7 @@ public class PPC_Broadcast_Mrg : Popup_Base
         Popup_Prize_History popup = GameManager.Get().ShowPopup("Popup_Prize_History") as Popup_Prize_History;
 
         Packet packet = new Packet();
-        packet.type = Packet.Type.GET_PPC_LIST;
+        packet.type = Packet.Type.PlayerPPC;
 
         GameClient.Get().SendPacket(packet);
     }
@@ -169,7 +169,7 @@ public class PPC_Broadcast_Mrg : Popup_Base
         {
             Packet packet = e.args[0] as Packet;
 
-            if (packet.type == Packet.Type.BROADCAST_PPC_ADD)
+            if (packet.type == Packet.Type.BroadCastPPC)
             {
                 BroadCastPPC broadCastPPC = Utility.GetExtensible<BroadCastPPC>(packet);
                 TPPCInfo info = broadCastPPC.ppcInfo;

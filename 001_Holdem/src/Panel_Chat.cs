@@ -150,7 +150,7 @@ public class Panel_Chat : MonoBehaviour, EventListener
             say.text = LocalizerUtility.L(targetValue);
         }
 
-        packet.type = Packet.Type.SAY;
+        packet.type = Packet.Type.Say;
         Utility.AppendValue(packet, say);
         GameClient.Get().SendPacket(packet);
 
@@ -171,7 +171,7 @@ public class Panel_Chat : MonoBehaviour, EventListener
         Say say = new Say();
         say.text = text;
 
-        packet.type = Packet.Type.SAY;
+        packet.type = Packet.Type.Say;
         Utility.AppendValue(packet, say);
         GameClient.Get().SendPacket(packet);
 
@@ -234,7 +234,7 @@ public class Panel_Chat : MonoBehaviour, EventListener
         if (e.type == GameEventType.SOCKET_GOT_PACKET)
         {
             Packet packet = e.args[0] as Packet;
-            if (packet.type == Packet.Type.SAY)
+            if (packet.type == Packet.Type.Say)
             {
                 Say say = Utility.GetExtensible<Say>(packet);
                 // Emoticon-only messages carry no text and are left out of the log.

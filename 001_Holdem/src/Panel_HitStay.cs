@@ -32,8 +32,8 @@ public class Panel_HitStay : MonoBehaviour
 	public void Refresh()
 	{
 		Room room = scene.room;
-		bool orState = (room.state == TProjectState.USER_STAY || room.state == TProjectState.USER_STAY_AUTO);
-		bool octState = (room.state == TProjectState.DEALER_OPEN_CARD);
+		bool orState = (room.state == Room.State.PLAYER_HIT_OR_STAY || room.state == Room.State.DEALER_HIT_OR_STAY);
+		bool octState = (room.state == Room.State.DEALER_OPEN_PLAYERS);
 		hitButton.isEnabled		= (_isEnabled && orState);
 		// A dealer holding fewer than three cards with a value under 4 cannot stand, e.g. two
 		// cards worth 3 leave only hit enabled.
@@ -63,7 +63,7 @@ public class Panel_HitStay : MonoBehaviour
 		Packet packet = new Packet();
 		HitOrStay toSend = new HitOrStay();
 		toSend.isHit = true;
-		packet.type = Packet.Type.USER_HIT_OR_STAY;
+		packet.type = Packet.Type.HitOrStay;
 		Utility.AppendValue(packet, toSend);
 		GameClient.Get().SendPacket(packet);
 		scene.ResetPlayerActionCnt();
@@ -75,7 +75,7 @@ public class Panel_HitStay : MonoBehaviour
 		Packet packet = new Packet();
 		HitOrStay toSend = new HitOrStay();
 		toSend.isHit = false;
-		packet.type = Packet.Type.USER_HIT_OR_STAY;
+		packet.type = Packet.Type.HitOrStay;
 		Utility.AppendValue(packet, toSend);
 		GameClient.Get().SendPacket(packet);
 		scene.ResetPlayerActionCnt();
@@ -92,7 +92,7 @@ public class Panel_HitStay : MonoBehaviour
 		DealerOpenPlayer toSend = new DealerOpenPlayer();
 		// playerID -1 marks reveal-all; OnPass sends -2 through the same packet type.
 		toSend.playerID = -1L;
-		packet.type = Packet.Type.DEALER_OPEN_PLAYER;
+		packet.type = Packet.Type.DealerOpenPlayer;
 		Utility.AppendValue(packet, toSend);
 		GameClient.Get().SendPacket(packet);
 
@@ -111,7 +111,7 @@ public class Panel_HitStay : MonoBehaviour
 		Packet packet = new Packet();
 		DealerOpenPlayer toSend = new DealerOpenPlayer();
 		toSend.playerID = -2L;
-		packet.type = Packet.Type.DEALER_OPEN_PLAYER;
+		packet.type = Packet.Type.DealerOpenPlayer;
 		Utility.AppendValue(packet, toSend);
 		GameClient.Get().SendPacket(packet);
 

@@ -165,7 +165,7 @@ public class Popup_AccountTransfer : Popup_Base {
         Packet sendPacket = new Packet();
         BatReady batReady = new BatReady();
 
-        sendPacket.type = Packet.Type.BAT_READY_REQUEST;
+        sendPacket.type = Packet.Type.BatReady;
         batReady.id = tshopItem.id;
 
         Utility.AppendValue(sendPacket, batReady);
@@ -187,7 +187,7 @@ public class Popup_AccountTransfer : Popup_Base {
         Packet sendPacket = new Packet();
         BatComplete batComplete = new BatComplete();
 
-        sendPacket.type = Packet.Type.BAT_COMPLETE_REQUEST;
+        sendPacket.type = Packet.Type.BatComplete;
         batComplete.transferId = batReadyResult.transferId;
 
         Utility.AppendValue(sendPacket, batComplete);
@@ -205,7 +205,7 @@ public class Popup_AccountTransfer : Popup_Base {
         {
             Packet recvPacket = e.args[0] as Packet;
 
-            if (recvPacket.type == Packet.Type.BAT_READY_RESULT)    // 계좌 안내 결과
+            if (recvPacket.type == Packet.Type.BatReadyResult)    // 계좌 안내 결과
             {
                 BatReadyResult result = Utility.GetExtensible<BatReadyResult>(recvPacket);
 
@@ -233,7 +233,7 @@ public class Popup_AccountTransfer : Popup_Base {
                    
                 }
             }
-            else if (recvPacket.type == Packet.Type.BAT_COMPLETE_RESULT)    // 입금 완료 결과
+            else if (recvPacket.type == Packet.Type.BatCompleteResult)    // 입금 완료 결과
             {
                 BatCompleteResult result = Utility.GetExtensible<BatCompleteResult>(recvPacket);
 

@@ -83,7 +83,7 @@ public class Popup_Achievement : Popup_Base {
         // The screen stays locked until an ACHIEVEMENT_INFO_RESULT packet arrives and HandleEvent
         // unlocks it.
         Request_Achievement_Info();
-        gameType = Game.COMMON;
+        gameType = Game.ALL;
         
         //Create Cell
         _ItemList.OnUpdateItem = OnUpdateItem;
@@ -228,7 +228,7 @@ public class Popup_Achievement : Popup_Base {
         if(e.type == GameEventType.SOCKET_GOT_PACKET)
         {
             Packet packet = e.args[0] as Packet;
-            if(packet.type == Packet.Type.ACHIEVEMENT_INFO_RESULT)
+            if(packet.type == Packet.Type.AchievementInfoResult)
             {
                 AchievementInfoResult aInfo = Utility.GetExtensible<AchievementInfoResult>(packet);
                 
@@ -249,7 +249,7 @@ public class Popup_Achievement : Popup_Base {
                 SetCounter();
                 GameManager.Get().UnlockScreen();
             }
-            else if(packet.type == Packet.Type.ACHIEVEMENT_REWARD_RESULT)
+            else if(packet.type == Packet.Type.AchievementRewardResult)
             {
                 AchievementRewardResult resp = Utility.GetExtensible<AchievementRewardResult>(packet);
                 
@@ -348,7 +348,7 @@ public class Popup_Achievement : Popup_Base {
     public void Request_Achievement_Info()
     {
         // Asks for all games in one request; the reply is handled in HandleEvent.
-        GameManager.Get().RequestList(Packet.Type.ACHIEVEMENT_INFO_REQUEST, 0L);
+        GameManager.Get().RequestList(Packet.Type.AchievementInfo, 0L);
         GameManager.Get().LockScreen();
     }
 
@@ -356,7 +356,7 @@ public class Popup_Achievement : Popup_Base {
     {
         PlayFX("SE_Button");
 
-        gameType = Game.COMMON;
+        gameType = Game.ALL;
         menuIndex = 0;
 
         // Each tab snaps the strip to a fixed offset; the first two tabs share x = 0.
@@ -474,7 +474,7 @@ public class Popup_Achievement : Popup_Base {
     {
         PlayFX("SE_Button");
 
-        gameType = Game.BACCARA;
+        gameType = Game.BACCARAT;
         menuIndex = 4;
 
         // 스프링 자동 복귀를 위해 Begin 의 값을 ScrollView 의 max 값과 같게 해준다.
@@ -588,8 +588,8 @@ public class Popup_Achievement : Popup_Base {
             cell.ProgressBar.fillAmount = 0f;
             // These two types show a plain count instead of "current/goal"; with no progress yet
             // that count is 0.
-            if(gameType == Game.COMMON && cell.type == (int)Achievement.TYPE.TOTAL_PLAY
-                || gameType == Game.BACCARA && cell.type == (int)Achievement.BACCARA_TYPE.GET_MONEY)
+            if(gameType == Game.ALL && cell.type == (int)Achievement.TYPE.TOTAL_PLAY
+                || gameType == Game.BACCARAT && cell.type == (int)Achievement.BACCARA_TYPE.GET_MONEY)
             {
                 cell.labelProgress.text = string.Format("{0}", "0");
             }
@@ -621,7 +621,7 @@ public class Popup_Achievement : Popup_Base {
                 
                 // When goal is 0 this float division gives infinity or NaN rather than throwing.
                 cell.ProgressBar.fillAmount = ((float)info.statusCount / (float)view.goal);
-                if(gameType == Game.COMMON && cell.type == (int)Achievement.TYPE.TOTAL_PLAY)
+                if(gameType == Game.ALL && cell.type == (int)Achievement.TYPE.TOTAL_PLAY)
                 {
                     // For total plays the label shows the goal, not the player's count.
                     cell.labelProgress.text = string.Format("{0}", Utility.CommaNumber(view.goal));
@@ -659,7 +659,7 @@ public class Popup_Achievement : Popup_Base {
             }
 
             
-            if(gameType == Game.COMMON && cell.type == (int)Achievement.TYPE.TOTAL_PLAY)
+            if(gameType == Game.ALL && cell.type == (int)Achievement.TYPE.TOTAL_PLAY)
             {
                 cell.labelProgress.text = string.Format("{0}", Utility.CommaNumber(view.goal));
             }
@@ -679,7 +679,7 @@ public class Popup_Achievement : Popup_Base {
     {
         AContents retContent = new AContents();
 
-        if(gameType == Game.COMMON)
+        if(gameType == Game.ALL)
         {
             // type is the 1-based cell index cast to each game's enum, so the enum values must
             // match the table's type numbers.
@@ -823,7 +823,7 @@ public class Popup_Achievement : Popup_Base {
                     break;
             }
         }
-        else if (gameType == Game.BACCARA)
+        else if (gameType == Game.BACCARAT)
         {
             switch((Achievement.BACCARA_TYPE)type)
             {
@@ -924,7 +924,7 @@ public class Popup_Achievement : Popup_Base {
                     // claimable.
                     if(info.statusCount >= view.goal && view.visible == true)
                     {
-                        if(m_TAchievement[i].game == Game.COMMON)
+                        if(m_TAchievement[i].game == Game.ALL)
 							cntAll++;
 						else if(m_TAchievement[i].game == Game.POKDENG)
 							cntPok++;
@@ -932,7 +932,7 @@ public class Popup_Achievement : Popup_Base {
 							cntBet9++;
 						else if(m_TAchievement[i].game == Game.HOLDEM)
 							cntHoldem++;
-                        else if(m_TAchievement[i].game == Game.BACCARA)
+                        else if(m_TAchievement[i].game == Game.BACCARAT)
                             cntBaccara++;
                     }
                 }

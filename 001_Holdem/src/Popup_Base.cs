@@ -5,6 +5,9 @@ public class Popup_Base : MonoBehaviour, EventListener
     public delegate void Callback(int result);
 
     protected Callback qn = null;
+    protected Callback doit { get { return qn; } set { qn = value; } }
+    protected Callback callback { get { return qn; } set { qn = value; } }
+    protected Callback m_callback { get { return qn; } set { qn = value; } }
 
     public virtual void Awake()
     {

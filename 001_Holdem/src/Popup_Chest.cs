@@ -114,9 +114,9 @@ public class Popup_Chest : Popup_Base
 	{
 		base.Awake ();
 
-		mychips = GameManager.Get ().myPlayer.tplayer.Base.gameMoney;
-		mykeys = GameManager.Get ().myPlayer.tplayer.Base.key;
-		mydia =  GameManager.Get ().myPlayer.tplayer.Base.jewel;
+		mychips = GameManager.Get ().myPlayer.tplayer.@base.gameMoney;
+		mykeys = GameManager.Get ().myPlayer.tplayer.@base.key;
+		mydia =  GameManager.Get ().myPlayer.tplayer.@base.jewel;
 	}
 
 	// Use this for initialization
@@ -181,7 +181,7 @@ public class Popup_Chest : Popup_Base
 		if( e.type == GameEventType.SOCKET_GOT_PACKET )
 		{
 			Packet pack = e.args[0] as Packet;
-			if( pack.type == Packet.Type.OPEN_BOX_INFO_RESULT)
+			if( pack.type == Packet.Type.BoxInfoResult)
 			{
 				// This reply carries the key and chip price of each box, kept in boxinfo; the
 				// open-box result later looks its price up there, so this must arrive before any
@@ -213,7 +213,7 @@ public class Popup_Chest : Popup_Base
 				// Releases the screen lock taken while the box info was requested.
 				GameManager.Get().UnlockScreen();
 			}
-			else if ( pack.type == Packet.Type.OPEN_BOX_RESULT)
+			else if ( pack.type == Packet.Type.OpenBoxResult)
 			{
 				OpenBoxResult openBoxResult = Utility.GetExtensible<OpenBoxResult>(pack);
 				
@@ -242,7 +242,7 @@ public class Popup_Chest : Popup_Base
 						else if ( openBoxResult.rewardType == Constants.PPOINT)
 						{
 							callback = () => {
-								GameManager.Get ().myPlayer.tplayer.Base.pPoint = openBoxResult.ppoint;
+								GameManager.Get ().myPlayer.tplayer.@base.pPoint = openBoxResult.ppoint;
 							};
 						}
 
@@ -271,7 +271,7 @@ public class Popup_Chest : Popup_Base
 					mychips -= info.chips;
 
 					GameManager.Get ().SetWalletLabel (mychips);
-					GameManager.Get().myPlayer.tplayer.Base.key = (int)mykeys;
+					GameManager.Get().myPlayer.tplayer.@base.key = (int)mykeys;
 					
 					
 					// OnBuy disabled every chest button; on success they come back only after
@@ -343,8 +343,8 @@ public class Popup_Chest : Popup_Base
 		}
         else if ( e.type == GameEventType.MY_PLAYER_UPDATED)
         {
-			SetMoney(GameManager.Get().myPlayer.tplayer.Base.gameMoney);
-			SetDiamond(GameManager.Get().myPlayer.tplayer.Base.jewel);
+			SetMoney(GameManager.Get().myPlayer.tplayer.@base.gameMoney);
+			SetDiamond(GameManager.Get().myPlayer.tplayer.@base.jewel);
         }
 	}
 
@@ -377,7 +377,7 @@ public class Popup_Chest : Popup_Base
 		PlayFX ("SE_Button");
 
         Packet pack = new Packet();
-        pack.type = Packet.Type.OPEN_BOX;
+        pack.type = Packet.Type.OpenBox;
 
         OpenBox send = new OpenBox();
 
@@ -443,7 +443,7 @@ public class Popup_Chest : Popup_Base
         Popup_Prize_History popup = GameManager.Get().ShowPopup("Popup_Prize_History") as Popup_Prize_History;
 
         Packet pack = new Packet();
-        pack.type = Packet.Type.PRIZE_HISTORY;
+        pack.type = Packet.Type.PlayerPPC;
 
         GameClient.Get().SendPacket(pack);
 
@@ -465,7 +465,7 @@ public class Popup_Chest : Popup_Base
 		long target = money - cash;
 
 		if (target <= 0) {
-			GameManager.Get ().myPlayer.tplayer.Base.gameMoney = money;
+			GameManager.Get ().myPlayer.tplayer.@base.gameMoney = money;
 			label_chips.text = string.Format ("{0:#,##0}", money);
 		} else {
 			float index;
@@ -498,7 +498,7 @@ public class Popup_Chest : Popup_Base
 		long target = diamond - dia;
 		
 		if (target <= 0) {
-			GameManager.Get ().myPlayer.tplayer.Base.jewel = (int)diamond;
+			GameManager.Get ().myPlayer.tplayer.@base.jewel = (int)diamond;
 			label_dia.text = string.Format ("{0:#,##0}", diamond);
 		} else {
 			float index;

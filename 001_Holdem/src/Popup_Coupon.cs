@@ -33,7 +33,7 @@ public class Popup_Coupon : Popup_Base
 		else if( e.type == GameEventType.SOCKET_GOT_PACKET)
 		{
 			Packet pack = e.args[0] as Packet;
-			if( pack.type == Packet.Type.INPUT_COUPON_RESULT)
+			if( pack.type == Packet.Type.InputCouponResult)
 			{
 				InputCouponResult ll = Utility.GetExtensible<InputCouponResult>( pack );
 				GameManager.Get().UnlockScreen();
@@ -73,7 +73,7 @@ public class Popup_Coupon : Popup_Base
 		PlayFX ("SE_Button");	// 쿠폰 버튼 확인 소리
 
 		Packet pack = new Packet ();
-		pack.type = Packet.Type.INPUT_COUPON;
+		pack.type = Packet.Type.InputCoupon;
 
 		InputCoupon requestInputCoupon = new InputCoupon ();
 		requestInputCoupon.deviceUID = SystemInfo.deviceUniqueIdentifier;

@@ -67,7 +67,7 @@ public class Popup_Daily_Mission : Popup_Base
 		AudioListener.pause = false;
 		
 		if (bShow) {
-			GameManager.Get ().RequestReward (Packet.Type.AD_VIEW_REWARD, 1);
+			GameManager.Get ().RequestReward (Packet.Type.AdViewReward, 1);
 		} else {
 			GameManager.Get ().ShowAlertGry (Localization.Get ("P00279"), null);
 		}
@@ -124,7 +124,7 @@ public class Popup_Daily_Mission : Popup_Base
 
 			_ItemList.Refresh();
 			
-			GameManager.Get().RequestReward(Packet.Type.AD_VIEW_REWARD, 2);
+			GameManager.Get().RequestReward(Packet.Type.AdViewReward, 2);
 			break;
 		case UnityEngine.Advertisements.ShowResult.Skipped:
 			break;
@@ -162,7 +162,7 @@ public class Popup_Daily_Mission : Popup_Base
 		else if( e.type == GameEventType.SOCKET_GOT_PACKET)
 		{
 			Packet pack = e.args[0] as Packet;
-			if( pack.type == Packet.Type.MISSION_REWARD_RESULT)
+			if( pack.type == Packet.Type.MissionRewardResult)
 			{
 				MissionRewardResult ll = Utility.GetExtensible<MissionRewardResult>( pack );
 				GameManager.Get().UnlockScreen();
@@ -191,9 +191,9 @@ public class Popup_Daily_Mission : Popup_Base
 								// The reward shown is the difference between the server's chip
 								// total and the cached total, so the animation matches what was
 								// actually added.
-								long reward = (long)ll.gameMoney - player.Base.gameMoney;
+								long reward = (long)ll.gameMoney - player.@base.gameMoney;
 								
-								player.Base.gameMoney = ll.gameMoney;
+								player.@base.gameMoney = ll.gameMoney;
 								if (reward > 0) {
 									chestMrg.MakeRewards (Constants.CHIPS, reward, null);
 								}
@@ -204,7 +204,7 @@ public class Popup_Daily_Mission : Popup_Base
 								
 								// Diamonds are added from the mission's listed reward, because
 								// this reply carries only a chip total.
-								player.Base.jewel += reward;
+								player.@base.jewel += reward;
 								if (reward > 0) {
 									chestMrg.MakeRewards (Constants.DIAMOND, reward, null);
 								}
@@ -214,7 +214,7 @@ public class Popup_Daily_Mission : Popup_Base
 					}
 				}
 			}
-			else if (pack.type == Packet.Type.AD_VIEW_INFO_RESULT)
+			else if (pack.type == Packet.Type.AdvertisementInfoResult)
 			{
 				AdvertisementInfoResult ll = Utility.GetExtensible<AdvertisementInfoResult>(pack);
 				
@@ -227,7 +227,7 @@ public class Popup_Daily_Mission : Popup_Base
 				
 				GameManager.Get().UnlockScreen();
 			}
-			else if (pack.type == Packet.Type.AD_VIEW_REWARD_RESULT)
+			else if (pack.type == Packet.Type.AdViewRewardResult)
 			{
 				AdViewRewardResult ll = Utility.GetExtensible<AdViewRewardResult>(pack);
 				
@@ -252,9 +252,9 @@ public class Popup_Daily_Mission : Popup_Base
 						_ItemList.Refresh();
 						
 						TPlayer player = GameManager.Get().myPlayer.tplayer;
-						long reward = (long)ll.gameMoney - player.Base.gameMoney;
+						long reward = (long)ll.gameMoney - player.@base.gameMoney;
 
-						player.Base.gameMoney = ll.gameMoney;
+						player.@base.gameMoney = ll.gameMoney;
 						chestMrg.MakeRewards(Constants.CHIPS, reward, null);
 
 						GameManager.Get().SetWalletLabel(ll.gameMoney);
@@ -473,7 +473,7 @@ public class Popup_Daily_Mission : Popup_Base
 	/// </summary>
 	public override void OnOK()
 	{
-		GameManager.Get ().RequestList (Packet.Type.EVENT_MISSION_INFO, 0);
+		GameManager.Get ().RequestList (Packet.Type.EventMission, 0);
 
 		base.OnOK ();
 	}

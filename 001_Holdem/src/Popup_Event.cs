@@ -34,7 +34,7 @@ public class Popup_Event : Popup_Base {
 		else if ( e.type == GameEventType.SOCKET_GOT_PACKET)
 		{
 			Packet pack = e.args[0] as Packet;
-			if( pack.type == Packet.Type.BANNERS_INFO_RESULT)
+			if( pack.type == Packet.Type.EventBannerResult)
 			{
 				EventBannerResult ll = Utility.GetExtensible<EventBannerResult>(pack);
 

@@ -153,7 +153,7 @@ public class Popup_Event_Banner : Popup_Base
 				
 				Packet packet = new Packet ();		
 				ConnectFacebook cf = new ConnectFacebook ();
-				packet.type = Packet.Type.CONNET_FACEBOOK;
+				packet.type = Packet.Type.ConnectFacebook;
 				cf.userID = facebook_ID = "FB_" + token.UserId;
 				cf.name = fbName;
 				cf.imageURL = fburl;

@@ -241,7 +241,7 @@ public override void Awake()
                 if (temp_str != null)
                 {
                     Packet packet = new Packet();
-                    packet.type = Packet.Type.REQUEST_FRIEND_ADD;
+                    packet.type = Packet.Type.FacebookFriendAdd;
                     FacebookFriendAdd fa = new FacebookFriendAdd();
                     fa.facebookIds = temp_str;
                     Utility.AppendValue(packet, fa);
@@ -261,7 +261,7 @@ public override void Awake()
 
                 switch ((Packet.Type)packet.type)
                 {
-                    case Packet.Type.GAME_FRIENDS_RESULT:
+                    case Packet.Type.GameFriendsResult:
                         {
                             GameFriendsResult data = Utility.GetExtensible<GameFriendsResult>(packet);
 
@@ -311,7 +311,7 @@ public override void Awake()
                         break;
 
                     // 게임 선물 받은 정보 리절트
-                    case Packet.Type.FRIEND_GIFT_INFO_OK:
+                    case Packet.Type.FriendGiftInfoResult:
                         {
                             FriendGiftInfoResult gm = Utility.GetExtensible<FriendGiftInfoResult>(packet);
                             GameManager.Get().UnlockScreen();
@@ -324,7 +324,7 @@ public override void Awake()
                         }
                         break;
                     // 게임 선물 리워드 받은 후
-                    case Packet.Type.FRIEND_GIFT_REWARD_OK:
+                    case Packet.Type.FriendGiftRewardResult:
                         {
                             FriendGiftRewardResult gm = Utility.GetExtensible<FriendGiftRewardResult>(packet);
 
@@ -354,7 +354,7 @@ public override void Awake()
                             }
                         }
                         break;
-                    case Packet.Type.FRIEND_GIFT_CONSUME_OK:
+                    case Packet.Type.FriendGiftResult:
                     {
                         FriendGiftResult gm = Utility.GetExtensible<FriendGiftResult>(packet);
                         enableGiftCount = gm.enableGiftCount;
@@ -385,7 +385,7 @@ public override void Awake()
                     break;
 
                     //invite reward
-                    case Packet.Type.FRIEND_INVITE_INFO_OK:
+                    case Packet.Type.FriendInviteInfoResult:
                         {
                             FriendInviteInfoResult fr = Utility.GetExtensible<FriendInviteInfoResult>(packet);
                             GameManager.Get().UnlockScreen();
@@ -394,7 +394,7 @@ public override void Awake()
                             Refresh_LeftPanel();
                         }
                         break;
-                    case Packet.Type.FRIEND_INVITE_REWARD_OK:
+                    case Packet.Type.FriendInviteRewardResult:
                         {
                             FriendInviteRewardResult fr = Utility.GetExtensible<FriendInviteRewardResult>(packet);
                             if(fr.status == "PS0000")
@@ -417,7 +417,7 @@ public override void Awake()
                             }
                         }
                         break;
-                    case Packet.Type.FACEBOOK_FRIEND_INVITE_OK:
+                    case Packet.Type.FacebookFriendInviteResult:
                         {
                             FacebookFriendInviteResult fr = Utility.GetExtensible<FacebookFriendInviteResult>(packet);
                             if(fr.status == "PS0000")
@@ -433,7 +433,7 @@ public override void Awake()
                         }
                     break;
                     
-                    case Packet.Type.ALERT:
+                    case Packet.Type.Alert:
                         {
                             Alert alert = Utility.GetExtensible<Alert>(packet);
                             // Only the recommend-list alert is handled here. Its args hold the
@@ -569,7 +569,7 @@ public override void Awake()
 
     private void Request_Friend_InviteInfo()
     {
-        GameManager.Get().RequestList(Packet.Type.FRIEND_INVITE_INFO,0);
+        GameManager.Get().RequestList(Packet.Type.FriendInviteInfo,0);
     }
 
     public void Request_Friend_InviteReward()
@@ -579,7 +579,7 @@ public override void Awake()
         if ((total_invite - last_invite) >= 5)
         {
             Packet packet = new Packet();
-            packet.type = Packet.Type.FRIEND_INVITE_REWARD;
+            packet.type = Packet.Type.FriendInviteReward;
             FriendInviteReward gr = new FriendInviteReward();
             gr.rewardCount = 5;
             gr.lastRewardCount = last_invite;
@@ -590,12 +590,12 @@ public override void Awake()
 
     private void Request_Friend_GiftInfo()
     {
-        GameManager.Get().RequestList(Packet.Type.FRIEND_GIFT_INFO, 0L);
+        GameManager.Get().RequestList(Packet.Type.FriendGiftInfo, 0L);
     }
 
     private void Request_Game_FriendList()
     {
-        GameManager.Get().RequestList(Packet.Type.REQUEST_FRIEND_LIST, 2);
+        GameManager.Get().RequestList(Packet.Type.GameFriends, 2);
     }
 
     public void Request_Friend_GiftReward()
@@ -603,7 +603,7 @@ public override void Awake()
         if((total_gift - last_gift) >= 5)
         {
             Packet packet = new Packet();
-            packet.type = Packet.Type.FRIEND_GIFT_REWARD;
+            packet.type = Packet.Type.FriendGiftReward;
             // The gift reward uses the FriendInviteReward message with the same two fields, and
             // only the packet type differs.
             FriendInviteReward gr = new FriendInviteReward();
@@ -810,7 +810,7 @@ public override void Awake()
         }
 
         Packet packet = new Packet();
-        packet.type = Packet.Type.FACEBOOK_FRIEND_INVITE;
+        packet.type = Packet.Type.FacebookFriendInvite;
         FacebookFriendInvite ffi = new FacebookFriendInvite();
         ffi.facebookIds = temp_str;
         Utility.AppendValue(packet, ffi);
@@ -841,7 +841,7 @@ public override void Awake()
         }
 
         Packet packet = new Packet();
-        packet.type = Packet.Type.FACEBOOK_FRIEND_INVITE;
+        packet.type = Packet.Type.FacebookFriendInvite;
         FacebookFriendInvite ffi = new FacebookFriendInvite();
         ffi.facebookIds = temp_str;
         Utility.AppendValue(packet, ffi);
@@ -1045,7 +1045,7 @@ public override void Awake()
             string profileUrl = FacebookUtil.GetPictureURL(token.UserId, 128, 128);
             
             Packet packet = new Packet();
-            packet.type = Packet.Type.QINV_CONNECT_FACEBOOK;
+            packet.type = Packet.Type.ConnectFacebook;
             ConnectFacebook c = new ConnectFacebook();
 			// The "FB_" prefix is applied both to the stored ID and to the ID sent in the connect
 			// packet.

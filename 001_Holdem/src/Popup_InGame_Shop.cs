@@ -315,7 +315,7 @@ public class Popup_InGame_Shop : Popup_Base
 		Packet packet = new Packet();
 		
 		BuyItem reqPacket = new BuyItem();
-		packet.type = Packet.Type.BUY_ITEM;
+		packet.type = Packet.Type.BuyItem;
 		
 		if (_button == "product_1")
 		{
@@ -439,7 +439,7 @@ public class Popup_InGame_Shop : Popup_Base
 		{
 			Packet packet = e.args[0] as Packet;
 			
-			if (packet.type == Packet.Type.BUY_ITEM_SUCCESS)
+			if (packet.type == Packet.Type.BuyItemResult)
 			{
 				BuyItemResult res = Utility.GetExtensible<BuyItemResult>(packet);
 				

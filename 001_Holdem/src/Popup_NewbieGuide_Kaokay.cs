@@ -135,7 +135,7 @@ public class Popup_NewbieGuide_Kaokay : Popup_Base
         button_final_reward.enabled = false;
 
         dravira.Packet packet = new dravira.Packet();
-        packet.type = dravira.Packet.Type.EVENT_REWARD;
+        packet.type = dravira.Packet.Type.EventReward;
 
         dravira.EventReward evt = new dravira.EventReward();
         evt.type = Constants.EVENT_TYPE.NEWBIEGUIDE;
@@ -181,7 +181,7 @@ public class Popup_NewbieGuide_Kaokay : Popup_Base
                     {
                         switch (packet.type)
                         {
-                            case dravira.Packet.Type.EVENT_REWARD_RESULT:
+                            case dravira.Packet.Type.EventRewardResult:
                                 {
                                     // Other popups send the same packet type, so results are only
                                     // handled after this popup made a request.

@@ -246,7 +246,7 @@ public class Popup_NewbieGuide_Main : Popup_Base
         button_final_reward.enabled = false;
 
         dravira.Packet packet = new dravira.Packet();
-        packet.type = dravira.Packet.Type.EVENT_REWARD;
+        packet.type = dravira.Packet.Type.EventReward;
 
         dravira.EventReward evt = new dravira.EventReward();
         evt.type = Constants.EVENT_TYPE.NEWBIEGUIDE;
@@ -301,7 +301,7 @@ public class Popup_NewbieGuide_Main : Popup_Base
                     {
                         switch (packet.type)
                         {
-                            case dravira.Packet.Type.EVENT_REWARD_RESULT:
+                            case dravira.Packet.Type.EventRewardResult:
                                 {
                                     // The same packet type serves the guide popups, so only
                                     // results after this popup's own request are handled.

@@ -125,7 +125,7 @@ public class Popup_NewbieGuide_Pokdeng : Popup_Base
         button_final_reward.enabled = false;
 
         dravira.Packet packet = new dravira.Packet();
-        packet.type = dravira.Packet.Type.EVENT_REWARD;
+        packet.type = dravira.Packet.Type.EventReward;
 
         dravira.EventReward evt = new dravira.EventReward();
         evt.type = Constants.EVENT_TYPE.NEWBIEGUIDE;
@@ -169,7 +169,7 @@ public class Popup_NewbieGuide_Pokdeng : Popup_Base
                     {
                         switch (packet.type)
                         {
-                            case dravira.Packet.Type.EVENT_REWARD_RESULT:
+                            case dravira.Packet.Type.EventRewardResult:
                                 {
                                     // Results requested by other guide popups arrive on the same
                                     // packet type and are ignored here.

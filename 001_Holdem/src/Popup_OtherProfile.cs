@@ -480,7 +480,7 @@ public class Popup_OtherProfile : Popup_Base
 		}
 		else
 		{
-			if (friend_status == Friend_Status.NO)
+			if (friend_status == Friend_Status.NOT_FRIEND)
 			{
 				button_friend.enabled = true;
 				sprite_friend_icon.spriteName = "popup_profile_addFriend";
@@ -488,7 +488,7 @@ public class Popup_OtherProfile : Popup_Base
 				label_friend_normal.text = Localization.Get("P00558");
 				label_friend_cancel.text = "";
 			}
-			else if (friend_status == Friend_Status.YES)
+			else if (friend_status == Friend_Status.FRIEND)
 			{
 				button_friend.enabled = true;
 				sprite_friend_icon.spriteName = "popup_profile_unFriend";
@@ -496,7 +496,7 @@ public class Popup_OtherProfile : Popup_Base
 				label_friend_normal.text = Localization.Get("P00559");
 				label_friend_cancel.text = "";
 			}
-			else if (friend_status == Friend_Status.CANCEL)
+			else if (friend_status == Friend_Status.DELETE_RESERVATION)
 			{
 				button_friend.enabled = true;
 				sprite_friend_icon.spriteName = "";
@@ -720,7 +720,7 @@ public class Popup_OtherProfile : Popup_Base
 				GameManager.Get().LockScreen();
 				Packet packet = new Packet();
 				SendMoneyTo sendMoneyTo = new SendMoneyTo();
-				packet.type = Packet.Type.SENDMONEYTO;
+				packet.type = Packet.Type.SendMoneyTo;
 				sendMoneyTo.playerID = id;
 				sendMoneyTo.money = _money;
 				Utility.AppendValue(packet, sendMoneyTo);
@@ -817,11 +817,11 @@ public class Popup_OtherProfile : Popup_Base
 				
 				Packet packet = e.args[0] as Packet;
 				
-				if (packet.type == Packet.Type.SENDMONEYTO_R)
+				if (packet.type == Packet.Type.SendMoneyToResult)
 				{
 					GameManager.Get().UnlockScreen();
 				}
-				else if (packet.type == Packet.Type.PDPLAYERRECORD_R)
+				else if (packet.type == Packet.Type.PdPlayerRecordResult)
 				{
 					PdPlayerRecordResult result = Utility.GetExtensible<PdPlayerRecordResult>(packet);
 
@@ -841,7 +841,7 @@ public class Popup_OtherProfile : Popup_Base
 					Refresh();
 					GameManager.Get().UnlockScreen();
 				}
-				else if (packet.type ==  Packet.Type.PDBOSSPLAYERRECORD_R)
+				else if (packet.type ==  Packet.Type.PdBossPlayerRecordResult)
 				{
 					PdBossPlayerRecordResult result = Utility.GetExtensible<PdBossPlayerRecordResult>(packet);
 					friend_status = result.friendStatus;
@@ -857,7 +857,7 @@ public class Popup_OtherProfile : Popup_Base
 					Refresh();
 					GameManager.Get().UnlockScreen();
 				}
-				else if (packet.type == Packet.Type.BET9_PLAYERRECORD_R)
+				else if (packet.type == Packet.Type.Bet9PlayerRecordResult)
 				{
 					Bet9PlayerRecordResult result = Utility.GetExtensible<Bet9PlayerRecordResult>(packet);
 					friend_status = result.friendStatus;
@@ -876,7 +876,7 @@ public class Popup_OtherProfile : Popup_Base
 					Refresh();
 					GameManager.Get().UnlockScreen();
 				}
-				else if (packet.type == Packet.Type.HOLDEM_PLAYERRECORD_R)
+				else if (packet.type == Packet.Type.HdPlayerRecordResult)
 				{
 					HdPlayerRecordResult result = Utility.GetExtensible<HdPlayerRecordResult>(packet);
 					
@@ -896,7 +896,7 @@ public class Popup_OtherProfile : Popup_Base
 					Refresh();					
 					GameManager.Get().UnlockScreen();
 				}
-				else if (packet.type == Packet.Type.BACCARA_PLAYERRECORD_R)
+				else if (packet.type == Packet.Type.BacPlayerRecordResult)
 				{
 					BacPlayerRecordResult result = Utility.GetExtensible<BacPlayerRecordResult>(packet);
 					
@@ -916,25 +916,25 @@ public class Popup_OtherProfile : Popup_Base
 					Refresh();					
 					GameManager.Get().UnlockScreen();
 				}
-				else if (packet.type == Packet.Type.GAMEFRIEND_REQ_R)
+				else if (packet.type == Packet.Type.GameFriendReqResult)
 				{
 					GameFriendReqResult result = Utility.GetExtensible<GameFriendReqResult>(packet);
 					
 					if (StatusCode.isSuccess(result.status))
 					{
-						if (friend_status == Friend_Status.NO)
+						if (friend_status == Friend_Status.NOT_FRIEND)
 						{
-							friend_status = Friend_Status.YES;
+							friend_status = Friend_Status.FRIEND;
 						}
-						else if (friend_status == Friend_Status.YES)
+						else if (friend_status == Friend_Status.FRIEND)
 						{
-							friend_status = Friend_Status.CANCEL;
+							friend_status = Friend_Status.DELETE_RESERVATION;
 							string _msg = string.Format(Localization.Get("P00562"), name);
 							GameManager.Get().ShowAlertDefault(_msg, Localization.Get("P00563"), Popup_Alert_Default.Type.TITLE_AND_CONTENTS, false);
 						}
-						else if (friend_status == Friend_Status.CANCEL)
+						else if (friend_status == Friend_Status.DELETE_RESERVATION)
 						{
-							friend_status = Friend_Status.YES;
+							friend_status = Friend_Status.FRIEND;
 							GameManager.Get().ShowAlertDefault(Localization.Get("P00560"), Localization.Get("P00564"), Popup_Alert_Default.Type.TITLE_AND_CONTENTS, false);
 						}
 
@@ -954,31 +954,31 @@ public class Popup_OtherProfile : Popup_Base
 	/// </summary>
 	private void PokRecordInfo()
 	{
-		GameManager.Get().RequestList(Packet.Type.PDPLAYERRECORD, id);
+		GameManager.Get().RequestList(Packet.Type.PdPlayerRecord, id);
 		GameManager.Get().LockScreen();
 	}
 
 	private void Pok2RecordInfo()
 	{
-		GameManager.Get().RequestList(Packet.Type.PDBOSSPLAYERRECORD, id);
+		GameManager.Get().RequestList(Packet.Type.PdBossPlayerRecord, id);
 		GameManager.Get().LockScreen();
 	}
 
 	private void Bet9RecordInfo()
 	{
-		GameManager.Get().RequestList(Packet.Type.BET9_PLAYERRECORD, id);
+		GameManager.Get().RequestList(Packet.Type.Bet9PlayerRecord, id);
 		GameManager.Get().LockScreen();
 	}
 	
 	private void HoldemRecordInfo()
 	{
-		GameManager.Get().RequestList(Packet.Type.HOLDEM_PLAYERRECORD, id);
+		GameManager.Get().RequestList(Packet.Type.HdPlayerRecord, id);
 		GameManager.Get().LockScreen();
 	}
 
 	private void BaccaraRecordInfo()
 	{
-		GameManager.Get().RequestList(Packet.Type.BACCARA_PLAYERRECORD, id);
+		GameManager.Get().RequestList(Packet.Type.BacPlayerRecord, id);
 		GameManager.Get().LockScreen();
 	}
 
@@ -1027,19 +1027,19 @@ public class Popup_OtherProfile : Popup_Base
 
 		Packet packet = new Packet();
 		GameFriendReq req = new GameFriendReq();
-		packet.type = Packet.Type.GAMEFRIEND_REQ;
+		packet.type = Packet.Type.GameFriendReq;
 		req.playerID = id;
-		if (friend_status == Friend_Status.NO)
+		if (friend_status == Friend_Status.NOT_FRIEND)
 		{
-			req.type = GameFriendReq.ReqType.ADD;
+			req.type = GameFriendReq.ReqType.FRIEND;
 		}
-		else if (friend_status == Friend_Status.YES)
+		else if (friend_status == Friend_Status.FRIEND)
 		{
-			req.type = GameFriendReq.ReqType.CANCEL;
+			req.type = GameFriendReq.ReqType.INVITE;
 		}
-		else if (friend_status == Friend_Status.CANCEL)
+		else if (friend_status == Friend_Status.DELETE_RESERVATION)
 		{
-			req.type = GameFriendReq.ReqType.ACCEPT;
+			req.type = GameFriendReq.ReqType.GIFT;
 		}
 		Utility.AppendValue(packet, req);
 
@@ -1057,7 +1057,7 @@ public class Popup_OtherProfile : Popup_Base
 		if (_gameType == Game_Type.POKDENG)
 		{
 			FireRoomEvent result = new FireRoomEvent();
-			packet.type = Packet.Type.FIREROOMEVENT;
+			packet.type = Packet.Type.FireRoomEvent;
 			result.type = (int)FireRoomEvent.Event.THROW;
 			result.param1 = (int)_param1;
 			result.param2 = (long)id;
@@ -1067,7 +1067,7 @@ public class Popup_OtherProfile : Popup_Base
 		{
 			Bet9FireRoomEvent result = new Bet9FireRoomEvent();
 			
-			packet.type = Packet.Type.BET9_FIREROOMEVENT;
+			packet.type = Packet.Type.Bet9FireRoomEvent;
 			result.type = (int)Bet9FireRoomEvent.Event.THROW;
 			result.param1 = (int)_param1;
 			result.param2 = (long)id;
@@ -1077,7 +1077,7 @@ public class Popup_OtherProfile : Popup_Base
 		{
 			HdFireRoomEvent result = new HdFireRoomEvent();
 			
-			packet.type = Packet.Type.HOLDEM_FIREROOMEVENT;
+			packet.type = Packet.Type.HdFireRoomEvent;
 			result.type = (int)HdFireRoomEvent.Event.THROW;
 			result.param1 = (int)_param1;
 			result.param2 = (long)id;
@@ -1087,7 +1087,7 @@ public class Popup_OtherProfile : Popup_Base
 		{
 			PDBossFireRoomEvent result = new PDBossFireRoomEvent();
 
-			packet.type = Packet.Type.PDBOSS_FIREROOMEVENT;
+			packet.type = Packet.Type.PDBossFireRoomEvent;
 			result.type = (int)PDBossFireRoomEvent.Event.THROW;
 			result.param1 = (int)_param1;
 			result.param2 = (long)id;

@@ -50,7 +50,7 @@ public class Popup_PiggyBank : Popup_Base
 		// path.
 		if (isFinish) {
 			var packet = new Packet ();
-			packet.type = Packet.Type.RECHARGE;
+			packet.type = Packet.Type.EventReward;
 			var SendMessage = new EventReward ();
 			SendMessage.type = Constants.EVENT_TYPE.RECHARGE;
 			Utility.AppendValue (packet, SendMessage);

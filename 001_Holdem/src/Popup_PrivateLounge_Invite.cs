@@ -35,7 +35,7 @@ public class Popup_PrivateLounge_Invite : Popup_Base
 	{
 		var PacketData = new Packet ();
 		var SendMessage = new PrivateRoomInviteList ();
-		PacketData.type = Packet.Type.PRIVATE_ROOM_INVITE_LIST;
+		PacketData.type = Packet.Type.PrivateRoomInviteList;
 		// SetInfo must run before Start, or pRoomInfo is still null here.
 		SendMessage.id = pRoomInfo.id;
 		Utility.AppendValue (PacketData, SendMessage);
@@ -49,7 +49,7 @@ public class Popup_PrivateLounge_Invite : Popup_Base
 			Packet p = e.args [0] as Packet;
 			// Each result appends to the lists without clearing them, so a second result for the
 			// same room repeats every player.
-			if (p.type == Packet.Type.PRIVATE_ROOM_INVITE_LIST_RESULT) {
+			if (p.type == Packet.Type.PrivateRoomInviteListResult) {
 				var gotMessage = Utility.GetExtensible<PrivateRoomInviteListResult> (p);
 				if (StatusCode.isSuccess (gotMessage.status)) {
 					var FriendNode=gotMessage.friends.GetEnumerator();

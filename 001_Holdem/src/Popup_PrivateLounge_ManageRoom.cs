@@ -68,7 +68,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 		{
 			if (channel.isPrivate) {
 				var getdata = new PrivateGameInfo ();
-				getdata.game = dravira.Game.HOLDEM;
+				getdata.game = dravira.Game.POKDENG;
 				getdata.id = channel.id;
 				getdata.minBet = channel.minBet;
 				pGameInfo.Add (getdata);
@@ -80,7 +80,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 		{
 			if (channel.isPrivate) {
 				var getdata = new PrivateGameInfo ();
-				getdata.game = dravira.Game.BADUKI;
+				getdata.game = dravira.Game.SYRIBEX;
 				getdata.id = channel.id;
 				getdata.minBet = channel.smallBet;
 				pGameInfo.Add (getdata);
@@ -91,7 +91,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 		{
 			if (channel.isPrivate) {
 				var getdata = new PrivateGameInfo ();
-				getdata.game = dravira.Game.HD;
+				getdata.game = dravira.Game.HOLDEM;
 				getdata.id = channel.id;
 				getdata.minBet = channel.smallBet;
 				pGameInfo.Add (getdata);
@@ -191,7 +191,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 
 			if (GameList_popup.value == Localization.Get ("P00376")) {
 				//홀덤이라면
-				var targetList = pGameInfo.FindAll (obj => obj.game == dravira.Game.HOLDEM);
+				var targetList = pGameInfo.FindAll (obj => obj.game == dravira.Game.POKDENG);
 				targetList.Sort((x, y) => x.minBet.CompareTo(y.minBet));
 				foreach (var node in targetList) {
 					MinBet_popup.AddItem(string.Format("{0:#,##0}", node.minBet));
@@ -201,7 +201,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 				MinBet_popup.value = string.Format ("{0:#,##0}", targetList [0].minBet);
 			} else if (GameList_popup.value == Localization.Get ("P00377")) {
 				//바둑이라면
-				var targetList = pGameInfo.FindAll (obj => obj.game == dravira.Game.BADUKI);
+				var targetList = pGameInfo.FindAll (obj => obj.game == dravira.Game.SYRIBEX);
 				targetList.Sort((x, y) => x.minBet.CompareTo(y.minBet));
 				foreach (var node in targetList) {
 					MinBet_popup.AddItem(string.Format("{0:#,##0}", node.minBet));
@@ -209,7 +209,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 				MinBet_popup.value = string.Format ("{0:#,##0}", targetList [0].minBet);
 			} else {
 				//하이로우라면
-				var targetList = pGameInfo.FindAll (obj => obj.game == dravira.Game.HD);
+				var targetList = pGameInfo.FindAll (obj => obj.game == dravira.Game.HOLDEM);
 				targetList.Sort((x, y) => x.minBet.CompareTo(y.minBet));
 				foreach (var node in targetList) {
 					MinBet_popup.AddItem(string.Format("{0:#,##0}", node.minBet));
@@ -228,13 +228,13 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 			
 		// A game outside these three leaves the list value as it was, and the checks below then
 		// fall through to HD.
-		if (privateRoomInfo.game == dravira.Game.HOLDEM) {
+		if (privateRoomInfo.game == dravira.Game.POKDENG) {
 				GameList_popup.value = Localization.Get ("P00376");
 			}
-			else if (privateRoomInfo.game == dravira.Game.BADUKI) {
+			else if (privateRoomInfo.game == dravira.Game.SYRIBEX) {
 				GameList_popup.value = Localization.Get ("P00377");
 			}
-			else if (privateRoomInfo.game == dravira.Game.HD) {
+			else if (privateRoomInfo.game == dravira.Game.HOLDEM) {
 				GameList_popup.value = Localization.Get ("P00378");
 			}
 			label_password_value.text = privateRoomInfo.password;
@@ -296,7 +296,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 		var value = long.Parse (MinBet);
 
 		if (GameList_popup.value == Localization.Get ("P00376")) {//홀덤이라면
-			var target = pGameInfo.FindAll (obj => obj.game == dravira.Game.HOLDEM);
+			var target = pGameInfo.FindAll (obj => obj.game == dravira.Game.POKDENG);
 			target.Sort((x, y) => x.minBet.CompareTo(y.minBet));
 
 			// The stake's rank in the sorted list sets how many entry choices remain; a higher
@@ -326,7 +326,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 
 			
 		} else if (GameList_popup.value == Localization.Get ("P00377")) {//바둑이라면
-			var target = pGameInfo.FindAll (obj => obj.game == dravira.Game.BADUKI);
+			var target = pGameInfo.FindAll (obj => obj.game == dravira.Game.SYRIBEX);
 			target.Sort((x, y) => x.minBet.CompareTo(y.minBet));
 
 			for (int i=0; i<target.Count; i++) {
@@ -356,7 +356,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 			
 		} else //하이로우라면
 		{
-			var target=pGameInfo.FindAll(obj => obj.game == dravira.Game.HD);
+			var target=pGameInfo.FindAll(obj => obj.game == dravira.Game.HOLDEM);
 			target.Sort((x, y) => x.minBet.CompareTo(y.minBet));
 			
 			for (int i=0; i<target.Count; i++) {
@@ -400,7 +400,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 		PlayFX ("SE_Button");
 		var RequestData = new Packet ();
 		var createdData = new dravira.CreatePrivateRoom ();
-		RequestData.type = Packet.Type.CREATE_PRIVATE_ROOM;
+		RequestData.type = Packet.Type.CreatePrivateRoom;
 		var roomInfo = new TPrivateRoom ();
 		
 		if (POPUP_TYPE.UPDATE == current_Type) {
@@ -452,11 +452,11 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 	dravira.Game GetGameType (string _str)
 	{
 		if (_str == Localization.Get ("P00376"))//홀덤이라면
-			return dravira.Game.HOLDEM;
+			return dravira.Game.POKDENG;
 		else if (_str == Localization.Get ("P00377"))//바둑이라면
-			return dravira.Game.BADUKI;
+			return dravira.Game.SYRIBEX;
 		else
-			return dravira.Game.HD;
+			return dravira.Game.HOLDEM;
 	}
 
 	void Update ()

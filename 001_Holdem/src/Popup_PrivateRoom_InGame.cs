@@ -244,7 +244,7 @@ public class Popup_PrivateRoom_InGame : Popup_Base
             Packet packet = new Packet();
             LeavePrivateRoom LPR = new LeavePrivateRoom();
 
-            packet.type = Packet.Type.ROOM_LEAVE;
+            packet.type = Packet.Type.LeavePrivateRoom;
             LPR.id = pRoomInfo.id;
             // Only one id can be in the list, but the request field takes a list of players.
             LPR.playerIDs.AddRange(KickUserList);
@@ -257,7 +257,7 @@ public class Popup_PrivateRoom_InGame : Popup_Base
 
             Packet packet = new Packet();
             ChangeHostPrivateRoom chost = new ChangeHostPrivateRoom();
-            packet.type = Packet.Type.CHANGE_HOST_PRIVATEROOM;
+            packet.type = Packet.Type.ChangeHostPrivateRoom;
             chost.id = pRoomInfo.id;
             chost.playerID = KickUserList[0];
             Utility.AppendValue(packet, chost);

@@ -81,7 +81,7 @@ public class Popup_PrivateRoom_InviteCard : Popup_Base
         Packet packet = new Packet();
         JoinPrivateRoom data = new JoinPrivateRoom();
 
-        packet.type = Packet.Type.JOIN_PRIVATE_ROOM;
+        packet.type = Packet.Type.JoinPrivateRoom;
 
         data.id = GameManager.Get().pRoomInfo.id;
         data.password = GameManager.Get().pRoomInfo.password;
@@ -100,7 +100,7 @@ public class Popup_PrivateRoom_InviteCard : Popup_Base
         {
             Packet packet = e.args[0] as Packet;
 
-            if(packet.type == Packet.Type.INVITE_PRIVATE_ROOM )
+            if(packet.type == Packet.Type.InvitePrivateRoomResult )
             {
                 InvitePrivateRoomResult data = Utility.GetExtensible<InvitePrivateRoomResult>(packet);
 
@@ -119,11 +119,11 @@ public class Popup_PrivateRoom_InviteCard : Popup_Base
                         // 31 seconds, so the counter's integer display begins at 30.
                         GameManager.Get().finvitTime = 31f;
 
-                        if (GameManager.Get().pRoomInfo.game == Game.BACCARAT )
+                        if (GameManager.Get().pRoomInfo.game == Game.POKDENG )
                             label_title.text = string.Format(Localization.Get("P00969"), GameManager.Get().pRoomInfo.id);
                         else if (GameManager.Get().pRoomInfo.game == Game.SYRIBEX)
                             label_title.text = string.Format(Localization.Get("P00970"), GameManager.Get().pRoomInfo.id);
-                        else if (GameManager.Get().pRoomInfo.game == Game.TEXTHOLDEM)
+                        else if (GameManager.Get().pRoomInfo.game == Game.HOLDEM)
                             label_title.text = string.Format(Localization.Get("P00971"), GameManager.Get().pRoomInfo.id);
 
                         label_hostName.text = GameManager.Get().pRoomInfo.hostName;
@@ -131,7 +131,7 @@ public class Popup_PrivateRoom_InviteCard : Popup_Base
                     }
                 }
             }
-            else if (packet.type == Packet.Type.HD_JOIN_ROOM && Application.loadedLevelName != "Scene_Lobby_Holdem")
+            else if (packet.type == Packet.Type.HdJoinRoomResult && Application.loadedLevelName != "Scene_Lobby_Holdem")
             {
                 HdJoinRoomResult data = Utility.GetExtensible<HdJoinRoomResult>(packet);
 
@@ -154,7 +154,7 @@ public class Popup_PrivateRoom_InviteCard : Popup_Base
                     }
                 }
             }
-            else if (packet.type == Packet.Type.B9_JOIN_ROOM && Application.loadedLevelName != "Scene_Lobby_Syribex")
+            else if (packet.type == Packet.Type.Bet9JoinRoomResult && Application.loadedLevelName != "Scene_Lobby_Syribex")
             {
                 Bet9JoinRoomResult data = Utility.GetExtensible<Bet9JoinRoomResult>(packet);
 
@@ -176,7 +176,7 @@ public class Popup_PrivateRoom_InviteCard : Popup_Base
                     }
                 }
             }
-            else if (packet.type == Packet.Type.JOIN_ROOM && Application.loadedLevelName != "Scene_Lobby")
+            else if (packet.type == Packet.Type.JoinRoomResult && Application.loadedLevelName != "Scene_Lobby")
             {
                 JoinRoomResult data = Utility.GetExtensible<JoinRoomResult>(packet);
 
@@ -198,7 +198,7 @@ public class Popup_PrivateRoom_InviteCard : Popup_Base
                     }
                 }
             }
-            else if(packet.type == Packet.Type.JOIN_PRIVATE_ROOM )
+            else if(packet.type == Packet.Type.JoinPrivateRoomResult )
             {
                 JoinPrivateRoomResult data = Utility.GetExtensible<JoinPrivateRoomResult>(packet);
 

@@ -69,7 +69,7 @@ public class Popup_Prize_History : Popup_Base
             Packet packet = e.args[0] as Packet;
 
             //My Info receive Packet
-            if (packet.type == Packet.Type.PLAYER_PPC_INFO_RESULT)
+            if (packet.type == Packet.Type.PlayerPPCResult)
             {
                 PlayerPPCResult playerPPCInfo = Utility.GetExtensible<PlayerPPCResult>(packet);
                 myPPC_info = playerPPCInfo.ppcInfos;
@@ -81,7 +81,7 @@ public class Popup_Prize_History : Popup_Base
             }
 
             //All Info receive Packet
-            else if (packet.type == Packet.Type.TOTAL_PPC_INFO_RESULT)
+            else if (packet.type == Packet.Type.TotalPPCResult)
             {
                 TotalPPCResult totalPPCInfo = Utility.GetExtensible<TotalPPCResult>(packet);
                 // The first page replaces the list and binds it to the view. Later pages are
@@ -104,7 +104,7 @@ public class Popup_Prize_History : Popup_Base
             }
 
             //Rank Info receive Packet (PPC)
-            else if (packet.type == Packet.Type.TOTAL_RANK_BY_PPC_RESULT)
+            else if (packet.type == Packet.Type.TotalRankByPPCResult)
             {
                 TotalRankByPPCResult totalRank = Utility.GetExtensible<TotalRankByPPCResult>(packet);
                 // The isFirst_ppc and isFirst_ppcCount flags page the two rankings the same way.
@@ -124,7 +124,7 @@ public class Popup_Prize_History : Popup_Base
             }
 
             //Rank Info receive Packet (PPC Count)
-            else if (packet.type == Packet.Type.TOTAL_RANK_BY_PPC_COUNT_RESULT)
+            else if (packet.type == Packet.Type.TotalRankByPPCCountResult)
             {
                 TotalRankByPPCCountResult totalRank = Utility.GetExtensible<TotalRankByPPCCountResult>(packet);
                 if (isFirst_ppcCount)
@@ -140,14 +140,14 @@ public class Popup_Prize_History : Popup_Base
                 }
             }
 
-            else if (packet.type == Packet.Type.PlAYER_ADD_INFO_RESULT)
+            else if (packet.type == Packet.Type.PlayerAddInfoResult)
             {
                 PlayerAddInfoResult playerAddInfo = Utility.GetExtensible<PlayerAddInfoResult>(packet);
                 input_user_tel.text = playerAddInfo.info.phoneNumber;
                 GameManager.Get().UnlockScreen();
             }
 
-            else if (packet.type == Packet.Type.BUY_PPOINT_ITEM_RESULT)
+            else if (packet.type == Packet.Type.BuyPPointItemResult)
             {
                 BuyPPointItemResult vResult = Utility.GetExtensible<BuyPPointItemResult>(packet);
 
@@ -187,7 +187,7 @@ public class Popup_Prize_History : Popup_Base
                    
                     //Reguest PPC
                     Packet request = new Packet();
-                    request.type = Packet.Type.PLAYER_PPC_INFO;
+                    request.type = Packet.Type.PlayerPPC;
                     GameClient.Get().SendPacket(request);
                 }
                 else
@@ -197,7 +197,7 @@ public class Popup_Prize_History : Popup_Base
                 }
             }
 
-            else if (packet.type == Packet.Type.MY_RANK_RESULT)
+            else if (packet.type == Packet.Type.MyRankResult)
             {
                 MyRankResult myRank = Utility.GetExtensible<MyRankResult>(packet);
                 allRank.SetMyRank(myRank);
@@ -302,7 +302,7 @@ public class Popup_Prize_History : Popup_Base
 
         //Request Profile 1
         Packet requestProfile = new Packet();
-        requestProfile.type = Packet.Type.PLAYER_ADD_INFO;
+        requestProfile.type = Packet.Type.PlayerAddInfo;
         PlayerAddInfo playerInfo = new PlayerAddInfo();
         // isUpdate false makes this a read request. The reply only fills the phone field and
         // unlocks the screen.
@@ -333,7 +333,7 @@ public class Popup_Prize_History : Popup_Base
     private void RequestMyRank()
     {
         Packet request = new Packet();
-        request.type = Packet.Type.MY_RANK;
+        request.type = Packet.Type.MyRank;
         MyRank myRank = new MyRank();
         Utility.AppendValue(request, myRank);
         GameClient.Get().SendPacket(request);
@@ -342,7 +342,7 @@ public class Popup_Prize_History : Popup_Base
     private void RequestRankPPCCount()
     {
         Packet request = new Packet();
-        request.type = Packet.Type.TOTAL_RANK_BY_PPC_COUNT;
+        request.type = Packet.Type.TotalRankByPPCCount;
         TotalRankByPPCCount totalRank = new TotalRankByPPCCount();
         totalRank.page = TotalPageNum;
         Utility.AppendValue(request, totalRank);
@@ -352,7 +352,7 @@ public class Popup_Prize_History : Popup_Base
     private void RequestRankPPC()
     {
         Packet request = new Packet();
-        request.type = Packet.Type.TOTAL_RANK_BY_PPC;
+        request.type = Packet.Type.TotalRankByPPC;
         TotalRankByPPC totalRank = new TotalRankByPPC();
         totalRank.page = TotalPageNum;
         Utility.AppendValue(request, totalRank);
@@ -456,7 +456,7 @@ public class Popup_Prize_History : Popup_Base
             if(myPPC_info == null)
             {
                 Packet request = new Packet();
-                request.type = Packet.Type.PLAYER_PPC_INFO;
+                request.type = Packet.Type.PlayerPPC;
                 GameClient.Get().SendPacket(request);
                 sprite_topMyppc.alpha = 1f; sprite_topPShop.alpha = 0f;
                 obj_myPPCList.SetActive(true); obj_PShop.SetActive(false);
@@ -467,7 +467,7 @@ public class Popup_Prize_History : Popup_Base
             if (totalPPC_info == null)
             {
                 Packet request = new Packet();
-                request.type = Packet.Type.TOTAL_PPC_INFO;
+                request.type = Packet.Type.TotalPPC;
                 TotalPPC totalPPC = new TotalPPC();
                 totalPPC.page = TotalPageNum;
                 Utility.AppendValue(request, totalPPC);

@@ -33,7 +33,7 @@ public class Popup_RateAlert : Popup_Base
         Packet packet = new Packet();
         SendRateResponse sr = new SendRateResponse();
         sr.response = 1;
-        packet.type = Packet.Type.CL2GW_SEND_RATE_RESP;
+        packet.type = Packet.Type.SendRateResponse;
         Utility.AppendValue(packet, sr);
         GameClient.Get().SendPacket(packet);
 
@@ -52,7 +52,7 @@ public class Popup_RateAlert : Popup_Base
         Packet packet = new Packet();
         SendRateResponse sr = new SendRateResponse();
         sr.response = 0;
-        packet.type = Packet.Type.CL2GW_SEND_RATE_RESP;
+        packet.type = Packet.Type.SendRateResponse;
         Utility.AppendValue(packet, sr);
         GameClient.Get().SendPacket(packet);
 

@@ -40,7 +40,7 @@ public class Popup_Recommender : Popup_Base
         if (e.type == GameEventType.SOCKET_DISCONNECTED) {
         } else if (e.type == GameEventType.SOCKET_GOT_PACKET) {
             Packet packet = e.args[0] as Packet;
-            if (packet.type == Packet.Type.GW2CL_EVENT_REWARD_RESULT) {
+            if (packet.type == Packet.Type.EventRewardResult) {
                 EventRewardResult result = Utility.GetExtensible<EventRewardResult>(packet);
 
                 if (result.type == Constants.EVENT_TYPE.RECOMMEND) {
@@ -80,7 +80,7 @@ public class Popup_Recommender : Popup_Base
         PlayFX("SE_Button");
 
         Packet packet = new Packet();
-        packet.type = Packet.Type.CL2GW_EVENT_REWARD;
+        packet.type = Packet.Type.EventReward;
         EventReward value = new EventReward();
         value.type = Constants.EVENT_TYPE.RECOMMEND;
         value.args.Add(input_cscode.value);

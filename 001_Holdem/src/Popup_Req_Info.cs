@@ -134,7 +134,7 @@ public class Popup_Req_Info : Popup_Base
     {
         if (e.type == GameEventType.SOCKET_GOT_PACKET) {
             Packet packet = e.args[0] as Packet;
-            if (packet.type == Packet.Type.GW2CL_PLAYER_ADD_INFO_RESULT) {
+            if (packet.type == Packet.Type.PlayerAddInfoResult) {
                 PlayerAddInfoResult result = Utility.GetExtensible<PlayerAddInfoResult>(packet);
 
                 input_email.text = result.info.email;
@@ -273,7 +273,7 @@ public class Popup_Req_Info : Popup_Base
         }
 
         Packet packet = new Packet();
-        packet.type = Packet.Type.CL2GW_PLAYER_ADD_INFO;
+        packet.type = Packet.Type.PlayerAddInfo;
         PlayerAddInfo request = new PlayerAddInfo();
         // isUpdate is true, so the request is sent as an update to the stored info.
         request.isUpdate = true;

@@ -32,7 +32,7 @@ public class Popup_Save_Money : Popup_ShopBase
         base.HandleEvent(e);
         if (e.type == GameEventType.SOCKET_GOT_PACKET) {
             Packet packet = e.args[0] as Packet;
-            if (packet.type == Packet.Type.GW2CL_ADVERTISEMENT_REWARD_RESULT) {
+            if (packet.type == Packet.Type.AdViewRewardResult) {
                 AdViewRewardResult result = Utility.GetExtensible<AdViewRewardResult>(packet);
                 // isGetAdReward blocks GetRefill for the rest of this popup after an ad reward
                 // succeeds.
@@ -133,7 +133,7 @@ public class Popup_Save_Money : Popup_ShopBase
         if (me.@base.gameMoney < Constants.CAN_REFILL_MONEY && me.@private.remainingRefills > 0 && !isGetAdReward) {
             Packet packet = new Packet();
             BuyItem request = new BuyItem();
-            packet.type = Packet.Type.CL2GW_BUY_ITEM;
+            packet.type = Packet.Type.BuyItem;
             request.id = "popup_refill";
             request.type = 8;
 

@@ -185,7 +185,7 @@ public class Popup_Shop : Popup_ShopBase
     {
         Packet packet = new Packet();
         ShopInfoForHot hot = new ShopInfoForHot();
-        packet.type = Packet.Type.SHOP_HOT_REQUEST;
+        packet.type = Packet.Type.ShopInfoForHot;
         Utility.AppendValue(packet, hot);
         GameClient.Get().SendPacket(packet);
     }
@@ -194,7 +194,7 @@ public class Popup_Shop : Popup_ShopBase
     {
         Packet packet = new Packet();
         ShopInfoForBat request = new ShopInfoForBat();
-        packet.type = Packet.Type.SHOP_INFO_FOR_BAT_REQUEST;
+        packet.type = Packet.Type.ShopInfoForBat;
         Utility.AppendValue(packet, request);
         GameClient.Get().SendPacket(packet);
     }
@@ -696,7 +696,7 @@ public class Popup_Shop : Popup_ShopBase
     private void CheckVipProduct()
     {
         Packet packet = new Packet();
-        packet.type = Packet.Type.VIP_BENEFIT_CHECK_REQUEST;
+        packet.type = Packet.Type.VipBenefitCheck;
         VipBenefitCheck data = new VipBenefitCheck();
         // Type 1 asks about the shop item benefit.
         data.type = 1; // Shop Item
@@ -712,13 +712,13 @@ public class Popup_Shop : Popup_ShopBase
         if (e.type == GameEventType.SOCKET_GOT_PACKET)
         {
             Packet packet = e.args[0] as Packet;
-            if (packet.type == Packet.Type.VIP_BENEFIT_CHECK_RESULT)
+            if (packet.type == Packet.Type.VipBenefitCheckResult)
             {
                 VipBenefitCheckResult result = Utility.GetExtensible<VipBenefitCheckResult>(packet);
                 // The VIP benefit counts as available whenever isEnable is anything other than 1.
                 haveVIPItem = result.isEnable != 1;
             }
-            else if (packet.type == Packet.Type.STORE_BILLING_RESULT)
+            else if (packet.type == Packet.Type.StoreBillingResult)
             {
                 StoreBillingResult result = Utility.GetExtensible<StoreBillingResult>(packet);
 
@@ -766,7 +766,7 @@ public class Popup_Shop : Popup_ShopBase
                     }
                 }
             }
-            else if (packet.type == Packet.Type.BUY_ITEM_RESULT)
+            else if (packet.type == Packet.Type.BuyItemResult)
             {
                 BuyItemResult result = Utility.GetExtensible<BuyItemResult>(packet);
 
@@ -775,7 +775,7 @@ public class Popup_Shop : Popup_ShopBase
                     // Update ingame information
                     Packet success_packet = new Packet();
                     ShopInfo success_request = new ShopInfo();
-                    success_packet.type = Packet.Type.SHOP_INFO_REQUEST;
+                    success_packet.type = Packet.Type.ShopInfo;
                     Utility.AppendValue(success_packet, success_request);
                     GameClient.Get().SendPacket(success_packet);
 
@@ -818,7 +818,7 @@ public class Popup_Shop : Popup_ShopBase
                     GameManager.Get().ShowAlertDefault(message, message, Popup_Alert_Default.Type.TITLE_ONE_BUTTON, false, null, null);
                 }
             }
-            else if (packet.type == Packet.Type.LOCAL_BILLING_CALLBACK_RESULT)
+            else if (packet.type == Packet.Type.LocalBillingCallBack)
             {
                 LocalBillingCallBack result = Utility.GetExtensible<LocalBillingCallBack>(packet);
 
@@ -859,7 +859,7 @@ public class Popup_Shop : Popup_ShopBase
                 // The web view is closed whether or not the local billing succeeded.
                 GameManager.Get().CloseWebViewPopup();
             }
-            else if (packet.type == Packet.Type.FACEBOOK_BILLING_CALLBACK_RESULT)
+            else if (packet.type == Packet.Type.FacebookBillingCallBack)
             {
                 FacebookBillingCallBack result = Utility.GetExtensible<FacebookBillingCallBack>(packet);
 
@@ -897,7 +897,7 @@ public class Popup_Shop : Popup_ShopBase
                     }
                 }
             }
-            else if (packet.type == Packet.Type.SHOP_INFO_RESULT)
+            else if (packet.type == Packet.Type.ShopInfoResult)
             {
                 ShopInfoResult result = Utility.GetExtensible<ShopInfoResult>(packet);
 
@@ -912,7 +912,7 @@ public class Popup_Shop : Popup_ShopBase
                 GameManager.Get().UnlockScreen();
             }
 
-            else if (packet.type == Packet.Type.SHOP_HOT_INFO_RESULT)
+            else if (packet.type == Packet.Type.ShopInfoForHotResult)
             {
                 ShopInfoForHotResult result = Utility.GetExtensible<ShopInfoForHotResult>(packet);
 
@@ -921,7 +921,7 @@ public class Popup_Shop : Popup_ShopBase
 
                 GameManager.Get().UnlockScreen();
             }
-            else if (packet.type == Packet.Type.SHOP_INFO_FOR_BAT_RESULT)
+            else if (packet.type == Packet.Type.ShopInfoForBatResult)
             {
                 ShopInfoForBatResult result = Utility.GetExtensible<ShopInfoForBatResult>(packet);
                 BatShopItems = result.shopItems;

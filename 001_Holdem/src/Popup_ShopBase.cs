@@ -21,7 +21,7 @@ public class Popup_ShopBase : Popup_Base {
 			Packet packet = new Packet ();
 			DeveloperPayload devPayload = new DeveloperPayload ();
 			
-			packet.type = Packet.Type.DEVELOPER_PAYLOAD_REQ;
+			packet.type = Packet.Type.DeveloperPayload;
 			devPayload.shopItemId = tshopItem.id;
 			packet.AppendValue (devPayload);
 			GameClient.Get ().SendPacket (packet);
@@ -31,7 +31,7 @@ public class Popup_ShopBase : Popup_Base {
 			GameManager.Get().LockScreen();
 			Packet packet = new Packet ();
 			BuyItem tbuyItem = new BuyItem ();
-			packet.type = Packet.Type.BUY_ITEM_REQ;
+			packet.type = Packet.Type.BuyItem;
 			tbuyItem.id = tshopItem.id;
 			tbuyItem.type = tshopItem.type;
 			
@@ -45,10 +45,10 @@ public class Popup_ShopBase : Popup_Base {
 		if(e.type == GameEventType.SOCKET_GOT_PACKET){
 			Packet packet = e.args[0] as Packet;
 			
-			if(packet.type == Packet.Type.BUY_ITEM_RES){
+			if(packet.type == Packet.Type.BuyItemResult){
 				BuyItemResult tbuyItemResult = packet.GetValue<BuyItemResult> ();
 				GameManager.Get().UnlockScreen();
-			}else if(packet.type == Packet.Type.DEVELOPER_PAYLOAD_RES){
+			}else if(packet.type == Packet.Type.DeveloperPayloadResult){
 				DeveloperPayloadResult devPayload = packet.GetValue<DeveloperPayloadResult> ();
 				string developerPayload = devPayload.developerPayload;
 				// Replies for any item other than the last one requested are ignored, so only the

@@ -1,6 +1,6 @@
 using UnityEngine;
 using dravira;
-using LitJson;
+
 
 /// <summary>
 /// One shop row; a click hands its item to the parent popup's BuyItem, which ignores a null item.

@@ -408,7 +408,7 @@ public class Popup_Vault : Popup_Base {
 
 			Packet packet = new Packet();
 			BankMoneyTransfer m = new BankMoneyTransfer();
-			packet.type = Packet.Type.BANKMONEY_TRANSFER_REQ;
+			packet.type = Packet.Type.BankMoneyTransfer;
 			m.task = dravira.BankMoneyTransfer.TransferTask.DEPOSIT;
 			m.transferMoney = input;
 			packet.AppendValue(m);
@@ -437,7 +437,7 @@ public class Popup_Vault : Popup_Base {
 
 			Packet packet = new Packet();
 			BankMoneyTransfer m = new BankMoneyTransfer();
-			packet.type = Packet.Type.BANKMONEY_TRANSFER_REQ;
+			packet.type = Packet.Type.BankMoneyTransfer;
 			m.task = dravira.BankMoneyTransfer.TransferTask.WITHDRAW;
 			m.transferMoney = input;
 			packet.AppendValue(m);
@@ -460,7 +460,7 @@ public class Popup_Vault : Popup_Base {
 			PlayFX("SE_Button");
 			Packet packet = new Packet();
 			BankMoneyUpgrade m = new BankMoneyUpgrade ();
-            packet.type = Packet.Type.BANKMONEY_UPGRADE_REQ;
+            packet.type = Packet.Type.BankMoneyUpgrade;
 			// Asks for exactly one level up; the reply sets the level and the jewel count is
 			// reduced locally.
 			m.upgradeLevel = bankMoneyLevel + 1;
@@ -596,7 +596,7 @@ public class Popup_Vault : Popup_Base {
 		base.HandleEvent(e);
 		if(e.type == GameEventType.SOCKET_GOT_PACKET){
 			Packet packet = e.args[0] as Packet;
-			if(packet.type == Packet.Type.BANKMONEY_TRANSFER_RES) {
+			if(packet.type == Packet.Type.BankMoneyTransferResult) {
 				BankMoneyTransferResult tbankmoneyTransfer = packet.GetValue<BankMoneyTransferResult> ();
 
 				if(StatusCode.isSuccess(tbankmoneyTransfer.status)) {
@@ -641,7 +641,7 @@ public class Popup_Vault : Popup_Base {
 				}
 
 				GameManager.Get().DispatchEvent(new GameEvent(GameEventType.MY_PLAYER_UPDATED));
-			} else if(packet.type == Packet.Type.BANKMONEY_UPGRADE_RES) {
+			} else if(packet.type == Packet.Type.BankMoneyUpgradeResult) {
 				BankMoneyUpgradeResult tbankmoneyUpgrade = packet.GetValue<BankMoneyUpgradeResult> ();
 
 				if(StatusCode.isSuccess(tbankmoneyUpgrade.status)) {

@@ -185,7 +185,7 @@ public class Room
             Packet p = e.args[0] as Packet;
             switch (p.type)
             {
-                case Packet.Type.ROOM_STATED_CHANGED:
+                case Packet.Type.RoomStateChanged:
                     {
                         dravira.RoomStateChanged m = p.GetExtensible<dravira.RoomStateChanged>();
                         // Captured before troom is replaced so listeners can compare old and new
@@ -195,7 +195,7 @@ public class Room
                         this.Refresh();
                     }
                     break;
-                case Packet.Type.UPDATED_DECKS:
+                case Packet.Type.UpdatedDecks:
                     {
                         // UPDATED_DECKS is read with the same message type as a state change, but
                         // oldState is left unchanged.
@@ -204,7 +204,7 @@ public class Room
                         this.Refresh();
                     }
                     break;
-                case Packet.Type.FIRE_ROOM_EVENT:
+                case Packet.Type.FireRoomEvent:
                     {
                         dravira.FireRoomEvent m = p.GetExtensible<dravira.FireRoomEvent>();
                         if (m.room != null)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using dravira;
-using DarkTonic.MasterAudio;
+
 
 [ExecuteInEditMode]
 public class Scene_Game : Scene_Base {
@@ -137,7 +137,7 @@ public class Scene_Game : Scene_Base {
 		if ( this.room == null ) return;
 		PlayFX("SE_Entry");
 		PlayMusic("B_Pokdeng");
-		GameManager.Get().RequestList(Packet.Type.INGAME_SHOP_LIST, 0);
+		GameManager.Get().RequestList(Packet.Type.ShopInfo, 0);
 		this.HandleBeginState( room.state );
 	}
 
@@ -218,16 +218,16 @@ public class Scene_Game : Scene_Base {
 		} else if ( e.type == GameEventType.SOCKET_GOT_PACKET ) {
 			Packet packet = (Packet)e.args[0];
 			switch ( packet.type ) {
-				case Packet.Type.ROOM_STATE_CHANGED: {
+				case Packet.Type.RoomStateChanged: {
 					RoomStateChanged body = Utility.GetExtensible<RoomStateChanged>( packet );
 					this.HandleBeginState( body.room.state );
 					break;
 				}
-				case Packet.Type.UPDATED_DECKS: {
+				case Packet.Type.UpdatedDecks: {
 					this.HandleUpdatedDecks();
 					break;
 				}
-				case Packet.Type.FIRE_ROOM_EVENT: {
+				case Packet.Type.FireRoomEvent: {
 					FireRoomEvent body = Utility.GetExtensible<FireRoomEvent>( packet );
 					if ( body.type == (int)Constants.Room.EventType.AUTO_HIT ) {
 						// Only the local player's own auto-hit marks the hit/stay panel.
@@ -274,7 +274,7 @@ public class Scene_Game : Scene_Base {
 					}
 					break;
 				}
-				case Packet.Type.SAY: {
+				case Packet.Type.Say: {
 					Say body = Utility.GetExtensible<Say>( packet );
 					foreach ( Cell_Deck deck in this.decks ) {
 						if ( deck.tplayer == null || deck.tplayer.id != body.playerID ) continue;
@@ -283,22 +283,22 @@ public class Scene_Game : Scene_Base {
 					}
 					break;
 				}
-				case Packet.Type.ALERT: {
+				case Packet.Type.AlertList: {
 					break;
 				}
-				case Packet.Type.JACKPOTUPDATED: {
+				case Packet.Type.JackpotUpdated: {
 					JackpotUpdated body = Utility.GetExtensible<JackpotUpdated>( packet );
 					this.jackpotLabel.UpdateNumber( body.jackpotMoney );
 					break;
 				}
-				case Packet.Type.ALERT_DLG: {
+				case Packet.Type.Alert: {
 					Alert body = Utility.GetExtensible<Alert>( packet );
 					if (body.id == Constants.EventAlert.EVENT_GAME_PLAY_INGAME && !RoundEvent.isLoaded)
 						RoundEvent.SetInfo(body.args);
 					
 					break;
 				}
-				case Packet.Type.KICK_OUT: {
+				case Packet.Type.LeaveRoomResult: {
 					// gatheringPackets is set before the scene change, on both the kick and leave
 					// paths.
 					this.gatheringPackets = true;
@@ -307,7 +307,7 @@ public class Scene_Game : Scene_Base {
 					if ( isReservedKickOut ) {
 						GameManager.Get().DispatchEvent( new GameEvent(GameEventType.KICKOUT_FROM_GAMEROOM, null, null ) );
 					}
-					if ( pRoomInfo.game == Game.POKDENG ) {
+					if ( pRoomInfo.game == Game.ALL ) {
 						Scene_Game.Get().GoScene( "Scene_Lobby" );
 					} else {
 						Scene_Game.Get().GoScene( "Scene_Private_Lounge" );
@@ -315,12 +315,12 @@ public class Scene_Game : Scene_Base {
 					
 					break;
 				}
-				case Packet.Type.SHOW_CENTER_LABEL: {
+				case Packet.Type.ShowCenterLabel: {
 					ShowCenterLabel body = Utility.GetExtensible<ShowCenterLabel>( packet );
 					jackpotPanel.ShowText(body.text);
 					break;
 				}
-				case Packet.Type.NOTIFY_FINISH_ACHIEVEMENT : {
+				case Packet.Type.AchievementNotice : {
 					GameManager.Get().is_newAchieve = 1;
 					break;
 				}
@@ -332,7 +332,7 @@ public class Scene_Game : Scene_Base {
 		pRoomInfo.channel = _new.channel;
 		pRoomInfo.curPlayCount = _new.curPlayCount;
 		pRoomInfo.entryMinMoney = _new.entryMinMoney;
-		pRoomInfo.game = Game.PRIVATE_ROOM;
+		pRoomInfo.game = Game.POKDENG;
 		pRoomInfo.hostName = _new.hostName;
 		pRoomInfo.hostPlayer = _new.hostPlayer;
 		pRoomInfo.hostProfileImg = _new.hostProfileImg;
@@ -349,7 +349,7 @@ public class Scene_Game : Scene_Base {
 		int playerIndex = this.room.players.IndexOf( this.room.myTPlayer );
 		// In the NONE state every seat is cleared first, so players who left do not stay drawn on
 		// a seat nobody fills again.
-		if ( Scene_Game.Get().room.state == (int)Room.State.NONE ) {
+		if ( Scene_Game.Get().room.state == (int)Room.State.WAITING ) {
 			foreach( Cell_Deck cell in decks ) {
 				cell.tplayer = null;
 			}
@@ -389,10 +389,10 @@ public class Scene_Game : Scene_Base {
 		}
 		// A private room shows its number instead of the room name. SetPrivateRoom sets game to
 		// PRIVATE_ROOM, so any room that has privateRoom data takes this branch.
-		this.nameLabel.text = pRoomInfo.game != Game.POKDENG ? string.Format("NO.{0}", pRoomInfo.id) : this.room.troom.name;
+		this.nameLabel.text = pRoomInfo.game != Game.ALL ? string.Format("NO.{0}", pRoomInfo.id) : this.room.troom.name;
 		// Only the dealer in a public room, or the host in a private room, sees the start button.
 		// It also needs state 0 and at least two players.
-		if ( pRoomInfo.game == Game.POKDENG ) {
+		if ( pRoomInfo.game == Game.ALL ) {
 			Utility.SetActiveNGUI( this.startGameBackground, this.room.isDealer && this.room.state == 0 && this.room.playerCount >= 2 );
 			Utility.SetActiveNGUI( this.startGameButton, this.room.isDealer && this.room.state == 0 && this.room.playerCount >= 2 );
 		} else {
@@ -406,12 +406,12 @@ public class Scene_Game : Scene_Base {
 		Scene_Game.Get().PlayFX("SE_Exit");
 		Packet packet = new Packet();
 		LeaveRoom body = new LeaveRoom();
-		packet.type = Packet.Type.LEAVE_ROOM;
+		packet.type = Packet.Type.LeaveRoom;
 		Utility.AppendValue( packet, body );
 		GameClient.Get().SendPacket(packet);
 		this.gatheringPackets = true;
 		GameManager.Get().DispatchEvent( new GameEvent(GameEventType.KICKOUT_FROM_GAMEROOM, null, null ) );
-		if ( pRoomInfo.game == Game.POKDENG ) {
+		if ( pRoomInfo.game == Game.ALL ) {
 			Scene_Game.Get().GoScene("Scene_Lobby");
 		} else {
 			Scene_Game.Get().GoScene("Scene_Private_Lounge");
@@ -422,10 +422,10 @@ public class Scene_Game : Scene_Base {
 		Scene_Game.Get().PlayFX("SE_Exit");
 		Packet packet = new Packet();
 		LeaveRoom body = new LeaveRoom();
-		packet.type = Packet.Type.LEAVE_ROOM;
+		packet.type = Packet.Type.LeaveRoom;
 		Utility.AppendValue( packet, body );
 		GameClient.Get().SendPacket(packet);
-		if ( pRoomInfo.game == Game.POKDENG ) {
+		if ( pRoomInfo.game == Game.ALL ) {
 			Scene_Game.Get().GoScene("Scene_Lobby");
 		} else {
 			Scene_Game.Get().GoScene("Scene_Private_Lounge");
@@ -438,7 +438,7 @@ public class Scene_Game : Scene_Base {
 		Packet packet = new Packet();
 		Bet body = new Bet();
 		body.amount = amount;
-		packet.type = Packet.Type.BET;
+		packet.type = Packet.Type.Bet;
 		Utility.AppendValue( packet, body );
 		GameClient.Get().SendPacket(packet);
 		// Placing a bet counts as an action and resets the inactivity count checked at INIT_ROUND.
@@ -457,7 +457,7 @@ public class Scene_Game : Scene_Base {
 		Packet packet = new Packet();
 		DealerOpenPlayer body = new DealerOpenPlayer();
 		body.playerID = playerID;
-		packet.type = Packet.Type.DEALER_OPEN_PLAYER;
+		packet.type = Packet.Type.DealerOpenPlayer;
 		Utility.AppendValue( packet, body );
 		GameClient.Get().SendPacket(packet);
 		// The local selection event is raised right after the request is sent, without waiting for
@@ -468,7 +468,7 @@ public class Scene_Game : Scene_Base {
 	public void OnStartGame() {
 		Packet packet = new Packet();
 		StartGame body = new StartGame();
-		packet.type = Packet.Type.START_GAME;
+		packet.type = Packet.Type.StartGame;
 		Utility.AppendValue( packet, body );
 		GameClient.Get().SendPacket(packet);
 	}
@@ -731,8 +731,8 @@ public class Scene_Game : Scene_Base {
 	}
 	
 	private void HandleEndState( int state ) {
-		if ( state == Room.State.START_GAME ) {
-		} else if ( state == Room.State.BEGIN_DEALER ) {
+		if ( state == Room.State.DISTRIBUTE_CARDS ) {
+		} else if ( state == Room.State.DEALER_OPEN_PLAYERS ) {
 			foreach( Cell_Deck deck in this.decks ) {
 				deck.selectable = false;
 			}
@@ -754,37 +754,37 @@ public class Scene_Game : Scene_Base {
 		this.HandleUpdatedDecks();
 		Scene_Game.Get().StopFX("SE_Timer");
 
-		if (state == Room.State.BEGIN_BAT) {
+		if (state == Room.State.BET) {
 			Utility.SetActiveNGUI( this.centerMessage, true );
 			this.centerLabelMessage.text = Localization.Get( "P00268" );
-		} else if (state == Room.State.BEGIN_TURN) {
+		} else if (state == Room.State.PLAYER_HIT_OR_STAY) {
 			Utility.SetActiveNGUI( this.centerMessage, true );
 			this.centerLabelMessage.text = Localization.Get( "P00269" );
-		} else if (state == Room.State.BEGIN_DEALER) {
+		} else if (state == Room.State.DEALER_OPEN_PLAYERS) {
 			Utility.SetActiveNGUI( this.centerMessage, true );
 			this.centerLabelMessage.text = Localization.Get( "P00270" );
-		} else if (state == Room.State.END_DEALER) {
+		} else if (state == Room.State.DEALER_HIT_OR_STAY) {
 			Utility.SetActiveNGUI( this.centerMessage, true );
 			this.centerLabelMessage.text = Localization.Get( "P00271" );
 		} else {
 			Utility.SetActiveNGUI( this.centerMessage, false );
 		}
 		
-		if(pRoomInfo.game == Game.POKDENG) {
+		if(pRoomInfo.game == Game.ALL) {
 			_MissionBox.HandleBeginState(state, myDeck);
 		}
 
-		if ( state == Room.State.NONE ) {
+		if ( state == Room.State.WAITING ) {
 			this.centerLabel.text = string.Empty;
 			this.enableAutoHit = false;
 			this.centerDockPanel.Reset();
-		} else if ( state == Room.State.INIT_ROUND ) {
+		} else if ( state == Room.State.END_ROUND ) {
 			// A reserved exit hands the host role to NextHostUserID before sending the leave
 			// request. The return also skips the per-deck HandleBeginState at the end.
 			if(isReservedExit) {
 				Packet packet = new Packet();
 				ChangeHostPrivateRoom body = new ChangeHostPrivateRoom();
-				packet.type = Packet.Type.CHANGE_HOST_PRIVATE_ROOM;
+				packet.type = Packet.Type.ChangeHostPrivateRoom;
 				body.id = pRoomInfo.id;
 				body.playerID = this.NextHostUserID;
 				Utility.AppendValue( packet, body );
@@ -792,11 +792,11 @@ public class Scene_Game : Scene_Base {
 				
 				packet = new Packet();
 				LeaveRoom body2 = new LeaveRoom();
-				packet.type = Packet.Type.LEAVE_ROOM;
+				packet.type = Packet.Type.LeaveRoom;
 				Utility.AppendValue( packet, body2 );
 				GameClient.Get().SendPacket(packet);
 				
-				if ( pRoomInfo.game == Game.POKDENG ) {
+				if ( pRoomInfo.game == Game.ALL ) {
 					Scene_Game.Get().GoScene( "Scene_Lobby" );
 				} else {
 					Scene_Game.Get().GoScene( "Scene_Private_Lounge" );
@@ -807,10 +807,10 @@ public class Scene_Game : Scene_Base {
 			this.UpdateJackpotPanel();
 			// More than 3 rounds without an action (4 or more) removes the player from a public
 			// room. ApplyBet resets the counter.
-			if ( myDeck.playerNonActionCnt > 3 && pRoomInfo.game == Game.POKDENG ) {
+			if ( myDeck.playerNonActionCnt > 3 && pRoomInfo.game == Game.ALL ) {
 				Packet packet = new Packet();
 				LeaveRoom body = new LeaveRoom();
-				packet.type = Packet.Type.LEAVE_ROOM;
+				packet.type = Packet.Type.LeaveRoom;
 				Utility.AppendValue( packet, body );
 				GameClient.Get().SendPacket(packet);
 				Scene_Game.Get().GoScene("Scene_Lobby");
@@ -830,9 +830,9 @@ public class Scene_Game : Scene_Base {
 					}
 				}
 			}
-		} else if ( state == Room.State.START_GAME ) {
+		} else if ( state == Room.State.DISTRIBUTE_CARDS ) {
 			Scene_Game.Get().PlayFX("SE_Startgame");
-		} else if ( state == Room.State.BEGIN_BAT ) {
+		} else if ( state == Room.State.BET ) {
 			// The dealer never bets. A player can bet only while in the game and with table money
 			// of at least the minimum bet.
 			if ( ! this.room.isDealer ) {
@@ -840,7 +840,7 @@ public class Scene_Game : Scene_Base {
 					this.betPanel.isEnabled = this.room.myTPlayer.game.tableMoney >= this.room.options.minBat;
 				}
 			}
-		} else if ( state == Room.State.BEGIN_TURN ) {
+		} else if ( state == Room.State.PLAYER_HIT_OR_STAY ) {
 			this.centerDockPanel.HideCardsOnDealer(false);
 			Scene_Game.Get().PlayFX("V_Player_HitOrStand");
 			if ( myDeckInGame && ! this.room.isDealer && ! this.room.myTPlayer.game.didHitStay ) {
@@ -852,7 +852,7 @@ public class Scene_Game : Scene_Base {
 				}
 				Scene_Game.Get().PlayFX("SE_Myturn");
 			}
-		} else if ( state == Room.State.END_TURN ) {
+		} else if ( state == Room.State.PLAYER_POK_DISPLAY ) {
 			this.centerDockPanel.HideCardsOnDealer(false);
 			
 			// 승리자 이펙트 보여주기
@@ -868,19 +868,19 @@ public class Scene_Game : Scene_Base {
 			if ( pokPlayerCells.Count != 0 ) {
 				this.centerDockPanel.AddPlayerPokResultActionQueue(pokPlayerCells, 1);
 			}
-		} else if ( state == Room.State.BEGIN_DEALER ) {
+		} else if ( state == Room.State.DEALER_OPEN_PLAYERS ) {
 			this.centerDockPanel.HideCardsOnDealer(false);
 			if ( myDeckInGame && this.room.isDealer ) {
 				this.hitStayPanel.isEnabled = true;
 			}
-		} else if ( state == Room.State.END_DEALER ) {
+		} else if ( state == Room.State.DEALER_HIT_OR_STAY ) {
 			this.centerDockPanel.HideCardsOnDealer(false);
 			Scene_Game.Get().PlayFX("V_Dealer_HitOrStand");
 			if ( myDeckInGame && this.room.isDealer ) {
 				this.hitStayPanel.isEnabled = true;
 				Scene_Game.Get().PlayFX("SE_Myturn");
 			}
-		} else if ( state == Room.State.BEGIN_RESULT_TURN ) {
+		} else if ( state == Room.State.ALL_OPEN_CARDS ) {
 			this.centerDockPanel.HideCardsOnDealer(false);
 			Scene_Game.Get().PlayFX("SE_ResultTurn");
 			this.centerDockPanel.ResetActionQueue();
@@ -917,7 +917,7 @@ public class Scene_Game : Scene_Base {
 				dealerDeck.isMustFinalDisplay = true;				
 			}
 
-		} else if ( state == Room.State.END_ROUND) {
+		} else if ( state == Room.State.FINAL_MATCH_DISPLAY) {
 			this.centerDockPanel.ResetActionQueue();
 			List<Cell_Deck> draw_deck 		= new List<Cell_Deck>();
 			List<Cell_Deck> lose_deck 		= new List<Cell_Deck>();
@@ -952,7 +952,7 @@ public class Scene_Game : Scene_Base {
 			this.centerDockPanel.AddFinalMatchDisplayActionQueue(draw_deck, 0);
 			this.centerDockPanel.AddFinalMatchDisplayActionQueue(lose_deck, -1);
 			this.centerDockPanel.AddFinalMatchDisplayActionQueue(win_deck, 1);
-		} else if ( state == Room.State.ERROR ) {
+		} else if ( state == Room.State.CLEAR_PLAYER ) {
 			string title = "P00102";
 			string msg = Localization.Get("P00555");
 			GameManager.Get().ShowAlertDefault(title, msg, Popup_Alert_Default.Type.TITLE_ONE_BUTTON, false, null, (result) =>{

@@ -240,12 +240,12 @@ public class Scene_Lobby : Scene_Base
             dravira.Packet pkt = (e.args[0] as dravira.Packet);
             switch (pkt.type)
             {
-                case dravira.Packet.Type.JANDPOT_UPDATED:
+                case dravira.Packet.Type.JackpotUpdated:
                     dravira.JackpotUpdated jackpotUpdated = Utility.GetExtensible<dravira.JackpotUpdated>(pkt);
                     jackpotLabel.UpdateNumber(jackpotUpdated.jackpotMoney);
 
                     break;
-                case dravira.Packet.Type.GET_ROOMS_RESULT:
+                case dravira.Packet.Type.GetRoomsResult:
                     dravira.GetRoomsResult resultGetRooms = Utility.GetExtensible<dravira.GetRoomsResult>(pkt);
                     if (StatusCode.isSuccess(resultGetRooms.status))
                     {
@@ -255,7 +255,7 @@ public class Scene_Lobby : Scene_Base
                     }
 
                     break;
-                case dravira.Packet.Type.JOIN_ROOM_RESULT:
+                case dravira.Packet.Type.JoinRoomResult:
                     dravira.JoinRoomResult result = Utility.GetExtensible<dravira.JoinRoomResult>(pkt);
                     GameManager.Get().UnlockScreen();
                     if (StatusCode.isSuccess(result.status))
@@ -285,7 +285,7 @@ public class Scene_Lobby : Scene_Base
                     }
 
                     break;
-                case dravira.Packet.Type.PLAYER_UPDATED:
+                case dravira.Packet.Type.PlayerUpdated:
                     PlayerUpdated player_updated = Utility.GetExtensible<PlayerUpdated>(pkt);
                     SetWallet_delegate(player_updated.player.@base.gameMoney);
                     break;
@@ -314,7 +314,7 @@ public class Scene_Lobby : Scene_Base
         Packet pkt = new Packet();
         GetRooms test_getChannel = new GetRooms();
 
-        pkt.type = Packet.Type.GET_ROOMS;
+        pkt.type = Packet.Type.GetRooms;
 
         Utility.AppendValue(pkt, test_getChannel);
         GameClient.Get().SendPacket(pkt);
@@ -325,7 +325,7 @@ public class Scene_Lobby : Scene_Base
         Packet pkt = new Packet();
         JoinRoom test_joinRoom = new JoinRoom();
 
-        pkt.type = Packet.Type.JOIN_ROOM;
+        pkt.type = Packet.Type.JoinRoom;
         test_joinRoom.id = id;
 
         Utility.AppendValue(pkt, test_joinRoom);
@@ -338,7 +338,7 @@ public class Scene_Lobby : Scene_Base
         Packet pkt = new Packet();
         JoinRoom test_joinRoom = new JoinRoom();
 
-        pkt.type = Packet.Type.JOIN_ROOM;
+        pkt.type = Packet.Type.JoinRoom;
 
         test_joinRoom.id = -1000;
         test_joinRoom.channelId = id;

@@ -182,7 +182,7 @@ public class Scene_Login : Scene_Base
             Packet packet = new Packet();
             LocalizeInfo param = new LocalizeInfo();
 
-            packet.type = Packet.Type.Localize;
+            packet.type = Packet.Type.LocalizeInfo;
             Utility.AppendValue(packet, param);
             GameClient.Get().SendPacket(packet);
             GameManager.Get().SetLanguage(2);
@@ -308,7 +308,7 @@ public class Scene_Login : Scene_Base
             Packet packet = new Packet();
             Init param = new Init();
 
-            packet.type = Packet.Type.INIT;
+            packet.type = Packet.Type.Init;
 
             param.deviceUID = SystemInfo.deviceUniqueIdentifier;
             Utility.AppendValue(packet, param);
@@ -320,7 +320,7 @@ public class Scene_Login : Scene_Base
 
             switch (packet.type)
             {
-                case Packet.Type.INIT_RESULT:
+                case Packet.Type.InitResult:
                 {
                     isAppCloseTimer = false;
                     InitResult param = Utility.GetExtensible<InitResult>(packet);
@@ -473,7 +473,7 @@ public class Scene_Login : Scene_Base
                     }
                 }
                     break;
-                case Packet.Type.LOGIN_RESULT:
+                case Packet.Type.LoginResult:
                 {
                     var loginResult = Utility.GetExtensible<LoginResult>(packet);
                     ShowLoadingPanel(true, Localization.Get("P00004"), 0.1f);
@@ -493,7 +493,7 @@ public class Scene_Login : Scene_Base
                     }
                 }
                     break;
-                case Packet.Type.LOCALIZE_INFO_RESULT:
+                case Packet.Type.LocalizeInfoResult:
                 {
                     var messageUpdated = Utility.GetExtensible<LocalizeInfoResult>(packet);
                     int languageTyoe = 2;
@@ -561,7 +561,7 @@ public class Scene_Login : Scene_Base
         Packet packet = new Packet();
         Login param = new Login();
 
-        packet.type = Packet.Type.LOGIN;
+        packet.type = Packet.Type.Login;
 
         if (_loginViaFB)
         {

@@ -146,7 +146,7 @@ public class Scene_Private_Lounge : Scene_Base
         {
             Packet packet = new Packet();
             SearchPrivateRoom request = new SearchPrivateRoom();
-            packet.type = Packet.Type.PP_SearchPrivateRoomRequest;
+            packet.type = Packet.Type.SearchPrivateRoom;
             request.id = int.Parse(label_input_value.text);
             Utility.AppendValue(packet, request);
             GameClient.Get().SendPacket(packet);
@@ -195,15 +195,15 @@ public class Scene_Private_Lounge : Scene_Base
 
         Packet packet = new Packet();
         PrivateRoomList request = new PrivateRoomList();
-        packet.type = Packet.Type.PP_RoomListRequest;
+        packet.type = Packet.Type.PrivateRoomList;
          
         if (_str ==  "POKDENG" || _str == null)
         {
-            request.game = Game.PD;
+            request.game = Game.POKDENG;
         }
         else if (_str == "KAOKAY")
         {
-            request.game = Game.KK;
+            request.game = Game.SYRIBEX;
         }
         else
         {
@@ -240,7 +240,7 @@ public class Scene_Private_Lounge : Scene_Base
     {
         Packet packet = new Packet();
         JoinPrivateRoom request = new JoinPrivateRoom();
-        packet.type = Packet.Type.PP_JoinPrivateRoomRequest;
+        packet.type = Packet.Type.JoinPrivateRoom;
         request.id = _id;
         request.password = _pw != null? _pw : room_password;
         Utility.AppendValue(packet, request);
@@ -260,7 +260,7 @@ public class Scene_Private_Lounge : Scene_Base
         else if (e.type == GameEventType.SOCKET_GOT_PACKET)
         {
             var packet = e.args[0] as Packet;
-            if (packet.type == Packet.Type.PP_RoomListResult)
+            if (packet.type == Packet.Type.PrivateRoomListResult)
             {
                 var re = Utility.GetExtensible<PrivateRoomListResult>(packet);
                 GameManager.Get().UnlockScreen();
@@ -289,7 +289,7 @@ public class Scene_Private_Lounge : Scene_Base
                     obj_no_RoomList.SetActive(true);
                 }
             }
-            else if (packet.type == Packet.Type.PP_SearchPrivateRoomResult)
+            else if (packet.type == Packet.Type.SearchPrivateRoomResult)
             {
                 var re = Utility.GetExtensible<SearchPrivateRoomResult>(packet);
                 GameManager.Get().UnlockScreen();
@@ -320,7 +320,7 @@ public class Scene_Private_Lounge : Scene_Base
                     label_input_value.text = string.Empty;
                 }
             }
-            else if (packet.type == Packet.Type.PP_JoinPrivateRoomResult)
+            else if (packet.type == Packet.Type.JoinPrivateRoomResult)
             {
                 var re = Utility.GetExtensible<JoinPrivateRoomResult>(packet);
                 GameManager.Get().UnlockScreen();
@@ -334,7 +334,7 @@ public class Scene_Private_Lounge : Scene_Base
                 label_input_value.text = string.Empty;
             }
 
-            else if (packet.type == Packet.Type.SC_HD_JoinRoomResult && GameManager.Get().pRoomInfo == null)
+            else if (packet.type == Packet.Type.HdJoinRoomResult && GameManager.Get().pRoomInfo == null)
             {
                 var re = Utility.GetExtensible<HdJoinRoomResult>(packet);
                 GameManager.Get().UnlockScreen();
@@ -354,7 +354,7 @@ public class Scene_Private_Lounge : Scene_Base
                 input_room.value = string.Empty;
                 label_input_value.text = string.Empty;
             }
-            else if (packet.type == Packet.Type.SC_B9_JoinRoomResult && GameManager.Get().pRoomInfo == null)
+            else if (packet.type == Packet.Type.Bet9JoinRoomResult && GameManager.Get().pRoomInfo == null)
             {
                 var re = Utility.GetExtensible<Bet9JoinRoomResult>(packet);
                 GameManager.Get().UnlockScreen();
@@ -375,7 +375,7 @@ public class Scene_Private_Lounge : Scene_Base
                 label_input_value.text = string.Empty;
             }
 
-            else if (packet.type == Packet.Type.SC_JoinRoomResult && GameManager.Get().pRoomInfo == null)
+            else if (packet.type == Packet.Type.JoinRoomResult && GameManager.Get().pRoomInfo == null)
             {
                 var re = Utility.GetExtensible<JoinRoomResult>(packet);
                 GameManager.Get().UnlockScreen();
@@ -412,7 +412,7 @@ public class Scene_Private_Lounge : Scene_Base
                 label_input_value.text = string.Empty;
             }
 
-            else if (packet.type == Packet.Type.PP_CreatePrivateRoomResult)
+            else if (packet.type == Packet.Type.CreatePrivateRoomResult)
             {
                 var re = Utility.GetExtensible<CreatePrivateRoomResult>(packet);
                 if (StatusCode.isSuccess(re.status))
@@ -437,11 +437,11 @@ public class Scene_Private_Lounge : Scene_Base
     {
         Cell_OnePrivate_Room cell = go.GetComponent<Cell_OnePrivate_Room>();
         int game_type = 0;
-        if (m_roomInfo[index].game == Game.PD)
+        if (m_roomInfo[index].game == Game.POKDENG)
         {
             game_type = 0;
         }
-        else if (m_roomInfo[index].game == Game.KK)
+        else if (m_roomInfo[index].game == Game.SYRIBEX)
         {
             game_type = 1;
         }
@@ -474,11 +474,11 @@ public class Scene_Private_Lounge : Scene_Base
         long _bigBet = 0;
 
         
-        if (m_roomInfo[index].game == Game.PD)
+        if (m_roomInfo[index].game == Game.POKDENG)
         {
             TChannel ch = GameManager.Get().channels.Find(obj => (obj.minBet == m_roomInfo[index].minBet && obj.isPrivate == true));
         }
-        else if (m_roomInfo[index].game == Game.KK)
+        else if (m_roomInfo[index].game == Game.SYRIBEX)
         {
             Bet9Channel ch = GameManager.Get().b9_channels.Find(obj => (obj.smallBet == m_roomInfo[index].minBet && obj.isPrivate == true));
             _bigBet = ch.bigBet;
@@ -489,7 +489,7 @@ public class Scene_Private_Lounge : Scene_Base
             _bigBet = ch.bigBet;
         }
 
-        if (m_roomInfo[index].game == Game.PD)
+        if (m_roomInfo[index].game == Game.POKDENG)
         {
             cell.label_min_bet.text = string.Format("{0}", Utility.BeautyMoneyTiny(m_roomInfo[index].minBet, false));
         }
@@ -504,8 +504,8 @@ public class Scene_Private_Lounge : Scene_Base
        
         cell.label_hostName.text = m_roomInfo[index].hostName;
 
-        cell.back_holdem.SetActive(m_roomInfo[index].game == Game.PD); 
-        cell.back_kaokay.SetActive(m_roomInfo[index].game == Game.KK); 
+        cell.back_holdem.SetActive(m_roomInfo[index].game == Game.POKDENG); 
+        cell.back_kaokay.SetActive(m_roomInfo[index].game == Game.SYRIBEX); 
         cell.back_holdem.SetActive(m_roomInfo[index].game == Game.HOLDEM); 
     }
 

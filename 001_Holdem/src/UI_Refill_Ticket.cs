@@ -71,7 +71,7 @@ public class UI_Refill_Ticket : Popup_Base
             Packet packet = new Packet();
             BuyItem data = new BuyItem();
 
-            packet.type = Packet.Type.SHOP_BUY;
+            packet.type = Packet.Type.BuyItem;
             data.id = "popup_refill";
             data.type = 8;
 

@@ -36,14 +36,14 @@ public class WinEffect_Contoller : MonoBehaviour {
 	{
 		// List.Find returns default when nothing matches, so this test only works while
 		// BetTypeNone is the enum's default value.
-		BacBetType.BetType win = _winBetType.Find(obj => obj == BacBetType.BetType.BetTypePlayerAll);
-		obj_PlayerWin.SetActive(!(win == BacBetType.BetType.BetTypeNone));
+		BacBetType.BetType win = _winBetType.Find(obj => obj == BacBetType.BetType.PLAYER);
+		obj_PlayerWin.SetActive(!(win == BacBetType.BetType.NONE));
 
-		win = _winBetType.Find(obj => obj == BacBetType.BetType.BetTypeBankerAll);
-		obj_BankerWin.SetActive(!(win == BacBetType.BetType.BetTypeNone));
+		win = _winBetType.Find(obj => obj == BacBetType.BetType.BANKER);
+		obj_BankerWin.SetActive(!(win == BacBetType.BetType.NONE));
 
-		win = _winBetType.Find(obj => obj == BacBetType.BetType.BetTypeTieAll);
-		obj_TieWin.SetActive(!(win == BacBetType.BetType.BetTypeNone));
+		win = _winBetType.Find(obj => obj == BacBetType.BetType.TIE);
+		obj_TieWin.SetActive(!(win == BacBetType.BetType.NONE));
 	}
 
 

@@ -44,7 +44,7 @@ namespace Baccara
 			}
 		}
 
-		public void SetInfo(dravira.BacBetting _info, string _highBetPlayer)
+		public void SetInfo(dravira.BacBetting _info, string _highBetPlayer = null)
 		{
 			label_amount.text = Utility.BeautyMoneyPoint(_info.amount, true);
 			label_memebr.text = _info.count.ToString();

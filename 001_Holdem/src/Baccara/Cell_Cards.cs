@@ -137,7 +137,7 @@ namespace Baccara
 		/// The new list replaces the old one. Cards are only built on the first update; later
 		/// updates only change which IDs future AddCard calls read.
 		/// </summary>
-		public void HandleUpdatedDecks(List<int> decks, bool _isFirst)
+		public void HandleUpdatedDecks(List<int> decks, bool _isFirst = false)
 		{
 			// replace
 			_decks = decks;
@@ -239,15 +239,15 @@ namespace Baccara
 				card.TurnBack(animated);
 		}
 		
-		public void TurnFront(bool animated, int _index = -1)
+		public void TurnFront(bool animated, int parentID = -1)
 		{
-			if(_index == -1)
+			if(parentID == -1)
 			{
 				foreach (Cell_BacOneCard card in cards)
 					card.TurnFront(animated);
 			}else
 			{
-				cards[_index].TurnFront(animated);
+				cards[parentID].TurnFront(animated);
 			}
 		}
 		

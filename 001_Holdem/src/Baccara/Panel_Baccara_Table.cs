@@ -477,7 +477,7 @@ namespace Baccara
 					AudioController.Play("SE_Chip2");
 					IsPlayOnce = true;
 				}
-				else if (betType == BacBetType.BetType.PLAYER_BET)
+				else if (betType == BacBetType.BetType.PLAYER)
 				{
 					float xPos = cellBetTable[1].GetTotalChipWidth();
 					casinoBet.OnlyMakeChip(scene.betPanel.BetPlayer, true, PB_Bet, xPos);
@@ -492,7 +492,7 @@ namespace Baccara
 					AudioController.Play("SE_Chip2");
 					IsPlayOnce = true;
 				}
-				else if (betType == BacBetType.BetType.BANKER_BET)
+				else if (betType == BacBetType.BetType.BANKER)
 				{
 					float xPos = cellBetTable[3].GetTotalChipWidth();
 					// The Banker payout is 95% of the stake, truncated to a whole unit. A 1000
@@ -539,7 +539,7 @@ namespace Baccara
 				// Player Bet
 				if (panelBet.BetPlayer > 0L)
 				{
-					var loseType = _bType.Find(obj => obj == BacBetType.BetType.PLAYER_BET);
+					var loseType = _bType.Find(obj => obj == BacBetType.BetType.PLAYER);
 					if (loseType == BacBetType.BetType.NONE)
 					{
 						cellBetTable[1].AnimateToGameObject(casinoBet.gameObject);
@@ -563,7 +563,7 @@ namespace Baccara
 				// Banker Bet
 				if (panelBet.BetBanker > 0L)
 				{
-					var loseType = _bType.Find(obj => obj == BacBetType.BetType.BANKER_BET);
+					var loseType = _bType.Find(obj => obj == BacBetType.BetType.BANKER);
 					if (loseType == BacBetType.BetType.NONE)
 					{
 						cellBetTable[3].AnimateToGameObject(casinoBet.gameObject);
@@ -592,7 +592,7 @@ namespace Baccara
 		/// </summary>
 		public void DisplayBacBettingSummary(List<BacBetting> betInfo, string _highPlayer, string _highBanker)
 		{
-			var playerBet = betInfo.Find(obj => obj.betType == BacBetType.BetType.PLAYER_BET);
+			var playerBet = betInfo.Find(obj => obj.betType == BacBetType.BetType.PLAYER);
 			if (playerBet != null)
 			{
 				PlayerBetInfo.SetInfo(playerBet, _highPlayer);
@@ -604,7 +604,7 @@ namespace Baccara
 				scene.ishighestPlayerBet = false;
 			}
 
-			var BankerBet = betInfo.Find(obj => obj.betType == BacBetType.BetType.BANKER_BET);
+			var BankerBet = betInfo.Find(obj => obj.betType == BacBetType.BetType.BANKER);
 			if (BankerBet != null)
 			{
 				BankerBetInfo.SetInfo(BankerBet, _highBanker);
@@ -671,7 +671,7 @@ namespace Baccara
 			// value HandleUpdatedDecks recognises.
 			indiDeck.Add(14001);
 			scene.indicateCards.HandleUpdatedDecks(indiDeck);
-			scene.indicateCards.AddCard(CreateCard(true), effect: true, isSetPosition: false, spaceDelay: 0, isPreventYZ: true);
+			scene.indicateCards.AddCard(CreateCard(true), animated: true, _isBurn: false, delay: 0);
 
 			scene.indicateCards.transform.localScale = Vector3.one * 1.4f;
 
@@ -711,7 +711,7 @@ namespace Baccara
 			List<int> indiDeck = new List<int>();
 			indiDeck.Add(_indicate);
 			scene.indicateCards.HandleUpdatedDecks(indiDeck);
-			scene.indicateCards.AddCard(CreateCard(), effect: true, isSetPosition: false, spaceDelay: 0, isPreventYZ: true);
+			scene.indicateCards.AddCard(CreateCard(), animated: true, _isBurn: false, delay: 0);
 
 			yield return new WaitForSeconds(0.8f);
 
@@ -727,7 +727,7 @@ namespace Baccara
 			{
 				yield return new WaitForSeconds(0.1f);
 
-				burncards.AddCard(CreateCard(), effect: true, isSetPosition: true, spaceDelay: 0, isPreventYZ: true); // [BT-19511] Burn card animation is strange when 3 burn card and 16 burn card p1.
+				burncards.AddCard(CreateCard(), animated: true, _isBurn: true, delay: 0); // [BT-19511] Burn card animation is strange when 3 burn card and 16 burn card p1.
 
 				yield return new WaitForSeconds(0.4f);
 
@@ -772,7 +772,7 @@ namespace Baccara
 				{
 					yield return new WaitForSeconds(0.2f);
 
-					deck.cellCards.AddCard(CreateCard(), effect: true, isSetPosition: false, spaceDelay: 0, isPreventYZ: true);
+					deck.cellCards.AddCard(CreateCard(), animated: true, _isBurn: false, delay: 0);
 				}
 			}
 

@@ -704,7 +704,7 @@ namespace Baccara
 			if (_bType == Panel_Bet.BET_TYPE.PLAYER_BET) {
 				return dravira.BacBetType.BetType.PLAYER;
 			} else if (_bType == Panel_Bet.BET_TYPE.PLAYER_PAIR) {
-				return dravira.BacBetType.BetType.PLAYER_ANY_PAIR;
+				return dravira.BacBetType.BetType.PLAYER_PAIR;
 			} else if (_bType == Panel_Bet.BET_TYPE.TIE) {
 				return dravira.BacBetType.BetType.TIE;
 			} else if (_bType == Panel_Bet.BET_TYPE.BANKER_BET) {
@@ -787,7 +787,7 @@ namespace Baccara
 			var packet = new dravira.Packet();
 			var bac = new dravira.BacBet();
 			
-			packet.type = dravira.Packet.Type.BAC_ROOM_BET;
+			packet.type = dravira.Packet.Type.BacBet;
 			// After a reset, any bet type that appeared in the last packet but is now zero is sent
 			// with amount 0, so the server drops it. A plain update lists only the non-zero types.
 			if (isReset) 

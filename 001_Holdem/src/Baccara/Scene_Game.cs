@@ -37,7 +37,7 @@ namespace Baccara
         [HideInInspector]
         public bool indicatedAppear = false;
         [HideInInspector]
-        public dravira.BacRoom room;
+        public BacRoom room;
 
         [HideInInspector]
         public bool ishighestPlayerBet;
@@ -254,21 +254,21 @@ namespace Baccara
                 dravira.Packet p = e.args[0] as dravira.Packet;
                 switch (p.type)
                 {
-                    case dravira.Packet.Type.BAC_STATE_UPDATED:
+                    case dravira.Packet.Type.BacRoomStateChanged:
                         dravira.BacRoomStateChanged roomStateChanged = Utility.GetExtensible<dravira.BacRoomStateChanged>(p);
                         HandleBeginState(roomStateChanged.room.state);
                         break;
     
-                    case dravira.Packet.Type.BAC_DECK_UPDATE:
+                    case dravira.Packet.Type.BacUpdatedDecks:
                         HandleUpdatedDecks(isFirst);
                         break;
-                    case dravira.Packet.Type.BAC_UPDATE_BETTING_SUMMARY:
+                    case dravira.Packet.Type.BacBettingSummary:
                         dravira.BacBettingSummary summary = Utility.GetExtensible<dravira.BacBettingSummary>(p);
                         panelTable.DisplayBacBettingSummary(summary.betInfo, summary.highestPlayerBetImg, summary.highestBankerBetImg);
                         highestPlayerBetImg = summary.highestPlayerBetImg;
                         highestBankerBetImg = summary.highestBankerBetImg;
                         break;
-                    case dravira.Packet.Type.BAC_BET_RESULT:
+                    case dravira.Packet.Type.BacBetResult:
                         dravira.BacBetResult betResult = Utility.GetExtensible<dravira.BacBetResult>(p);
                         // Bets are saved only on a PS0000 status. Other statuses leave the bet
                         // panel unchanged.
@@ -277,15 +277,15 @@ namespace Baccara
                             betPanel.SaveTheBettingResult(betResult.bets);
                         }
                         break;
-                    case dravira.Packet.Type.BAC_PLAY_WIN_EFFECT:
+                    case dravira.Packet.Type.BacIndicateCard:
 
                         break;
-                    case dravira.Packet.Type.BAC_BURN_CARD:
+                    case dravira.Packet.Type.BacBurnCard:
                         dravira.BacBurnCard burnCard = Utility.GetExtensible<dravira.BacBurnCard>(p);
                         panelTable.CardBurn(burnCard.burnCard, burnCard.discardCard);
                         break;
 
-                    case dravira.Packet.Type.BAC_FIRE_ROOM_EVENT:
+                    case dravira.Packet.Type.BacFireRoomEvent:
                         {
                             dravira.BacFireRoomEvent fireRoomEvent = Utility.GetExtensible<dravira.BacFireRoomEvent>(p);
                             // Room event type 3 goes to both the bet panel and the table. Type 6
@@ -322,17 +322,17 @@ namespace Baccara
                             }
                         }
                         break;
-                    case dravira.Packet.Type.BAC_REPLY_OPEN_GAME_SHOP:
+                    case dravira.Packet.Type.ShopInfoResult:
                         OnInGameShop();
                         break;
-                    case dravira.Packet.Type.BAC_SUB_NEW_PLAYER_JOINED:
+                    case dravira.Packet.Type.BacPlayerJoined:
                         dravira.BacPlayerJoined bacPlayerJoined = Utility.GetExtensible<dravira.BacPlayerJoined>(p);
                         dravira.BacPlayer newPlayer = bacPlayerJoined.player;
                         break;
-                    case dravira.Packet.Type.BAC_SUB_PLAYER_LEFT:
+                    case dravira.Packet.Type.BacPlayerLeft:
                         dravira.BacPlayerLeft bacPlayerLeft = Utility.GetExtensible<dravira.BacPlayerLeft>(p);
                         break;
-                    case dravira.Packet.Type.ALERT:
+                    case dravira.Packet.Type.Alert:
 						dravira.Alert alert = Utility.GetExtensible<dravira.Alert>(p);
                         if (alert.id == Constants.EventAlert.EVENT_GAME_PLAY_INGAME)
                         {
@@ -360,25 +360,25 @@ namespace Baccara
                                  Get().PlayFX("SE_Exit");
                                  dravira.Packet packet = new dravira.Packet();
                                  dravira.BacLeaveRoom bacLeaveRoom = new dravira.BacLeaveRoom();
-                                 packet.type = dravira.Packet.Type.BAC_CLIENT_LEAVE_ROOM;
+                                 packet.type = dravira.Packet.Type.BacLeaveRoom;
                                  Utility.AppendValue<dravira.BacLeaveRoom>(packet, bacLeaveRoom);
                                  GameClient.Get().SendPacket(packet);
                                  GoScene("Scene_Lobby_Baccara");
                              });
                         }
                         break;
-                    case dravira.Packet.Type.SAY:
+                    case dravira.Packet.Type.Say:
                         dravira.Say say = Utility.GetExtensible<dravira.Say>(p);
                         // Only this player's own speech is shown through myDeck; messages from
                         // other players are dropped here.
                         if (room.myTPlayer.id != say.playerID) break;
                         myDeck.Say(say.emoticonID, say.text);
                         break;
-                    case dravira.Packet.Type.JACKPOT_UPDATED:
+                    case dravira.Packet.Type.JackpotUpdated:
                         dravira.JackpotUpdated jackpotUpdated = Utility.GetExtensible<dravira.JackpotUpdated>(p);
 
                         break;
-                    case dravira.Packet.Type.ACHIEVEMENT_NOTICE:
+                    case dravira.Packet.Type.AchievementNotice:
                         dravira.AchievementNotice achievementNotice = Utility.GetExtensible<dravira.AchievementNotice>(p);
 
                         GameManager.Get().is_newAchieve = 1;
@@ -450,7 +450,7 @@ namespace Baccara
                     Get().PlayFX("SE_Exit");
                     dravira.Packet p = new dravira.Packet();
                     dravira.BacLeaveRoom params1 = new dravira.BacLeaveRoom();
-                    p.type = dravira.Packet.Type.BAC_CLIENT_LEAVE_ROOM;
+                    p.type = dravira.Packet.Type.BacLeaveRoom;
                     Utility.AppendValue<dravira.BacLeaveRoom>(p, params1);
 
                     GameClient.Get().SendPacket(p);
@@ -473,7 +473,7 @@ namespace Baccara
 
             // The screen is locked after the request is sent. Unlocking is left to whatever
             // handles the reply.
-            RequestList_delegate(dravira.Packet.Type.FRIEND_PROFILE, GameManager.Get().myPlayer.id);
+            RequestList_delegate(dravira.Packet.Type.PdPlayerRecord, GameManager.Get().myPlayer.id);
             GameManager.Get().LockScreen();
         }
 
@@ -483,7 +483,7 @@ namespace Baccara
             dravira.Packet p = new dravira.Packet();
             dravira.DealerOpenPlayer params1 = new dravira.DealerOpenPlayer();
             params1.playerID = playerID;
-            p.type = dravira.Packet.Type.ALIVE;
+            p.type = dravira.Packet.Type.DealerOpenPlayer;
             Utility.AppendValue<dravira.DealerOpenPlayer>(p, params1);
 
             GameClient.Get().SendPacket(p);

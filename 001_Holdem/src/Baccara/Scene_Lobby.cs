@@ -6,7 +6,7 @@ namespace Baccara
     using System.Collections.Generic;
     using UnityEngine;
     using Facebook.Unity;
-    using com.google.play.billing;
+
 
 
     /// <summary>
@@ -237,14 +237,14 @@ namespace Baccara
                 Packet p = e.args[0] as Packet;
                 switch (p.type)
                 {
-                    case Packet.Type.JACKPOT_UPDATED:
+                    case Packet.Type.JackpotUpdated:
                         {
                             JackpotUpdated jackpotUpdated = Utility.GetExtensible<JackpotUpdated>(p);
                             jackpotLabel.UpdateNumber(jackpotUpdated.jackpotMoney);
                         }
                         break;
 
-                    case Packet.Type.BAC_JOIN_ROOM_RESULT:
+                    case Packet.Type.BacJoinRoomResult:
                         {
                             BacJoinRoomResult result = Utility.GetExtensible<BacJoinRoomResult>(p);
                             // The screen locked by JoinRoom or QuickJoin is unlocked before any
@@ -279,7 +279,7 @@ namespace Baccara
                         }
                         break;
 
-                    case Packet.Type.PLAYER_UPDATED:
+                    case Packet.Type.PlayerUpdated:
                         {
                             PlayerUpdated playerUpdated = Utility.GetExtensible<PlayerUpdated>(p);
                             // Only the wallet display is updated from this packet; the channel
@@ -313,7 +313,7 @@ namespace Baccara
         {
             Packet p = new Packet();
             GetRooms data = new GetRooms();
-            p.type = Packet.Type.GET_BACCARA_ROOMS;
+            p.type = Packet.Type.GetRooms;
             Utility.AppendValue(p, data);
             GameClient.Get().SendPacket(p);
         }
@@ -322,7 +322,7 @@ namespace Baccara
         {
             Packet p = new Packet();
             BacJoinRoom data = new BacJoinRoom();
-            p.type = Packet.Type.BAC_JOIN_ROOM;
+            p.type = Packet.Type.BacJoinRoom;
             data.id = id;
             Utility.AppendValue(p, data);
             GameClient.Get().SendPacket(p);
@@ -339,7 +339,7 @@ namespace Baccara
         {
             Packet p = new Packet();
             BacJoinRoom data = new BacJoinRoom();
-            p.type = Packet.Type.BAC_JOIN_ROOM;
+            p.type = Packet.Type.BacJoinRoom;
             data.id = -1000;
             data.channelId = id;
             Utility.AppendValue(p, data);

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GAF.Core;
+
 using dravira;
 using DG.Tweening;
 

@@ -1,8 +1,8 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Bolt;
-using TNetSdk;
+
+
 using DG.Tweening;
 using dravira;
 

@@ -1,5 +1,5 @@
 using UnityEngine;
-using TNetSdk;
+
 using dravira;
 using DG.Tweening;
 
@@ -122,7 +122,7 @@ namespace Holdem
 				AudioController.Play("SE_Button");
 
 			// 타입에 따른 위치 조정
-			if (Scene_Game.Get().pRoomInfo.game == Game.NO_LIMIT_HOLDEM)
+			if (Scene_Game.Get().pRoomInfo.game == Game.ALL)
 			{
 				currentType = TYPE.NORMAL;
 			}

@@ -301,7 +301,7 @@ namespace Holdem
 			case 4:
 			case 12:
 			case 8:
-				if (my.game.inGame && my.game.betType != HdBet.BetType.Fold)
+				if (my.game.inGame && my.game.betType != HdBet.BetType.FOLD)
 				{
 					isCalled = true;
 					Reset_AutoBet();
@@ -444,12 +444,12 @@ namespace Holdem
 			max_betting_money = Math.Min(_amount + callMoney, scene.room.myTPlayer.game.tableMoney);
 			if (max_betting_money <= callMoney)
 			{
-				scene.ApplyBet(max_betting_money, HdBet.BetType.Call);
+				scene.ApplyBet(max_betting_money, (int)HdBet.BetType.CALL);
 				isEnable_raise = false;
 			}
 			else
 			{
-				scene.ApplyBet(max_betting_money, HdBet.BetType.Raise);
+				scene.ApplyBet(max_betting_money, (int)HdBet.BetType.RAISE);
 			}
 			
 			if (max_betting_money == scene.room.myTPlayer.game.tableMoney)
@@ -465,7 +465,7 @@ namespace Holdem
 			if (_amount <= 0)
 				return;
 			
-			scene.ApplyBet(_amount, HdBet.BetType.Call);
+			scene.ApplyBet(_amount, (int)HdBet.BetType.CALL);
 		}
 		
 		/// <summary>
@@ -505,7 +505,7 @@ namespace Holdem
 			scene.myDeck.cellCards.TurnBack (true);
 			scene.myDeck.cellCardsPublic.Hide ();
 			// 폴드 누른거에 대한 정보 저장
-			scene.ApplyBet(_amount, HdBet.BetType.Fold);
+			scene.ApplyBet(_amount, (int)HdBet.BetType.FOLD);
 
 		}
 		
@@ -543,7 +543,7 @@ namespace Holdem
 			// is left unchanged.
 			if (room.troom.bettingCount == 0 && callMoney == 0)
 			{
-				scene.ApplyBet(callMoney, HdBet.BetType.Check);
+				scene.ApplyBet(callMoney, (int)HdBet.BetType.CHECK);
 				return;
 			}
 			
@@ -553,12 +553,12 @@ namespace Holdem
 			// flagged.
 			if (callMoney > scene.room.myTPlayer.game.tableMoney)
 			{
-				scene.ApplyBet(scene.room.myTPlayer.game.tableMoney, HdBet.BetType.Call);
+				scene.ApplyBet(scene.room.myTPlayer.game.tableMoney, (int)HdBet.BetType.CALL);
 				scene.isSideMoney = true;
 			}
 			else
 			{
-				scene.ApplyBet(callMoney, HdBet.BetType.Call);
+				scene.ApplyBet(callMoney, (int)HdBet.BetType.CALL);
 			}
 			
 			last_bet = 3;
@@ -615,7 +615,7 @@ namespace Holdem
 			
 			// The call and min-money controls are hidden while folded, out of the hand, during an
 			// all-in effect, or when the room state is 1 or lower or 15 or higher.
-			if (room.myTPlayer.game.betType == HdBet.BetType.Fold || room.state <= 1 || 
+			if (room.myTPlayer.game.betType == HdBet.BetType.FOLD || room.state <= 1 || 
 				room.state >= 15 || !room.myTPlayer.game.inGame || scene.myDeck.isAllinEffect)
 			{
 				Utility.SetActiveNGUI(obj_call, false);

@@ -611,18 +611,18 @@ namespace Holdem
 				Packet packet = e.args[0] as Packet;
 				switch (packet.type)
 				{
-					case Packet.Type.HOLDEM_ROOM_STATE_CHANGED:
+					case Packet.Type.HdRoomStateChanged:
 						{
 							HdRoomStateChanged parsed = Utility.GetExtensible<HdRoomStateChanged>(packet);
 							this.HandleBeginState(parsed.room.state);
 							break;
 						}
-					case Packet.Type.HOLDEM_ROOM_UPDATED:
+					case Packet.Type.HdUpdatedDecks:
 						{
 							this.HandleUpdatedDecks();
 							break;
 						}
-					case Packet.Type.HOLDEM_ROOM_EVENT_FIRED:
+					case Packet.Type.HdFireRoomEvent:
 						{
 							HdFireRoomEvent parsed = Utility.GetExtensible<HdFireRoomEvent>(packet);
 							// Event type 13 carries the new dealer id in param1. It is written
@@ -697,7 +697,7 @@ namespace Holdem
 							}
 							break;
 						}
-					case Packet.Type.HOLDEM_BET_RESULT:
+					case Packet.Type.HdBetResult:
 						{
 							HdBetResult parsed = Utility.GetExtensible<HdBetResult>(packet);
 							if (parsed.status == "PS0000")
@@ -706,7 +706,7 @@ namespace Holdem
 							}
 							break;
 						}
-					case Packet.Type.HOLDEM_ROOM_FINISHED:
+					case Packet.Type.HdLeaveRoomResult:
 						{
 							// Set before leaving the scene. The same is done in KickOut.
 							gatheringPackets = true;
@@ -715,7 +715,7 @@ namespace Holdem
 								GameManager.Get().DispatchEvent(new GameEvent(GameEventType.KICKOUT_FROM_GAMEROOM));
 							}
 
-							if (pRoomInfo.game == Game.HOLDEM)
+							if (pRoomInfo.game == Game.ALL)
 							{
 								this.GoScene("Scene_Lobby_Holdem");
 							}
@@ -725,13 +725,13 @@ namespace Holdem
 							}
 							break;
 						}
-					case Packet.Type.HOLDEM_ROOM_PLAYER_JOINED:
+					case Packet.Type.HdPlayerJoined:
 						{
 							HdPlayerJoined parsed = Utility.GetExtensible<HdPlayerJoined>(packet);
 							HdPlayer player = parsed.player;
 							break;
 						}
-					case Packet.Type.EMOTICON:
+					case Packet.Type.Say:
 						{
 							Say parsed = Utility.GetExtensible<Say>(packet);
 							foreach (Cell_Deck deck in decks)
@@ -744,25 +744,25 @@ namespace Holdem
 							}
 							break;
 						}
-					case Packet.Type.HOLDEM_JACKPOT_UPDATED:
+					case Packet.Type.JackpotUpdated:
 						{
 							JackpotUpdated parsed = Utility.GetExtensible<JackpotUpdated>(packet);
 							jackpotLabel.UpdateNumber(parsed.jackpotMoney);
 							break;
 						}
-					case Packet.Type.HOLDEM_CENTER_LABEL_FIRED:
+					case Packet.Type.ShowCenterLabel:
 						{
 							ShowCenterLabel label = Utility.GetExtensible<ShowCenterLabel>(packet);
 							jackpotPanel.ShowText(label.text);
 							break;
 						}
-					case Packet.Type.ALERT:
+					case Packet.Type.AchievementNotice:
 						{
 							_MissionBox.SetMissionBox(-1);
 							GameManager.Get().is_newAchieve = 1;
 							break;
 						}
-					case Packet.Type.ALARM:
+					case Packet.Type.Alert:
 						{
 							Alert parsed = Utility.GetExtensible<Alert>(packet);
 
@@ -781,7 +781,7 @@ namespace Holdem
 			this.pRoomInfo.channel = _new.channel;
 			this.pRoomInfo.curPlayCount = _new.curPlayCount;
 			this.pRoomInfo.entryMinMoney = _new.entryMinMoney;
-			this.pRoomInfo.game = Game.PRIVATE_HOLDEM;
+			this.pRoomInfo.game = Game.HOLDEM;
 			this.pRoomInfo.hostName = _new.hostName;
 			this.pRoomInfo.hostPlayer = _new.hostPlayer;
 			this.pRoomInfo.hostProfileImg = _new.hostProfileImg;
@@ -857,8 +857,8 @@ namespace Holdem
 				}
 			}
 
-			nameLabel.text = (pRoomInfo.game != Game.HOLDEM) ? string.Format("NO.{0}", pRoomInfo.id) : this.room.troom.name;
-			if (pRoomInfo.game == Game.HOLDEM)
+			nameLabel.text = (pRoomInfo.game != Game.ALL) ? string.Format("NO.{0}", pRoomInfo.id) : this.room.troom.name;
+			if (pRoomInfo.game == Game.ALL)
 			{
 				Utility.SetActiveNGUI(startGameBackground, lastDealer != room.dealerPlayerID &&
 			this.room.isDealer && this.room.state == 0 && this.room.playerCount >= 2);
@@ -950,14 +950,14 @@ namespace Holdem
 			
 			Packet packet = new Packet();
 			HdLeaveRoom myUpdate = new HdLeaveRoom();
-			packet.type = Packet.Type.HOLDEM_ROOM_LEAVE;
+			packet.type = Packet.Type.HdLeaveRoom;
 			Utility.AppendValue(packet, myUpdate);
 			GameClient.Get().SendPacket(packet);
 			this.gatheringPackets = true;
 
 			GameManager.Get().DispatchEvent (new GameEvent (GameEventType.KICKOUT_FROM_GAMEROOM));
 
-			if (pRoomInfo.game == Game.HOLDEM)
+			if (pRoomInfo.game == Game.ALL)
 			{
 				this.GoScene("Scene_Lobby_Holdem");
 			}
@@ -972,11 +972,11 @@ namespace Holdem
 			Get().PlayFX("SE_Exit");
 			Packet packet = new Packet();
 			HdLeaveRoom myUpdate = new HdLeaveRoom();
-			packet.type = Packet.Type.HOLDEM_ROOM_LEAVE;
+			packet.type = Packet.Type.HdLeaveRoom;
 			Utility.AppendValue(packet, myUpdate);
 			GameClient.Get().SendPacket(packet);
 
-			if (pRoomInfo.game == Game.HOLDEM)
+			if (pRoomInfo.game == Game.ALL)
 			{
 				this.GoScene("Scene_Lobby_Holdem");
 			}
@@ -994,29 +994,29 @@ namespace Holdem
 			}
 			Packet packet = new Packet();
 			HdBet parsed = new HdBet();
-			packet.type = Packet.Type.HOLDEM_BET;
+			packet.type = Packet.Type.HdBet;
 
 			// Type 3 = fold, 2 = call (sent with no amount and no local bet), 4 = hit, 5 = stay.
 			// Any other value sends a bet with default fields.
 			if (type == 3)
 			{
-				parsed.betType = HdBet.BetType.BETTYPE_FOLD;
+				parsed.betType = HdBet.BetType.CALL;
 				parsed.amount = amount;
 				this.myDeck.Bet(amount);
 			}
 			else if (type == 2)
 			{
-				parsed.betType = HdBet.BetType.BETTYPE_CALL;
+				parsed.betType = HdBet.BetType.FOLD;
 			}
 			else if (type == 4)
 			{
-				parsed.betType = HdBet.BetType.BETTYPE_HIT;
+				parsed.betType = HdBet.BetType.RAISE;
 				parsed.amount = amount;
 				this.myDeck.Bet(amount);
 			}
 			else if (type == 5)
 			{
-				parsed.betType = HdBet.BetType.BETTYPE_STAY;
+				parsed.betType = HdBet.BetType.CHECK;
 				parsed.amount = amount;
 				this.myDeck.Bet(amount);
 			}
@@ -1041,7 +1041,7 @@ namespace Holdem
 
 			Packet packet = new Packet();
 			HdStartGame parsed = new HdStartGame();
-			packet.type = Packet.Type.HOLDEM_ROOM_START_GAME;
+			packet.type = Packet.Type.HdStartGame;
 			Utility.AppendValue(packet, parsed);
 			GameClient.Get().SendPacket(packet);
 		}
@@ -1427,7 +1427,7 @@ namespace Holdem
 			Get().StopFX("SE_Timer");
 			Utility.SetActiveNGUI(this.centerSprite, false);
 
-			if (pRoomInfo.game == Game.HOLDEM)
+			if (pRoomInfo.game == Game.ALL)
 			{
 				_MissionBox.HoldemHandleBeginState(state, this.myDeck);
 			}
@@ -1628,7 +1628,7 @@ namespace Holdem
 						// In private rooms with exactly two players in the game, the panel is
 						// enabled even while all-in or during a showdown. Other rooms also require
 						// neither of those.
-						if (pRoomInfo.game != Game.HOLDEM && this.room.gamePlayerCount == 2)
+						if (pRoomInfo.game != Game.ALL && this.room.gamePlayerCount == 2)
 						{
 							if (this.room.myTPlayer.game.inGame && !this.myDeck.isfolded)
 							{

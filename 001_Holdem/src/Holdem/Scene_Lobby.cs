@@ -243,11 +243,11 @@ namespace Holdem
                 Packet p = e.args[0] as Packet;
                 switch (p.type)
                 {
-                    case Packet.Type.JACKPOT_UPDATED:
+                    case Packet.Type.JackpotUpdated:
                         JackpotUpdated m0 = p.GetExtensible<JackpotUpdated>();
                         jackpotLabel.UpdateNumber(m0.jackpotMoney);
                         break;
-                    case Packet.Type.HD_GET_ROOMS_RESULT:
+                    case Packet.Type.HdGetRoomsResult:
                         HdGetRoomsResult m = p.GetExtensible<HdGetRoomsResult>();
                         if (StatusCode.isSuccess(m.status))
                         {
@@ -256,7 +256,7 @@ namespace Holdem
                             this.RefreshRooms();
                         }
                         break;
-                    case Packet.Type.HD_JOIN_ROOM_RESULT:
+                    case Packet.Type.HdJoinRoomResult:
                         {
                             HdJoinRoomResult m2 = p.GetExtensible<HdJoinRoomResult>();
                             // Unlocks the screen locked by JoinRoom or QuickJoin, on both success
@@ -286,7 +286,7 @@ namespace Holdem
                             }
                         }
                         break;
-                    case Packet.Type.PLAYER_UPDATED:
+                    case Packet.Type.PlayerUpdated:
                         PlayerUpdated m3 = p.GetExtensible<PlayerUpdated>();
                         this.SetWallet_delegate(m3.player.@base.gameMoney);
                         break;
@@ -314,7 +314,7 @@ namespace Holdem
         {
             Packet packet = new Packet();
             HdGetRooms m = new HdGetRooms();
-            packet.type = Packet.Type.HD_GET_ROOMS;
+            packet.type = Packet.Type.HdGetRooms;
             packet.AppendValue(m);
             GameClient.Get().SendPacket(packet);
         }
@@ -325,7 +325,7 @@ namespace Holdem
             // send request to server
             dravira.Packet packet = new dravira.Packet();
             HdJoinRoom m = new HdJoinRoom();
-            packet.type = Packet.Type.HD_JOIN_ROOM;
+            packet.type = Packet.Type.HdJoinRoom;
             m.id = id;
             packet.AppendValue(m);
             GameClient.Get().SendPacket(packet);
@@ -337,7 +337,7 @@ namespace Holdem
             // send request to server
             dravira.Packet packet = new dravira.Packet();
             HdJoinRoom m = new HdJoinRoom();
-            packet.type = Packet.Type.HD_JOIN_ROOM;
+            packet.type = Packet.Type.HdJoinRoom;
             // -1000 asks the server to choose a room within channelId instead of a specific room.
             m.id = -1000;
             m.channelId = id;

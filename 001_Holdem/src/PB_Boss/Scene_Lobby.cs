@@ -218,14 +218,14 @@ namespace PB_Boss
 
                 switch (packet.type)
                 {
-                    case Packet.Type.JACKPOT_UPDATE:
+                    case Packet.Type.JackpotUpdated:
                     {
                         var res = Utility.GetExtensible<JackpotUpdated>(packet);
 
                         jackpotLabel.UpdateNumber(res.jackpotMoney);
                     }
                         break;
-                    case Packet.Type.PD_BOSS_JOIN_RESULT:
+                    case Packet.Type.PDBossJoinRoomResult:
                     {
                         var joinResult = Utility.GetExtensible<PDBossJoinRoomResult>(packet);
 
@@ -257,7 +257,7 @@ namespace PB_Boss
                         }
                     }
                         break;
-                    case Packet.Type.PLAYER_UPDATED:
+                    case Packet.Type.PlayerUpdated:
                     {
                         var m = Utility.GetExtensible<PlayerUpdated>(packet);
                         SetWallet_delegate(m.player.@base.gameMoney);
@@ -290,7 +290,7 @@ namespace PB_Boss
             Packet packet = new Packet();
             GetRooms param = new GetRooms();
 
-            packet.type = Packet.Type.GET_ROOMS;
+            packet.type = Packet.Type.GetRooms;
             Utility.AppendValue(packet, param);
             GameClient.Get().SendPacket(packet);
         }
@@ -300,7 +300,7 @@ namespace PB_Boss
             Packet packet = new Packet();
             PDBossJoinRoom param = new PDBossJoinRoom();
 
-            packet.type = Packet.Type.PD_BOSS_JOIN;
+            packet.type = Packet.Type.PDBossJoinRoom;
             param.id = id;
             Utility.AppendValue(packet, param);
             GameClient.Get().SendPacket(packet);
@@ -313,7 +313,7 @@ namespace PB_Boss
             Packet packet = new Packet();
             PDBossJoinRoom param = new PDBossJoinRoom();
 
-            packet.type = Packet.Type.PD_BOSS_JOIN;
+            packet.type = Packet.Type.PDBossJoinRoom;
             param.id = -1000;
             param.channelId = id;
             Utility.AppendValue(packet, param);

@@ -212,7 +212,7 @@ namespace PD_Boss
 					Packet p = new Packet();
 					PDBossLeaveRoom lr = new PDBossLeaveRoom();
 					
-					p.type = Packet.Type.PDBOSS_LEAVE_ROOM;
+					p.type = Packet.Type.PDBossLeaveRoom;
 					
 					Utility.AppendValue(p, lr);
 					

@@ -74,9 +74,9 @@ namespace PD_Boss
 			
 			hs.isHit = true;
 			
-			p.type = dravira.Packet.Type.PDBOSS_HIT_OR_STAY;
+			p.type = dravira.Packet.Type.PDBossHitOrStay;
 			
-			dravira.Utility.AppendValue(p, hs);
+			Utility.AppendValue(p, hs);
 			
 			GameClient.Get().SendPacket(p);
             this.scene.ResetPlayerActionCnt ();
@@ -91,9 +91,9 @@ namespace PD_Boss
 			
 			hs.isHit = false;
 			
-			p.type = dravira.Packet.Type.PDBOSS_HIT_OR_STAY;
+			p.type = dravira.Packet.Type.PDBossHitOrStay;
 			
-			dravira.Utility.AppendValue(p, hs);
+			Utility.AppendValue(p, hs);
 			
 			GameClient.Get().SendPacket(p);
             this.scene.ResetPlayerActionCnt ();

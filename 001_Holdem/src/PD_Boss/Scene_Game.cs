@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 // connections
 using dravira;
-using tprojectSerializer;
+
 
 
 namespace PD_Boss
@@ -262,7 +262,7 @@ namespace PD_Boss
 
       // Requests the ranking list before HandleBeginState, so a reply can arrive while the initial
       // state is drawn.
-      GameManager.Get().RequestList(Packet.Type.GAME_VIP_RANK, 0L);
+      GameManager.Get().RequestList(Packet.Type.ShopInfo, 0L);
 
       HandleBeginState(this.room.state);
     }
@@ -378,7 +378,7 @@ namespace PD_Boss
         var p = e.args[0] as Packet;
         switch (p.type)
         {
-          case Packet.Type.PDBOSS_SAY:
+          case Packet.Type.Say:
             {
               var packet = Utility.GetExtensible<Say>(p);
               foreach (var deck in decks)
@@ -391,30 +391,30 @@ namespace PD_Boss
               }
             }
             break;
-          case Packet.Type.PDBOSS_JACKPOT_UPDATED:
+          case Packet.Type.JackpotUpdated:
             {
               var packet = Utility.GetExtensible<JackpotUpdated>(p);
               this.jackpotLabel.UpdateNumber(packet.jackpotMoney);
             }
             break;
-          case Packet.Type.PDBOSS_SHOW_CENTER_LABEL:
+          case Packet.Type.ShowCenterLabel:
             {
               var packet = Utility.GetExtensible<ShowCenterLabel>(p);
               this.jackpotPanel.ShowText(packet.text);
             }
             break;
-          case Packet.Type.PDBOSS_ROOM_STATE_CHANGED:
+          case Packet.Type.PDBossRoomStateChanged:
             {
               var packet = Utility.GetExtensible<PDBossRoomStateChanged>(p);
               this.HandleBeginState(packet.room.state);
             }
             break;
-          case Packet.Type.ERROR:
+          case Packet.Type.AlertList:
             break;
-          case Packet.Type.ALERT:
+          case Packet.Type.AchievementNotice:
             GameManager.Get().is_newAchieve = 1;
             break;
-          case Packet.Type.PDBOSS_ALERT:
+          case Packet.Type.Alert:
             {
               var pEventValue = Utility.GetExtensible<Alert>(p);
               if (pEventValue.id == Constants.EventAlert.EVENT_GAME_PLAY_INGAME && RoundEvent.isLoaded == false)
@@ -424,11 +424,11 @@ namespace PD_Boss
 
             break;
 
-          case Packet.Type.PDBOSS_UPDATE_DECKS:
+          case Packet.Type.PDBossUpdatedDecks:
             this.HandleUpdatedDecks();
             break;
 
-          case Packet.Type.PDBOSS_FIRE_ROOM_EVENT:
+          case Packet.Type.PDBossFireRoomEvent:
             {
               var packet = Utility.GetExtensible<PDBossFireRoomEvent>(p);
               if (packet.type == (int)PDBossFireRoomEvent.TYPE.AUTO_HIT)
@@ -481,7 +481,7 @@ namespace PD_Boss
             }
             break;
 
-          case Packet.Type.PDBOSS_ROOM_OUT:
+          case Packet.Type.PDBossLeaveRoomResult:
             GoScene("Scene_Lobby_pdBoss");
             break;
 
@@ -555,7 +555,7 @@ namespace PD_Boss
           Get().PlayFX("SE_Exit");
           Packet p = new Packet();
           PDBossLeaveRoom pp = new PDBossLeaveRoom();
-          p.type = Packet.Type.PDBOSS_LEAVE_ROOM;
+          p.type = Packet.Type.PDBossLeaveRoom;
           Utility.AppendValue(p, pp);
           GameClient.Get().SendPacket(p);
           GoScene("Scene_Lobby_pdBoss");
@@ -569,7 +569,7 @@ namespace PD_Boss
       var p = new Packet();
       var bet = new PDBossBet();
       bet.amount = amount;
-      p.type = Packet.Type.PDBOSS_BET;
+      p.type = Packet.Type.PDBossBet;
       Utility.AppendValue(p, bet);
       GameClient.Get().SendPacket(p);
       // Any bet counts as activity; state 16 kicks the player out after more than 3 rounds without
@@ -588,7 +588,7 @@ namespace PD_Boss
     {
       var p = new Packet();
       var pSG = new PDBossStartGame();
-      p.type = Packet.Type.PDBOSS_START_GAME;
+      p.type = Packet.Type.PDBossStartGame;
       Utility.AppendValue(p, pSG);
       GameClient.Get().SendPacket(p);
     }
@@ -970,10 +970,10 @@ namespace PD_Boss
     {
       switch (state)
       {
-        case PDBossRoom.State.WAIT:
+        case PDBossRoom.State.WAITING:
 
           break;
-        case PDBossRoom.State.RESULT:
+        case PDBossRoom.State.FINAL_MATCH:
 
           break;
       }
@@ -1042,7 +1042,7 @@ namespace PD_Boss
           {
             Packet p = new Packet();
             PDBossLeaveRoom pp = new PDBossLeaveRoom();
-            p.type = Packet.Type.PDBOSS_LEAVE_ROOM;
+            p.type = Packet.Type.PDBossLeaveRoom;
             Utility.AppendValue(p, pp);
             GameClient.Get().SendPacket(p);
             GoScene("Scene_Lobby_pdBoss");

@@ -130,7 +130,7 @@ namespace Syribex
 
             // Tournament tables always get the normal menu, even for the host, so host options are
             // never offered there.
-            if (Scene_Game.Get().pRoomInfo.game == dravira.Game.TOURNAMENT)
+            if (Scene_Game.Get().pRoomInfo.game == dravira.Game.ALL)
             {
                 currentType = TYPE.NORMAL;
             }

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using dravira;
-using tprojectSerializer;
+
 
 namespace Syribex
 {
@@ -392,7 +392,7 @@ namespace Syribex
         {
             if (_amount <= 0)
                 return;
-            scene.ApplyBet(_amount, Bet9Bet.BetType.CALL);
+            scene.ApplyBet(_amount, (int)Bet9Bet.BetType.CALL);
             return;
         }
 
@@ -411,7 +411,7 @@ namespace Syribex
 
             // In tournaments or tables with other than two players, no action is taken pre-flop
             // before two bets exist, which covers the blinds.
-            if (scene.pRoomInfo.game == dravira.Game.TOURNAMENT || scene.room.gamePlayerCount != 2)
+            if (scene.pRoomInfo.game == dravira.Game.ALL || scene.room.gamePlayerCount != 2)
             {
                 if (scene.room.troom.bettingCount < 2 && scene.room.state == Bet9RoomState.State.PRE_FLOP)
                     return;
@@ -425,7 +425,7 @@ namespace Syribex
             scene.myDeck.cellCards.TurnBack(true);
             scene.myDeck.cellCardsPublic.Hide();
 
-            scene.ApplyBet(_amount, Bet9Bet.BetType.FOLD);
+            scene.ApplyBet(_amount, (int)Bet9Bet.BetType.FOLD);
         }
 
         public void OnCall()
@@ -445,7 +445,7 @@ namespace Syribex
                 button_fold.enabled = false;
             }
 
-            if (scene.pRoomInfo.game == dravira.Game.TOURNAMENT || scene.room.gamePlayerCount != 2)
+            if (scene.pRoomInfo.game == dravira.Game.ALL || scene.room.gamePlayerCount != 2)
             {
                 if (scene.room.troom.bettingCount < 2 && scene.room.state == Bet9RoomState.State.PRE_FLOP)
                     return;
@@ -458,7 +458,7 @@ namespace Syribex
             // call.
             if (room.troom.bettingCount == 0 && callMoney == 0)
             {
-                scene.ApplyBet(callMoney, Bet9Bet.BetType.CHECK);
+                scene.ApplyBet(callMoney, (int)Bet9Bet.BetType.CHECK);
                 return;
             }
 
@@ -466,10 +466,10 @@ namespace Syribex
             // A call larger than the stack is capped to the whole stack, making it an all-in call.
             if (callMoney > scene.room.myTPlayer.game.tableMoney)
             {
-                scene.ApplyBet(scene.room.myTPlayer.game.tableMoney, Bet9Bet.BetType.CALL);
+                scene.ApplyBet(scene.room.myTPlayer.game.tableMoney, (int)Bet9Bet.BetType.CALL);
             }
             else
-                scene.ApplyBet(callMoney, Bet9Bet.BetType.CALL);
+                scene.ApplyBet(callMoney, (int)Bet9Bet.BetType.CALL);
 
             last_bet = (int)dravira.Bet9LastBet.BetType.CALL;
 
@@ -554,11 +554,11 @@ namespace Syribex
             // If capping at the stack leaves no more than the call, the action is sent as a call.
             if (amount <= callMoney)
             {
-                scene.ApplyBet(amount, Bet9Bet.BetType.CALL);
+                scene.ApplyBet(amount, (int)Bet9Bet.BetType.CALL);
                 isEnable_raise = false;				
 			}
             else
-                scene.ApplyBet(amount, Bet9Bet.BetType.RAISE);
+                scene.ApplyBet(amount, (int)Bet9Bet.BetType.RAISE);
 
             // Betting the whole stack plays the all-in voice.
             if (amount == scene.room.myTPlayer.game.tableMoney)
@@ -587,11 +587,11 @@ namespace Syribex
 
             if (amount <= callMoney)
             {
-                scene.ApplyBet(amount, Bet9Bet.BetType.CALL);
+                scene.ApplyBet(amount, (int)Bet9Bet.BetType.CALL);
                 isEnable_raise = false;
             }
             else
-                scene.ApplyBet(amount, Bet9Bet.BetType.RAISE);
+                scene.ApplyBet(amount, (int)Bet9Bet.BetType.RAISE);
 
             if (amount == scene.room.myTPlayer.game.tableMoney)
                 Scene_Game.Get().PlayFX("V_Allin_Raise");

@@ -74,7 +74,7 @@ namespace Syribex
 			dravira.Packet packet = new dravira.Packet();
 			Bet9ChangeCard data = new Bet9ChangeCard();
 		
-			packet.type = dravira.Packet.Type.BET9_CHANGE_CARD;
+			packet.type = dravira.Packet.Type.Bet9ChangeCard;
 			data.cardIdx = Scene_Game.Get().selectedCard;
 
 			// Marked before sending so that the hide in the setter below does not re-highlight the
@@ -92,7 +92,7 @@ namespace Syribex
 			dravira.Packet packet = new dravira.Packet();
 			Bet9ChangeCard data = new Bet9ChangeCard();
 		
-			packet.type = dravira.Packet.Type.BET9_CHANGE_CARD;
+			packet.type = dravira.Packet.Type.Bet9ChangeCard;
 			// -1 tells the server the player keeps all cards.
 			data.cardIdx = -1;
 

@@ -590,18 +590,18 @@ namespace Syribex
 
                 switch(packet.type)
                 {
-                    case Packet.Type.BET9_ROOM_STATE_CHANGED:
+                    case Packet.Type.Bet9RoomStateChanged:
                     {
                         Bet9RoomStateChanged v = Utility.GetExtensible<Bet9RoomStateChanged>(packet);
                         HandleBeginState(v.room.state);
                     }
                     break;
-                    case Packet.Type.BET9_UPDATED_DECKS:
+                    case Packet.Type.Bet9UpdatedDecks:
                     {
                         HandleUpdatedDecks();
                     }
                     break;
-                    case Packet.Type.BET9_FIRE_ROOM_EVENT:
+                    case Packet.Type.Bet9FireRoomEvent:
                     {
                         Bet9FireRoomEvent ll = Utility.GetExtensible<Bet9FireRoomEvent>(packet);
                         if(ll.type == Constants.BetEvent.EVENT_SHUFFLED)
@@ -671,7 +671,7 @@ namespace Syribex
                         }
                     }
                     break;
-                    case Packet.Type.BET9_BET_RESULT:
+                    case Packet.Type.Bet9BetResult:
                     {
                         Bet9BetResult v = Utility.GetExtensible<Bet9BetResult>(packet);
                         if(v.status == Constants.StatusCode.PS0000)
@@ -680,7 +680,7 @@ namespace Syribex
                         }
                     }
                     break;
-                    case Packet.Type.ANSWER_LEAVE_ONLYCHIPSROOM:
+                    case Packet.Type.Bet9LeaveRoomResult:
                     {
                         // Incoming packets are gathered from here so none are handled by this
                         // scene while it is being left.
@@ -691,7 +691,7 @@ namespace Syribex
                         }
                         // Leaving returns to the lobby for Betting1 rooms and to the private
                         // lounge otherwise.
-                        if(pRoomInfo.game == Game.Betting1)
+                        if(pRoomInfo.game == Game.ALL)
                         {
                             GoScene("Scene_Lobby_Syribex");
                         }
@@ -702,7 +702,7 @@ namespace Syribex
                         
                     }
                     break;
-                    case Packet.Type.BET9_PLAYER_SAY:
+                    case Packet.Type.Say:
                     {
                         Say v = Utility.GetExtensible<Say>(packet);
                         foreach(var deck in decks)
@@ -715,34 +715,34 @@ namespace Syribex
                         }
                     }
                     break;
-                    case Packet.Type.BET9_PLAYER_JOINED:
+                    case Packet.Type.Bet9PlayerJoined:
                     {
                         Bet9PlayerJoined v = Utility.GetExtensible<Bet9PlayerJoined>(packet);
                         Bet9Player p = v.player;
                     }
                     break;
-                    case Packet.Type.JACKPOT_UPDATED:
+                    case Packet.Type.JackpotUpdated:
                     {
                         JackpotUpdated up = Utility.GetExtensible<JackpotUpdated>(packet);
                         jackpotLabel.UpdateNumber(up.jackpotMoney);
                     }
                     break;
-                    case Packet.Type.BET9_SHOW_CENTER_LABEL:
+                    case Packet.Type.ShowCenterLabel:
                     {
                         ShowCenterLabel up = Utility.GetExtensible<ShowCenterLabel>(packet);
                         jackpotPanel.ShowText(up.text);
                     }
                     break;
-                    case Packet.Type.ACHIEVEMENT_NOTICE:
+                    case Packet.Type.AchievementNotice:
                     {
                         AchievementNotice notice = Utility.GetExtensible<AchievementNotice>(packet);
                         GameManager.Get().is_newAchieve = 1;
                     }
                     break;
-                    case Packet.Type.GAME_ALERT:
+                    case Packet.Type.Alert:
                     {
                         Alert msg = Utility.GetExtensible<Alert>(packet);
-                        if(msg.id == (int)Constants.EventAlert.EVENT_GAME_PLAY_INGAME)
+                        if(msg.id == Constants.EventAlert.EVENT_GAME_PLAY_INGAME)
                         {
                             if(!this.RoundEvent.isLoaded)
                             {
@@ -765,7 +765,7 @@ namespace Syribex
             pRoomInfo.channel = _new.channel;
             pRoomInfo.curPlayCount = _new.curPlayCount;
             pRoomInfo.entryMinMoney = _new.entryMinMoney;
-            pRoomInfo.game = Game.Betting3;
+            pRoomInfo.game = Game.SYRIBEX;
             pRoomInfo.hostName = _new.hostName;
             pRoomInfo.hostPlayer = _new.hostPlayer;
             pRoomInfo.hostProfileImg = _new.hostProfileImg;
@@ -849,7 +849,7 @@ namespace Syribex
 
             // Private rooms are titled by number, for example "NO.42", and public rooms by their
             // name.
-            if(pRoomInfo.game != Game.Betting1)
+            if(pRoomInfo.game != Game.ALL)
             {
                 nameLabel.text = string.Format("NO.{0}", pRoomInfo.id);
             }
@@ -858,7 +858,7 @@ namespace Syribex
                 nameLabel.text = room.troom.name;
             }
             //hostCrown/
-            if(pRoomInfo.game == Game.Betting1)
+            if(pRoomInfo.game == Game.ALL)
             {
                 Utility.SetActiveNGUI(this.startGameBackground, room.isDealer && room.state == Constants.Bet9RoomState.WAITING && !(room.playerCount < 2));
                 Utility.SetActiveNGUI(this.startGameButton, room.isDealer && room.state == Constants.Bet9RoomState.WAITING && !(room.playerCount < 2));
@@ -879,13 +879,13 @@ namespace Syribex
             PlayFX("SE_Exit");
             Packet packet = new Packet();
             Bet9LeaveRoom login = new Bet9LeaveRoom();
-            packet.type = Packet.Type.BET9_LEAVE_ROOM;
+            packet.type = Packet.Type.Bet9LeaveRoom;
             Utility.AppendValue(packet, login);
             GameClient.Get().SendPacket(packet);
                   
             gatheringPackets = true;
             GameManager.Get().DispatchEvent(new GameEvent(GameEventType.KICKOUT_FROM_GAMEROOM, null, null));
-            if(pRoomInfo.game == Game.Betting1)
+            if(pRoomInfo.game == Game.ALL)
                 GoScene("Scene_Lobby_Syribex");
             else
                 GoScene("Scene_Private_Lounge");
@@ -899,10 +899,10 @@ namespace Syribex
             PlayFX("SE_Exit");
             Packet packet = new Packet();
             Bet9LeaveRoom login = new Bet9LeaveRoom();
-            packet.type = Packet.Type.BET9_LEAVE_ROOM;
+            packet.type = Packet.Type.Bet9LeaveRoom;
             Utility.AppendValue(packet, login);
             GameClient.Get().SendPacket(packet);
-            if(pRoomInfo.game == Game.Betting1)
+            if(pRoomInfo.game == Game.ALL)
                 GoScene("Scene_Lobby_Syribex");
             else
                 GoScene("Scene_Private_Lounge");
@@ -919,7 +919,7 @@ namespace Syribex
 
             Packet packet = new Packet();
             Bet9Bet bet = new Bet9Bet();
-            packet.type = Packet.Type.BET9_BET;
+            packet.type = Packet.Type.Bet9Bet;
             
             if(type == Constants.BetEvent.EVENT_CALL)
             {
@@ -967,7 +967,7 @@ namespace Syribex
             Packet packet = new Packet();
             DealerOpenPlayer open = new DealerOpenPlayer();
             open.playerID = playerID;
-            packet.type = Packet.Type.DEALER_OPEN_PLAYER;
+            packet.type = Packet.Type.DealerOpenPlayer;
             Utility.AppendValue(packet, open);
             GameClient.Get().SendPacket(packet);
             HandleEvent(new GameEvent(GameEventType.MY_PLAYER_SELECTED_DECK, playerID, null));
@@ -979,7 +979,7 @@ namespace Syribex
             Utility.SetActiveNGUI(this.startGameButton, false);
             Packet packet = new Packet();
             Bet9StartGame open = new Bet9StartGame();
-            packet.type = Packet.Type.BET9_START_GAME;
+            packet.type = Packet.Type.Bet9StartGame;
             Utility.AppendValue(packet, open);
             GameClient.Get().SendPacket(packet);
         }
@@ -1405,7 +1405,7 @@ namespace Syribex
             // itself is left to run out on its own.
             Scene_Game.Get().StopFX("SE_Timer");
             Utility.SetActiveNGUI((MonoBehaviour) centerSprite, false);
-            if(this.pRoomInfo.game == Game.Betting1)
+            if(this.pRoomInfo.game == Game.ALL)
             {
                 this._MissionBox.Bet9HandleBeginState(state, myDeck);
             }
@@ -1593,7 +1593,7 @@ namespace Syribex
                     // In a non-Betting1 room with two players, the bet panel is re-enabled even
                     // after my all-in effect has played. Otherwise an all-in blocks the panel for
                     // the last bet.
-                    if(pRoomInfo.game != Game.Betting1 && room.gamePlayerCount == 2)
+                    if(pRoomInfo.game != Game.ALL && room.gamePlayerCount == 2)
                     {
                         if(room.myTPlayer.game.inGame && ! myDeck.isfolded) 
                         {

@@ -6,7 +6,7 @@ namespace Syribex
     using System.Collections.Generic;
     using UnityEngine;
     using Facebook.Unity;
-    using com.google.play.billing;
+
 
 
     /// <summary>
@@ -239,14 +239,14 @@ namespace Syribex
                 Packet p = e.args[0] as Packet;
                 switch (p.type)
                 {
-                    case Packet.Type.JACKPOT_UPDATED:
+                    case Packet.Type.JackpotUpdated:
                         {
                             JackpotUpdated jackpotUpdated = Utility.GetExtensible<JackpotUpdated>(p);
                             jackpotLabel.UpdateNumber(jackpotUpdated.jackpotMoney);
                         }
                         break;
 
-                    case Packet.Type.BET9_GET_ROOMS_RESULT:
+                    case Packet.Type.Bet9GetRoomsResult:
                         {
                             Bet9GetRoomsResult rooms = Utility.GetExtensible<Bet9GetRoomsResult>(p);
                             if (StatusCode.isSuccess(rooms.status))
@@ -260,7 +260,7 @@ namespace Syribex
                         }
                         break;
 
-                    case Packet.Type.BET9_JOIN_ROOM_RESULT:
+                    case Packet.Type.Bet9JoinRoomResult:
                         {
                             Bet9JoinRoomResult result = Utility.GetExtensible<Bet9JoinRoomResult>(p);
                             // Unlocks the screen locked when the join request was sent, whatever
@@ -292,7 +292,7 @@ namespace Syribex
                         }
                         break;
 
-                    case Packet.Type.PLAYER_UPDATED:
+                    case Packet.Type.PlayerUpdated:
                         {
                             PlayerUpdated playerUpdated = Utility.GetExtensible<PlayerUpdated>(p);
                             SetWallet_delegate(playerUpdated.player.@base.gameMoney);
@@ -320,7 +320,7 @@ namespace Syribex
         {
             Packet p = new Packet();
             Bet9GetRooms data = new Bet9GetRooms();
-            p.type = Packet.Type.GET_BET9_ROOMS;
+            p.type = Packet.Type.Bet9GetRooms;
 
             Utility.AppendValue(p, data);
             GameClient.Get().SendPacket(p);
@@ -333,7 +333,7 @@ namespace Syribex
         {
             Packet p = new Packet();
             Bet9JoinRoom data = new Bet9JoinRoom();
-            p.type = Packet.Type.BET9_JOIN_ROOM;
+            p.type = Packet.Type.Bet9JoinRoom;
             data.id = id;
 
             Utility.AppendValue(p, data);
@@ -348,7 +348,7 @@ namespace Syribex
         {
             Packet p = new Packet();
             Bet9JoinRoom data = new Bet9JoinRoom();
-            p.type = Packet.Type.BET9_JOIN_ROOM;
+            p.type = Packet.Type.Bet9JoinRoom;
             data.id = -1000;
             data.channelId = id;
 

@@ -1,0 +1,8 @@
+public enum Game_Type
+{
+    POKDENG,
+    SYRIBEX,
+    HOLDEM,
+    BACCARA,
+    PD_BOSS,
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public static class LocalizerUtility
+{
+    public static string L(string key)
+    {
+        return Localization.Get(key);
+    }
+}

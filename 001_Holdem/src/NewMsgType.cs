@@ -1,0 +1,7 @@
+public enum NewMsgType
+{
+    NONE,
+    MISSION,
+    MAILBOX,
+    ACHIEVEMENT,
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Popup_Box_Tutorial : Popup_Base
+{
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Popup_Profile : Popup_Base
+{
+}
