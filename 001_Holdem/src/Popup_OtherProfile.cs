@@ -1015,8 +1015,8 @@ public class Popup_OtherProfile : Popup_Base
 	}
 
 	/// <summary>
-	/// The request type follows the current status: NO sends ADD, YES sends CANCEL, and CANCEL
-	/// sends ACCEPT. The status changes only when GAMEFRIEND_REQ_R reports success.
+	/// The request type follows the current status: NOT_FRIEND sends FRIEND, FRIEND sends INVITE,
+	/// and DELETE_RESERVATION sends GIFT. The status changes only when GAMEFRIEND_REQ_R reports success.
 	/// </summary>
 	public void OnRequestFriend()
 	{

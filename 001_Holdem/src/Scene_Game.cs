@@ -347,7 +347,7 @@ public class Scene_Game : Scene_Base {
 		if ( this.room.troom.privateRoom != null ) SetPrivateRoom(this.room.troom.privateRoom);
 		List<TPlayer> cells = new List<TPlayer>(this.room.players);
 		int playerIndex = this.room.players.IndexOf( this.room.myTPlayer );
-		// In the NONE state every seat is cleared first, so players who left do not stay drawn on
+		// In the WAITING state every seat is cleared first, so players who left do not stay drawn on
 		// a seat nobody fills again.
 		if ( Scene_Game.Get().room.state == (int)Room.State.WAITING ) {
 			foreach( Cell_Deck cell in decks ) {
@@ -441,7 +441,7 @@ public class Scene_Game : Scene_Base {
 		packet.type = Packet.Type.Bet;
 		Utility.AppendValue( packet, body );
 		GameClient.Get().SendPacket(packet);
-		// Placing a bet counts as an action and resets the inactivity count checked at INIT_ROUND.
+		// Placing a bet counts as an action and resets the inactivity count checked at END_ROUND.
 		this.ResetPlayerActionCnt();
 	}
 
@@ -934,7 +934,7 @@ public class Scene_Game : Scene_Base {
 				if ( cell.isDealer ) continue;
 				if ( cell.bResultPlayerPok ) continue;
 					
-				// Only decks opened during BEGIN_RESULT_TURN get a result display. The results are
+				// Only decks opened during ALL_OPEN_CARDS get a result display. The results are
 				// queued in the order draw, lose, win.
 				if(cell.isMustFinalDisplay) {
 					if ( cell.finalMatchResult == 0 ) {

@@ -82,7 +82,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                     obj = tHdPlayerGame3;
                 }
                 dravira.HdPlayerGame target = obj;
-                // The wire value for CHK is -1, not 0 or 1. Only -1, 2, 3, 4 and 5 are accepted,
+                // The wire value for NONE is -1, not 0 or 1. Only -1, 2, 3, 4 and 5 are accepted,
                 // and any other number, 0 and 1 included, throws through ThrowEnumException. As a
                 // plain int32 varint, -1 takes ten bytes on the wire.
                 int num = reader.ReadInt32();

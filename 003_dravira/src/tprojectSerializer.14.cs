@@ -35,11 +35,11 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
             // order of the cases has no effect on which code is written.
             switch (tmp)
             {
-                // Unknown is a real kind with code 100, not 0. It is written out like any other
+                // Login is a real kind with code 100, not 0. It is written out like any other
                 // value rather than being left off as a default.
                 case dravira.Packet.Type.Login:
                     // WriteInt32 emits a varint. Codes up to 127 take one byte and codes from 128
-                    // to 16383 take two. Ping, code 107, goes out as 0x08 0x6B, so the whole field
+                    // to 16383 take two. EventReward, code 107, goes out as 0x08 0x6B, so the whole field
                     // is two bytes.
                     ProtoBuf.ProtoWriter.WriteInt32((int)100, dest);
                     break;

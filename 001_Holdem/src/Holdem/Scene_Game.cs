@@ -996,7 +996,7 @@ namespace Holdem
 			HdBet parsed = new HdBet();
 			packet.type = Packet.Type.HdBet;
 
-			// Type 3 = fold, 2 = call (sent with no amount and no local bet), 4 = hit, 5 = stay.
+			// Type 3 = call, 2 = fold (sent with no amount and no local bet), 4 = raise, 5 = check.
 			// Any other value sends a bet with default fields.
 			if (type == 3)
 			{

@@ -1,0 +1,277 @@
+// The host's command interpreter: a person's touches and looks, one command a line.
+//   call <Type>[#n] <Method> [args...]    calls that public method on the n-th live component of the type
+//   set <Type>[#n] <member.path> <value>  sets a field or property, e.g. set UIInput#2 value hello
+//   wait <seconds>                        runs frames (1/30 s each, paced in real time)
+//   show                                  the scene, the open popups, active labels and buttons
+//   quit
+// n counts from 1 over the live components of the type in creation order (show prints it); an argument
+// for a parameter of a UnityEngine.Object type is written <Type>[#n] too.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Host
+{
+    public class Shell
+    {
+        public const float Step = 1f / 30f;
+        public const string Usage = "commands: call <Type>[#n] <Method> [args...] | set <Type>[#n] <member.path> <value> | wait <seconds> | show | quit";
+
+        // scene name -> root class, as the game's GoScene calls name them
+        public static readonly string[,] Scenes =
+        {
+            { "Scene_Login", "Scene_Login" },
+            { "Scene_Main", "Scene_Main" },
+            { "Scene_Lobby", "Scene_Lobby" },
+            { "Scene_Game", "Scene_Game" },
+            { "Scene_Lobby_Holdem", "Holdem.Scene_Lobby" },
+            { "Scene_Game_Holdem", "Holdem.Scene_Game" },
+            { "Scene_Lobby_Syribex", "Syribex.Scene_Lobby" },
+            { "Scene_Game_Syribex", "Syribex.Scene_Game" },
+            { "Scene_Lobby_pdBoss", "PB_Boss.Scene_Lobby" },
+            { "Scene_Game_pdBoss", "PD_Boss.Scene_Game" },
+            { "Scene_Lobby_Baccara", "Baccara.Scene_Lobby" },
+            { "Scene_Game_Baccara", "Baccara.Scene_Game" },
+            { "Scene_Private_Lounge", "Scene_Private_Lounge" },
+        };
+
+        private static readonly Assembly[] assemblies = { typeof(Utility).Assembly, typeof(Component).Assembly };
+
+        // registers the scenes whose classes are built; the others are skipped
+        public static void RegisterScenes()
+        {
+            for (int i = 0; i < Scenes.GetLength(0); i++)
+            {
+                Type t = typeof(Utility).Assembly.GetType(Scenes[i, 1]);
+                if (t != null)
+                {
+                    Player.RegisterScene(Scenes[i, 0], t);
+                }
+            }
+        }
+
+        // gameInfo: the settings file's text, in the shape GameManager.GameInfo.DeserializeInfo reads
+        public void Start(string gameInfo)
+        {
+            RegisterScenes();
+            GameManager.Get().gameInfo.DeserializeInfo(gameInfo);
+            Application.LoadLevel("Scene_Login");
+        }
+
+        // false after quit
+        public bool Execute(string line, TextWriter output)
+        {
+            List<string> words = Regex.Matches(line, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToList();
+            if (words.Count == 0)
+            {
+                return true;
+            }
+            if (words.Count < (words[0] == "call" || words[0] == "set" ? 3 : words[0] == "wait" ? 2 : 1))
+            {
+                output.WriteLine(Usage);
+                return true;
+            }
+            try
+            {
+                switch (words[0])
+                {
+                    case "quit":
+                        return false;
+                    case "wait":
+                        Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
+                        break;
+                    case "show":
+                        Show(output);
+                        break;
+                    case "call":
+                        Call(Find(words[1]), words[2], words.Skip(3).ToList(), output);
+                        break;
+                    case "set":
+                        // the value is the rest of the line
+                        string value = Regex.Match(line, "^\\s*set\\s+\\S+\\s+\\S+\\s(.*)$").Groups[1].Value;
+                        Set(Find(words[1]), words[2], value);
+                        break;
+                    default:
+                        output.WriteLine(Usage);
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                // the game's own exceptions in full, the command's mistakes in a line
+                output.WriteLine("error: " + (e is TargetInvocationException && e.InnerException != null ? e.InnerException.ToString() : e.Message));
+            }
+            return true;
+        }
+
+        // frames for that much game time, at the pace of the clock so that socket replies come meanwhile
+        public void Wait(float seconds)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            int frames = (int)Math.Round(seconds / Step);
+            for (int i = 1; i <= frames; i++)
+            {
+                Player.Frame(Step);
+                int ahead = (int)(i * Step * 1000) - (int)clock.ElapsedMilliseconds;
+                if (ahead > 0)
+                {
+                    Thread.Sleep(ahead);
+                }
+            }
+        }
+
+        public void Show(TextWriter output)
+        {
+            output.WriteLine("scene: " + Application.loadedLevelName);
+            Type popup = typeof(Utility).Assembly.GetType("Popup_Base");
+            List<Component> live = Live(typeof(Component)).ToList();
+            Func<Component, string> name = c => c.GetType().FullName + "#" + (live.Where(x => c.GetType().IsInstanceOfType(x)).ToList().IndexOf(c) + 1);
+            foreach (Component c in live)
+            {
+                if (!c.gameObject.activeInHierarchy || (c is Behaviour && !((Behaviour)c).enabled))
+                {
+                    continue;
+                }
+                if (popup != null && popup.IsInstanceOfType(c))
+                {
+                    output.WriteLine("popup  " + name(c) + "  " + PathOf(c.transform));
+                }
+                else if (c is UILabel)
+                {
+                    output.WriteLine("label  " + name(c) + "  " + PathOf(c.transform) + "  \"" + ((UILabel)c).text + "\"");
+                }
+                else if (c is UIButton)
+                {
+                    output.WriteLine("button " + name(c) + "  " + PathOf(c.transform) + "  " + (((UIButton)c).isEnabled ? "enabled" : "disabled"));
+                }
+            }
+        }
+
+        public void Call(Component target, string method, List<string> args, TextWriter output)
+        {
+            MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
+                .Where(x => x.Name == method && x.GetParameters().Length >= args.Count && x.GetParameters().Count(p => !p.IsOptional) <= args.Count)
+                .OrderBy(x => x.GetParameters().Length).FirstOrDefault();
+            if (m == null)
+            {
+                throw new ArgumentException(target.GetType().FullName + " has no public method " + method + " taking " + args.Count + " arguments");
+            }
+            ParameterInfo[] ps = m.GetParameters();
+            object[] values = new object[ps.Length];
+            for (int i = 0; i < ps.Length; i++)
+            {
+                values[i] = i < args.Count ? Convert(args[i], ps[i].ParameterType) : ps[i].DefaultValue;
+            }
+            object ret = m.Invoke(target, values);
+            if (ret is IEnumerator && target is MonoBehaviour)
+            {
+                ((MonoBehaviour)target).StartCoroutine((IEnumerator)ret);
+            }
+            else if (m.ReturnType != typeof(void))
+            {
+                output.WriteLine("= " + ret);
+            }
+        }
+
+        public void Set(object target, string path, string value)
+        {
+            string[] names = path.Split('.');
+            for (int i = 0; i < names.Length - 1; i++)
+            {
+                MemberInfo m = Member(target.GetType(), names[i]);
+                target = m is FieldInfo ? ((FieldInfo)m).GetValue(target) : ((PropertyInfo)m).GetValue(target);
+            }
+            MemberInfo last = Member(target.GetType(), names[names.Length - 1]);
+            if (last is FieldInfo)
+            {
+                ((FieldInfo)last).SetValue(target, Convert(value, ((FieldInfo)last).FieldType));
+            }
+            else
+            {
+                ((PropertyInfo)last).SetValue(target, Convert(value, ((PropertyInfo)last).PropertyType));
+            }
+        }
+
+        // "Type" or "Type#n": the n-th live component of that type (a namespaced class by its full name)
+        public Component Find(string spec)
+        {
+            string[] parts = spec.Split('#');
+            Type type = TypeNamed(parts[0]);
+            int n = parts.Length > 1 ? int.Parse(parts[1]) : 1;
+            List<Component> all = Live(type).ToList();
+            if (n < 1 || n > all.Count)
+            {
+                throw new ArgumentException(spec + ": " + all.Count + " live");
+            }
+            return all[n - 1];
+        }
+
+        private static Type TypeNamed(string name)
+        {
+            List<Type> types = assemblies.SelectMany(a => a.GetTypes()).Where(t => typeof(Component).IsAssignableFrom(t)).ToList();
+            Type exact = types.FirstOrDefault(t => t.FullName.Replace('+', '.') == name);
+            List<Type> named = types.Where(t => t.Name == name).ToList();
+            if (exact == null && named.Count != 1)
+            {
+                throw new ArgumentException(name + ": " + (named.Count == 0 ? "no such component type" : "say which: " + string.Join(", ", named.Select(t => t.FullName))));
+            }
+            return exact ?? named[0];
+        }
+
+        private static IEnumerable<Component> Live(Type type)
+        {
+            return Player.AllObjects.SelectMany(go => go.GetComponents<Component>()).Where(c => type.IsInstanceOfType(c));
+        }
+
+        private static string PathOf(Transform t)
+        {
+            return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+        }
+
+        // a field or property, public or not, declared by the type or a base
+        private static MemberInfo Member(Type type, string name)
+        {
+            const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            for (Type t = type; t != null; t = t.BaseType)
+            {
+                MemberInfo m = (MemberInfo)t.GetField(name, all) ?? t.GetProperty(name, all);
+                if (m != null)
+                {
+                    return m;
+                }
+            }
+            throw new ArgumentException(type.FullName + " has no member " + name);
+        }
+
+        private object Convert(string s, Type type)
+        {
+            if (type == typeof(string))
+            {
+                return s;
+            }
+            if (s == "null" && !type.IsValueType)
+            {
+                return null;
+            }
+            if (type.IsEnum)
+            {
+                return Enum.Parse(type, s, true);
+            }
+            if (typeof(Object).IsAssignableFrom(type))
+            {
+                Component c = Find(s);
+                return type == typeof(GameObject) ? (object)c.gameObject : c;
+            }
+            return System.Convert.ChangeType(s, Nullable.GetUnderlyingType(type) ?? type, CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using GameServer;
+using Host;
+using UnityEngine;
+using Xunit;
+
+// The start: the host loads Scene_Login against the stand-in server, as start.sh joins them.
+public class StartTests : IDisposable
+{
+    Server server;
+    Shell shell = new Shell();
+    string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
+
+    void Start(Settings settings)
+    {
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
+        settings.Port = 8300;
+        server = new Server(settings).Start();
+        shell.Start(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "GameInfo.json")));
+        shell.Wait(1);
+    }
+
+    string Show()
+    {
+        StringWriter output = new StringWriter();
+        shell.Show(output);
+        return output.ToString();
+    }
+
+    string Do(string line)
+    {
+        StringWriter output = new StringWriter();
+        shell.Execute(line, output);
+        return output.ToString();
+    }
+
+    public void Dispose()
+    {
+        UnityEngine.Player.Reset();
+        GameClient.Get().Close();
+        // the next start is a new process for the client
+        GameClient.Get().gameStatus = GameClient.GAME_STATUS.UNKNOWN;
+        Facebook.Unity.FB.LogOut();
+        server.Stop();
+        File.Delete(prefs);
+    }
+
+    [Fact]
+    public void GuestLoginReachesMainMenuAndTheSavedIdLogsInAgain()
+    {
+        Start(new Settings());
+        Assert.Equal("", Do("call Scene_Login OnLoginGuest"));
+        shell.Wait(2);
+
+        Assert.Equal("Scene_Main", Application.loadedLevelName);
+        GameServer.Player player = server.State.Players.Values.Single();
+        Assert.Equal(player.UserID, PlayerPrefs.GetString("USER_ID"));
+        string shown = Show();
+        Assert.Contains("Scene_Main/usernameLabel  \"" + player.T.@base.name + "\"", shown);
+        Assert.Contains("Scene_Main/walletLabel  \"1,000,000\"", shown);
+        Assert.Contains("Scene_Main/label_diamond  \"10\"", shown);
+
+        // a new start logs in by itself with the saved USER_ID, as the same player
+        Application.LoadLevel("Scene_Login");
+        shell.Wait(2);
+        Assert.Equal("Scene_Main", Application.loadedLevelName);
+        Assert.Single(server.State.Players);
+        Assert.Equal(player.T.id, GameManager.Get().myPlayer.tplayer.id);
+    }
+
+    [Fact]
+    public void MaintenanceShowsTheServerTextAndDoesNotLogIn()
+    {
+        Start(new Settings { Status = GameClient.GAME_STATUS.Maintenance });
+
+        string shown = Show();
+        Assert.Contains("popup  Popup_Alert_Gray#1", shown);
+        Assert.Contains("\"The server is under maintenance.\"", shown);
+        Assert.Equal("Scene_Login", Application.loadedLevelName);
+        Assert.Empty(server.State.Players);
+    }
+
+    [Fact]
+    public void LoginStatusPS0014ShowsItsAlertAndStays()
+    {
+        Start(new Settings { LoginStatus = "PS0014" });
+        Do("call Scene_Login OnLoginGuest");
+        shell.Wait(2);
+
+        Assert.Equal("Scene_Login", Application.loadedLevelName);
+        string shown = Show();
+        Assert.Contains("popup  Popup_Alert_Gray#1", shown);
+        Assert.Contains("\"PS0014\"", shown);
+    }
+
+    [Fact]
+    public void FacebookLoginUsesTheSignedInUser()
+    {
+        Environment.SetEnvironmentVariable("FB_USER_ID", "12345");
+        Environment.SetEnvironmentVariable("FB_USER_NAME", "Somchai");
+        try
+        {
+            Start(new Settings());
+            Do("call Scene_Login OnLoginFB");
+            shell.Wait(2);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("FB_USER_ID", null);
+            Environment.SetEnvironmentVariable("FB_USER_NAME", null);
+        }
+
+        Assert.Equal("Scene_Main", Application.loadedLevelName);
+        Assert.Equal("FB_12345", PlayerPrefs.GetString("USER_ID"));
+        Assert.Contains("Scene_Main/usernameLabel  \"Somchai\"", Show());
+    }
+
+    [Fact]
+    public void FirstRunTakesTheLanguageFromTheServer()
+    {
+        Start(new Settings { Language = "en" });
+        Assert.Equal("English", Localization.language);
+    }
+}
