@@ -44,6 +44,12 @@ namespace Host
             { "Scene_Private_Lounge", "Scene_Private_Lounge" },
         };
 
+        // prefab name -> root class, where the two differ
+        public static readonly string[,] Prefabs =
+        {
+            { "Popup_Shop_N", "Popup_Shop" },
+        };
+
         private static readonly Assembly[] assemblies = { typeof(Utility).Assembly, typeof(Component).Assembly };
 
         // registers the scenes whose classes are built; the others are skipped
@@ -56,6 +62,10 @@ namespace Host
                 {
                     Player.RegisterScene(Scenes[i, 0], t);
                 }
+            }
+            for (int i = 0; i < Prefabs.GetLength(0); i++)
+            {
+                Player.RegisterPrefab(Prefabs[i, 0], typeof(Utility).Assembly.GetType(Prefabs[i, 1]));
             }
         }
 

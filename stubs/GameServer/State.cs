@@ -94,7 +94,7 @@ namespace GameServer
                 VipGrades.Add(new TVipGradeInfo { grade = grade, point = 100 * grade * grade, reward = 1000000 * grade });
             }
 
-            Notices.Add(new TNotice { id = 1, text = "Welcome", createdAt = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() });
+            Notices.Add(new TNotice { id = 1, text = "Welcome", createdAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
         }
 
         public Player FindPlayer(string userID)
@@ -130,6 +130,7 @@ namespace GameServer
             t.@private = new TPlayerPrivate();
             t.@private.userID = userID;
             t.@private.remainingRefills = 3;
+            t.@private.bankMoneyUpgradeLevel = 1;
             t.refill = new TPlayerRefill();
             Player p = new Player { T = t };
             Players[userID] = p;

@@ -18,6 +18,7 @@ namespace UnityEngine
         static readonly List<InvokeEntry> s_invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_destroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, Type> s_scenes = new Dictionary<string, Type>();
+        static readonly Dictionary<string, Type> s_prefabs = new Dictionary<string, Type>();
         static string s_pendingLevel;
         static bool s_inFrame;
 
@@ -31,6 +32,12 @@ namespace UnityEngine
         public static void RegisterScene(string name, Type rootComponent)
         {
             s_scenes[name] = rootComponent;
+        }
+
+        // a prefab whose root class is not named like it (the host registers these, as it does scenes)
+        public static void RegisterPrefab(string name, Type rootComponent)
+        {
+            s_prefabs[name] = rootComponent;
         }
 
         public static IEnumerable<GameObject> AllObjects
@@ -450,7 +457,8 @@ namespace UnityEngine
         {
             string n = go.name;
             while (n.EndsWith("(Clone)")) n = n.Substring(0, n.Length - 7).TrimEnd();
-            Type t = TypeNamed(n, type) ?? ConcreteFor(type, n);
+            Type p;
+            Type t = s_prefabs.TryGetValue(n, out p) && type.IsAssignableFrom(p) ? p : TypeNamed(n, type) ?? ConcreteFor(type, n);
             return t != null && typeof(Component).IsAssignableFrom(t) ? AddFilled(go, t) : null;
         }
 
@@ -571,6 +579,9 @@ namespace UnityEngine
             }
             Type t = ConcreteFor(type, name);
             if (t == null || s_fillChain.Contains(t) && t.Assembly != typeof(Player).Assembly) return null;
+            // a scene root is never a child object: a reference to a scene that is not loaded stays null
+            foreach (Type scene in s_scenes.Values)
+                if (t.IsAssignableFrom(scene)) return null;
             if (typeof(Component).IsAssignableFrom(t))
             {
                 GameObject child = NewChild(parent, name);
