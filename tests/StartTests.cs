@@ -123,4 +123,21 @@ public class StartTests : IDisposable
         Start(new Settings { Language = "en" });
         Assert.Equal("English", Localization.language);
     }
+
+    [Fact]
+    public void MainMenuOpensPopupsByIdAndTheGameLobbies()
+    {
+        Start(new Settings());
+        Do("call Scene_Login OnLoginGuest");
+        shell.Wait(2);
+
+        Do("call Scene_Main OnClickShop");
+        shell.Wait(0.5f);
+        Assert.Contains("popup  Popup_Shop#1  Scene_Main/Popup_Shop_N(Clone)", Show());
+
+        Do("call Scene_Main OnClickHoldem");
+        shell.Wait(0.5f);
+        Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
+        Assert.NotNull(UnityEngine.Object.FindObjectOfType<Holdem.Scene_Lobby>());
+    }
 }
