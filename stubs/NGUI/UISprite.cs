@@ -94,7 +94,6 @@ public class UIAtlas : MonoBehaviour
 
 	public Texture texture { get { return mTexture; } set { mTexture = value; } }
 
-	public List<UISpriteData> spriteList { get { return mSprites; } }
 
 	public UISpriteData GetSprite (string name)
 	{

@@ -27,7 +27,6 @@ public abstract class UITweener : MonoBehaviour
 	float mFactor = 0f;
 	float mDirection = 1f;
 
-	public float tweenFactor { get { return mFactor; } }
 
 	void Update ()
 	{

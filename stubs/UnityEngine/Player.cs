@@ -49,11 +49,6 @@ namespace UnityEngine
             }
         }
 
-        public static void Run(float seconds, float step = 1f / 30f)
-        {
-            for (float t = 0f; t < seconds - 1e-5f; t += step) Frame(step);
-        }
-
         public static void Frame(float deltaTime)
         {
             if (deltaTime <= 0f) deltaTime = 1f / 30f;

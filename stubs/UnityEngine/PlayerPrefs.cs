@@ -64,9 +64,5 @@ namespace UnityEngine
         {
             return Data.ints.ContainsKey(key) || Data.floats.ContainsKey(key) || Data.strings.ContainsKey(key);
         }
-
-        public static void DeleteKey(string key) { Remove(key); Save(); }
-
-        public static void DeleteAll() { s_store = new Store(); Save(); }
     }
 }

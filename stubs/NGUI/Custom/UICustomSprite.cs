@@ -91,12 +91,6 @@ public class UICustom2DSprite : UICustomBasicSprite
 	[SerializeField] protected Sprite mSprite;
 	[SerializeField] Vector4 mBorder = Vector4.zero;
 
-	public Sprite sprite2D
-	{
-		get { return mSprite; }
-		set { if (mSprite != value) { mSprite = value; MarkAsChanged(); } }
-	}
-
 	public override Texture mainTexture { get { return mSprite != null ? mSprite.texture : null; } }
 
 	public override Vector4 border { get { return mBorder; } }
