@@ -1,52 +1,12 @@
 using System;
-using System.IO;
 using System.Linq;
 using GameServer;
-using Host;
 using UnityEngine;
 using Xunit;
 
 // The start: the host loads Scene_Login against the stand-in server, as start.sh joins them.
-public class StartTests : IDisposable
+public class StartTests : HostTest
 {
-    Server server;
-    Shell shell = new Shell();
-    string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
-
-    void Start(Settings settings)
-    {
-        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
-        settings.Port = 8300;
-        server = new Server(settings).Start();
-        shell.Start(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "GameInfo.json")));
-        shell.Wait(1);
-    }
-
-    string Show()
-    {
-        StringWriter output = new StringWriter();
-        shell.Show(output);
-        return output.ToString();
-    }
-
-    string Do(string line)
-    {
-        StringWriter output = new StringWriter();
-        shell.Execute(line, output);
-        return output.ToString();
-    }
-
-    public void Dispose()
-    {
-        UnityEngine.Player.Reset();
-        GameClient.Get().Close();
-        // the next start is a new process for the client
-        GameClient.Get().gameStatus = GameClient.GAME_STATUS.UNKNOWN;
-        Facebook.Unity.FB.LogOut();
-        server.Stop();
-        File.Delete(prefs);
-    }
-
     [Fact]
     public void GuestLoginReachesMainMenuAndTheSavedIdLogsInAgain()
     {

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -18,6 +19,7 @@ namespace GameServer
         private readonly Handlers handlers;
         private TcpListener listener;
         private Thread acceptThread;
+        private readonly List<Timer> timers = new List<Timer>();
 
         public Server(int port) : this(new Settings { Port = port })
         {
@@ -47,6 +49,11 @@ namespace GameServer
         public void Stop()
         {
             listener.Stop();
+            lock (timers)
+            {
+                timers.ForEach(t => t.Dispose());
+                timers.Clear();
+            }
             lock (Sessions)
             {
                 foreach (Session s in Sessions.ToArray())
@@ -54,6 +61,48 @@ namespace GameServer
                     s.Close();
                 }
             }
+        }
+
+        // the connected session of that player, or null (a stand-in player has none)
+        public Session SessionOf(Player player)
+        {
+            lock (Sessions)
+            {
+                return Sessions.FirstOrDefault(s => s.Player == player);
+            }
+        }
+
+        // runs the action on the state after that many seconds (a table's next step), unless stopped before
+        public void After(double seconds, Action action)
+        {
+            Timer timer = null;
+            timer = new Timer(_ =>
+            {
+                lock (State)
+                {
+                    lock (timers)
+                    {
+                        if (!timers.Remove(timer))
+                        {
+                            return;
+                        }
+                    }
+                    timer.Dispose();
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception e)
+                    {
+                        Console.Error.WriteLine("step: " + e);
+                    }
+                }
+            });
+            lock (timers)
+            {
+                timers.Add(timer);
+            }
+            timer.Change((long)(seconds * 1000), Timeout.Infinite);
         }
 
         private void AcceptLoop()

@@ -1,5 +1,6 @@
 // Stand-in for the game's server (not rebuilt): what it keeps in memory. Players by userID (their
 // TPlayer: name, money, diamonds ...), the channels of each game, shop items, notices and VIP grades.
+// Each area keeps what it adds in a file of its own (partial Player and State).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +9,7 @@ using dravira;
 namespace GameServer
 {
     // a player as the server keeps it
-    public class Player
+    public partial class Player
     {
         public TPlayer T;
         public string DeviceUID;
@@ -20,7 +21,7 @@ namespace GameServer
         }
     }
 
-    public class State
+    public partial class State
     {
         public const long StartMoney = 1000000;
         public const int StartJewel = 10;

@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using GameServer;
+using Host;
+using UnityEngine;
+
+// The host against the stand-in server, as start.sh joins them: what the tests that drive the game share.
+public abstract class HostTest : IDisposable
+{
+    protected Server server;
+    protected Shell shell = new Shell();
+    string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
+
+    protected void Start(Settings settings)
+    {
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
+        settings.Port = 8300;
+        server = new Server(settings).Start();
+        shell.Start(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "GameInfo.json")));
+        shell.Wait(1);
+    }
+
+    // a new guest at the main menu
+    protected void LoginGuest()
+    {
+        Start(new Settings());
+        Do("call Scene_Login OnLoginGuest");
+        shell.Wait(2);
+    }
+
+    protected string Show()
+    {
+        StringWriter output = new StringWriter();
+        shell.Show(output);
+        return output.ToString();
+    }
+
+    protected string Do(string line)
+    {
+        StringWriter output = new StringWriter();
+        shell.Execute(line, output);
+        return output.ToString();
+    }
+
+    public void Dispose()
+    {
+        UnityEngine.Player.Reset();
+        GameClient.Get().Close();
+        // the next start is a new process for the client
+        GameClient.Get().gameStatus = GameClient.GAME_STATUS.UNKNOWN;
+        Facebook.Unity.FB.LogOut();
+        server.Stop();
+        File.Delete(prefs);
+    }
+}
