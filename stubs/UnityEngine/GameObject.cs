@@ -12,6 +12,7 @@ namespace UnityEngine
         internal bool m_activeSelf = true;
         internal bool m_asset;          // a prefab from Resources.Load: not part of the scene
         internal bool m_placeholder;    // stands for scene/prefab data: GetComponent<T>() adds T
+        internal bool m_reference;      // a blank made for a component's field: not one of its parent's counted children
         internal bool m_dontDestroyOnLoad;
 
         public int layer;

@@ -590,7 +590,7 @@ namespace UnityEngine
         static GameObject NewChild(GameObject parent, string name)
         {
             GameObject child = new GameObject(name, parent.m_asset, false);
-            child.m_placeholder = true;
+            child.m_placeholder = child.m_reference = true;
             child.m_transform.m_parent = parent.m_transform;
             parent.m_transform.m_children.Add(child.m_transform);
             return child;

@@ -56,9 +56,11 @@ namespace UnityEngine
 
         public Transform root { get { return ReferenceEquals(m_parent, null) ? this : m_parent.root; } }
 
-        public int childCount { get { return m_children.Count; } }
+        // the blanks made for fields hang here (for their paths and GetComponentsInChildren), but stand for
+        // objects that may be anywhere in a scene: code that counts or clears its children does not see them
+        public int childCount { get { return m_children.FindAll(c => !c.m_gameObject.m_reference).Count; } }
 
-        public Transform GetChild(int index) { return m_children[index]; }
+        public Transform GetChild(int index) { return m_children.FindAll(c => !c.m_gameObject.m_reference)[index]; }
 
         public void SetParent(Transform p) { SetParent(p, true); }
 

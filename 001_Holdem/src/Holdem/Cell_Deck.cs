@@ -23,8 +23,9 @@ namespace Holdem
 		public GameObject topRank;
 		public GameObject MyHands;
 
+		// a seat with no player yet (Panel_Bet reads my seat's game before the first update)
 		[HideInInspector]
-		public HdPlayer tplayer;
+		public HdPlayer tplayer = new HdPlayer();
 		[HideInInspector]
 		public long playerID = -1;
 		[HideInInspector]
