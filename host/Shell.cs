@@ -2,7 +2,8 @@
 //   call <Type>[#n] <Method> [args...]    calls that public method on the n-th live component of the type
 //   set <Type>[#n] <member.path> <value>  sets a field or property, e.g. set UIInput#2 value hello
 //   wait <seconds>                        runs frames (1/30 s each, paced in real time)
-//   show                                  the scene, the open popups, active labels and buttons
+//   show                                  the scene, the open popups, active labels and buttons, and the
+//                                         cards face up (not under a widget made transparent)
 //   quit
 // n counts from 1 over the live components of the type in creation order (show prints it); an argument
 // for a parameter of a UnityEngine.Object type is written <Type>[#n] too.
@@ -143,6 +144,7 @@ namespace Host
         {
             output.WriteLine("scene: " + Application.loadedLevelName);
             Type popup = typeof(Utility).Assembly.GetType("Popup_Base");
+            Type card = typeof(Utility).Assembly.GetType("Cell_OneCard");
             List<Component> live = Live(typeof(Component)).ToList();
             Func<Component, string> name = c => c.GetType().FullName + "#" + (live.Where(x => c.GetType().IsInstanceOfType(x)).ToList().IndexOf(c) + 1);
             foreach (Component c in live)
@@ -162,6 +164,14 @@ namespace Host
                 else if (c is UIButton)
                 {
                     output.WriteLine("button " + name(c) + "  " + PathOf(c.transform) + "  " + (((UIButton)c).isEnabled ? "enabled" : "disabled"));
+                }
+                else if (card != null && card.IsInstanceOfType(c) && (bool)card.GetField("front").GetValue(c) && !Transparent(c.transform))
+                {
+                    string face = ((UISprite)card.GetField("sprite1").GetValue(c)).spriteName;
+                    if (face != "card_back")
+                    {
+                        output.WriteLine("card   " + name(c) + "  " + PathOf(c.transform) + "  " + face);
+                    }
                 }
             }
         }
@@ -240,6 +250,12 @@ namespace Host
         private static IEnumerable<Component> Live(Type type)
         {
             return Player.AllObjects.SelectMany(go => go.GetComponents<Component>()).Where(c => type.IsInstanceOfType(c));
+        }
+
+        // under a widget whose alpha is 0 (NGUI draws children with their parents' alpha)
+        private static bool Transparent(Transform t)
+        {
+            return !ReferenceEquals(t, null) && (t.GetComponents<UIWidget>().Any(w => w.alpha == 0) || Transparent(t.parent));
         }
 
         private static string PathOf(Transform t)
