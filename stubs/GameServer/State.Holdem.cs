@@ -1,0 +1,15 @@
+// Stand-in for the game's server (not rebuilt): the Hold'em tables, and the one each player sits at.
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    public partial class Player
+    {
+        public HoldemTable HoldemTable;
+    }
+
+    public partial class State
+    {
+        public readonly List<HoldemTable> HoldemTables = new List<HoldemTable>();
+    }
+}
