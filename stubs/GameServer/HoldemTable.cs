@@ -35,7 +35,6 @@ namespace GameServer
         // the hand being played, null between hands
         public Betting Betting;
         private readonly List<int> deck = new List<int>();
-        private readonly Random random = new Random();
         // the latest timed step; an older one does nothing when its time comes
         private int step;
 
@@ -81,7 +80,7 @@ namespace GameServer
             Send(Packet.Type.HdUpdatedDecks, new HdUpdatedDecks { room = Room }, player.T.id);
         }
 
-        // the player leaves now, or at the hand's end when he is in it (checking or folding on his turns)
+        // the player leaves now, or at the hand's end when he is in it (folding on his turn)
         public void Leave(Player player)
         {
             if (Betting != null && Betting.Seats.Any(s => s.Id == player.T.id))
@@ -172,7 +171,7 @@ namespace GameServer
             {
                 for (int suit = 1; suit <= 4; suit++)
                 {
-                    deck.Insert(random.Next(deck.Count + 1), rank * 1000 + suit);
+                    deck.Insert(server.State.HoldemRandom.Next(deck.Count + 1), rank * 1000 + suit);
                 }
             }
             Betting = new Betting(dealt.Select(p => new Betting.Seat { Id = p.id, Stack = p.game.tableMoney }));
@@ -228,13 +227,13 @@ namespace GameServer
             Later(waits ? TurnTime : ThinkTime, Auto);
         }
 
-        // the turn seat's bet when it does not choose: a stand-in calls or checks, a player checks or folds
+        // the turn seat's bet when it does not choose: a stand-in checks or calls, a player out of time
+        // checks or folds, one who is leaving folds
         private void Auto()
         {
             Betting.Seat s = Betting.TurnSeat;
-            bool owes = Betting.Owed(s) > 0;
-            HdBet.BetType type = !owes ? HdBet.BetType.CHECK : Humans.ContainsKey(s.Id) ? HdBet.BetType.FOLD : HdBet.BetType.CALL;
-            Bet(type, 0);
+            bool check = Betting.Owed(s) == 0 && !leaving.Contains(s.Id);
+            Bet(check ? HdBet.BetType.CHECK : Humans.ContainsKey(s.Id) ? HdBet.BetType.FOLD : HdBet.BetType.CALL, 0);
         }
 
         // a player's bet, on his turn
@@ -305,6 +304,7 @@ namespace GameServer
                 Result();
                 return;
             }
+            Room.turnPlayerID = 0;
             int next = new[] { HoldemRoom.State.DISTRIBUTE_CARDS_FLOP, HoldemRoom.State.DISTRIBUTE_CARDS_TURN, HoldemRoom.State.DISTRIBUTE_CARDS_RIVER }
                 .FirstOrDefault(d => d > Room.state);
             if (next == 0)
@@ -317,7 +317,6 @@ namespace GameServer
                 Later(OpenTime, Result);
                 return;
             }
-            Room.turnPlayerID = 0;
             for (int i = Room.communityDecks.Count == 0 ? 3 : 1; i > 0; i--)
             {
                 Room.communityDecks.Add(Draw());

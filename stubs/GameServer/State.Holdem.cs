@@ -1,4 +1,6 @@
-// Stand-in for the game's server (not rebuilt): the Hold'em tables, and the one each player sits at.
+// Stand-in for the game's server (not rebuilt): the Hold'em tables, the one each player sits at, and
+// the shuffle of their cards.
+using System;
 using System.Collections.Generic;
 
 namespace GameServer
@@ -11,5 +13,6 @@ namespace GameServer
     public partial class State
     {
         public readonly List<HoldemTable> HoldemTables = new List<HoldemTable>();
+        public Random HoldemRandom = new Random();
     }
 }

@@ -1599,7 +1599,7 @@ namespace Holdem
 						this.centerDockPanel.HideCardsOnDealer();
 						// The opening bets in state 2 are posted automatically when the turn is
 						// mine. bettingCount 0 posts the small blind and 1 the big blind, both as
-						// a HIT of the configured amount.
+						// a raise of the configured amount.
 						if (room.turnPlayerID == room.myTPlayer.id && room.troom.bettingCount < 2 && room.state == 2)
 						{
 							if (room.troom.bettingCount == 0)

@@ -1,0 +1,332 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using dravira;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+// Hold'em: join a channel from Scene_Lobby_Holdem, start, bet through a hand against the stand-in
+// players, the hand tip and the winner's show, leave; then the bet panel's amounts and reservations.
+public class HoldemTests : HostTest
+{
+    public HoldemTests()
+    {
+        HoldemTable.DealTime = 1;
+        HoldemTable.ThinkTime = 0.4;
+        HoldemTable.StreetTime = 0.6;
+        HoldemTable.OpenTime = 1;
+        HoldemTable.ResultTime = 3;
+    }
+
+    Holdem.Scene_Game Scene
+    {
+        get { return Holdem.Scene_Game.Get(); }
+    }
+
+    long Me
+    {
+        get { return GameManager.Get().myPlayer.id; }
+    }
+
+    HdRoom Room
+    {
+        get { return server.State.HoldemTables.Single().Room; }
+    }
+
+    HdPlayerGame Game(long id)
+    {
+        lock (server.State)
+        {
+            return Room.players.Find(p => p.id == id).game;
+        }
+    }
+
+    // runs frames until the condition holds (read under the server's lock)
+    void Until(Func<bool> condition, float seconds = 10)
+    {
+        for (float t = 0; t < seconds; t += 0.1f)
+        {
+            lock (server.State)
+            {
+                if (condition())
+                {
+                    return;
+                }
+            }
+            shell.Wait(0.1f);
+        }
+        throw new TimeoutException();
+    }
+
+    // a new guest at a table of the 1,000 channel (10K to 1M to enter): the dealer, beside two stand-ins
+    void Join()
+    {
+        LoginGuest();
+        Do("call Scene_Main OnClickHoldem");
+        shell.Wait(1);
+        Do("call Cell_OneChannel#3 QuickJoin");
+        shell.Wait(1);
+    }
+
+    // until the server and the client both give me the turn in a betting state
+    void MyTurn()
+    {
+        Until(() => Room.turnPlayerID == Me && Room.state % 4 == 2 && Scene.room.turnPlayerID == Me && Scene.room.state == Room.state);
+    }
+
+    // my bet as the server took it
+    void Bet(string line, HdBet.BetType type)
+    {
+        MyTurn();
+        Do(line);
+        Until(() => Room.turnPlayerID != Me && Game(Me).betType == type);
+    }
+
+    // the cards shown face up under that object, by card id
+    List<int> Cards(Component under)
+    {
+        string shown = Show();
+        return UnityEngine.Object.FindObjectsOfType<Cell_OneCard>().Where(c => c.transform.parent == under.transform && shown.Contains("/" + under.name + "/" + c.name + "  "))
+            .Select(c => c.CardNumber).OrderBy(c => c).ToList();
+    }
+
+    [Fact]
+    public void JoinTakesASeatBesideStandInsWithinTheChannelsEntryLimits()
+    {
+        LoginGuest();
+        Do("call Scene_Main OnClickHoldem");
+        shell.Wait(1);
+
+        // 1,000,000 is over the 100 channel's maximum
+        Do("call Cell_OneChannel#2 QuickJoin");
+        shell.Wait(1);
+        Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
+        Assert.Contains("popup  Popup_Alert_Channel_Join#1", Show());
+        Assert.Empty(server.State.HoldemTables);
+
+        Do("call Cell_OneChannel#3 QuickJoin");
+        shell.Wait(1);
+        Assert.Equal("Scene_Game_Holdem", Application.loadedLevelName);
+        Assert.Equal(3, Room.players.Count);
+        Assert.Equal(Me, Room.dealerPlayerID);
+        string shown = Show();
+        Assert.Contains("Scene_Game_Holdem/nameLabel  \"Holdem 1000\"", shown);
+        Assert.Contains("decks[0]/label_name  \"" + GameManager.Get().myPlayer.tplayer.@base.name + "\"", shown);
+        Assert.Contains("decks[0]/label_money  \"1M\"", shown);
+        Assert.Contains("decks[1]/label_name  \"" + Room.players[1].@base.name + "\"", shown);
+        Assert.Contains("decks[2]/label_name  \"" + Room.players[2].@base.name + "\"", shown);
+        Assert.True(Scene.startGameButton.activeSelf);
+    }
+
+    [Fact]
+    public void StartDealsTwoCardsEachAndTheStandInsPostTheBlinds()
+    {
+        Join();
+        Do("call Holdem.Scene_Game OnStartGame");
+        MyTurn();
+        // the cards fly from the dealer one by one
+        shell.Wait(1);
+
+        Assert.False(Scene.startGameButton.activeSelf);
+        Assert.All(Room.players, p => Assert.Equal(2, p.game.decks.Count));
+        Assert.Equal(1000, Game(Room.players[1].id).totalBet);
+        Assert.Equal(2000, Game(Room.players[2].id).totalBet);
+        Assert.Equal(Room.players[0].game.decks.OrderBy(c => c), Cards(Scene.myDeck.cellCards));
+        Assert.Equal(2000, Scene.betPanel.callMoney);
+    }
+
+    [Fact]
+    public void FoldCheckCallAndRaiseReachTheServerAndTheHandIsPaid()
+    {
+        Join();
+        Do("call Holdem.Scene_Game OnStartGame");
+
+        Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
+        Assert.Equal(2000, Game(Me).totalBet);
+        // the flop: nothing to call
+        Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CHECK);
+        Assert.Equal(2000, Game(Me).totalBet);
+        // the turn: half the pot of 6,000
+        Bet("call Holdem.Panel_Bet OnDirectRaise Half", HdBet.BetType.RAISE);
+        Assert.Equal(5000, Game(Me).totalBet);
+        Bet("call Holdem.Panel_Bet OnFold", HdBet.BetType.FOLD);
+
+        Until(() => Room.state == HoldemRoom.State.END_ROUND);
+        shell.Wait(1);
+        string shown = Show();
+        Assert.Equal(Room.communityDecks.OrderBy(c => c), Cards(Scene.CommCards));
+        HdPlayer[] standIns = { Room.players[1], Room.players[2] };
+        Assert.Equal(200000 - 10000 + 15000, standIns.Sum(p => p.game.tableMoney));
+        foreach (HdPlayer winner in standIns.Where(p => p.game.gotMoney > 0))
+        {
+            Assert.Contains(winner.game.jokboName, shown.Split('\n').Single(l => l.Contains(Scene.GetDeckByID(winner.id).name + "/cellCards/jokboLabel")));
+        }
+        Assert.Equal(995000, server.State.Players.Values.Single().T.@base.gameMoney);
+        Assert.Contains("decks[0]/label_money  \"995K\"", shown);
+    }
+
+    [Fact]
+    public void AReservedCallOrFoldIsSentOnMyTurnAndTheNextCardsClearIt()
+    {
+        Join();
+        Do("call Holdem.Scene_Game OnStartGame");
+        Until(() => Scene.room.state == HoldemRoom.State.BET_PRE_FLOP);
+        Do("call Holdem.Panel_Bet OnCall");
+        Assert.True(Scene.betPanel.isEnable_call);
+        Until(() => Game(Me).betType == HdBet.BetType.CALL);
+
+        // reserved after my turn: the flop's cards clear it
+        Until(() => Scene.room.turnPlayerID != Me);
+        Do("call Holdem.Panel_Bet OnFold");
+        Assert.True(Scene.betPanel.isEnable_fold);
+        Until(() => Scene.room.state == HoldemRoom.State.DISTRIBUTE_CARDS_FLOP);
+        Assert.False(Scene.betPanel.isEnable_fold);
+
+        Until(() => Scene.room.state == HoldemRoom.State.BET_FLOP && Scene.room.turnPlayerID != Me);
+        Do("call Holdem.Panel_Bet OnFold");
+        Until(() => Game(Me).betType == HdBet.BetType.FOLD);
+        Assert.Equal(HoldemRoom.State.BET_FLOP, Room.state);
+    }
+
+    [Fact]
+    public void LeavingBetweenHandsFreesTheSeatAtOnce()
+    {
+        Join();
+        Do("call Holdem.Scene_Game OnBack");
+        shell.Wait(1);
+
+        Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
+        Assert.Empty(server.State.HoldemTables);
+        Assert.Null(server.State.Players.Values.Single().HoldemTable);
+    }
+
+    [Fact]
+    public void LeavingDuringAHandFoldsAndGoesWhenItEnds()
+    {
+        Join();
+        Do("call Holdem.Scene_Game OnStartGame");
+        Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
+        Do("call Holdem.DropDown_GameMenu Click_ExitGame");
+        Do("call Popup_Alert_Default OnOK");
+        shell.Wait(0.5f);
+
+        Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
+        GameServer.Player me = server.State.Players.Values.Single();
+        Assert.NotNull(me.HoldemTable);
+        Until(() => Game(me.T.id).betType == HdBet.BetType.FOLD);
+        Until(() => me.HoldemTable == null);
+        shell.Wait(0.5f);
+        Assert.Empty(server.State.HoldemTables);
+        Assert.Equal(998000, me.T.@base.gameMoney);
+        Assert.Contains("Scene_Lobby_Holdem/walletLabel  \"998,000\"", Show());
+    }
+
+    [Fact]
+    public void TheTipMarksMyHandAndTheWinnersBigHandIsShownByName()
+    {
+        // this shuffle gives me four sevens on the river
+        LoginGuest();
+        server.State.HoldemRandom = new System.Random(18);
+        Do("call Scene_Main OnClickHoldem");
+        shell.Wait(1);
+        Do("call Cell_OneChannel#3 QuickJoin");
+        shell.Wait(1);
+        Do("call Holdem.Scene_Game OnStartGame");
+        Do("call Holdem.Holdem_JokboTip OnClick");
+        for (int round = 0; round < 4; round++)
+        {
+            Bet("call Holdem.Panel_Bet OnCall", round == 0 ? HdBet.BetType.CALL : HdBet.BetType.CHECK);
+        }
+        shell.Wait(0.5f);
+        string name = Game(Me).jokboName;
+        Assert.Equal("PS0209", name);
+        List<Cell_HandsName> marked = UnityEngine.Object.FindObjectsOfType<Cell_HandsName>().Where(h => h.name.color == Color.yellow).ToList();
+        Assert.Equal(name, marked.Single().name.text);
+
+        Until(() => Room.state == HoldemRoom.State.END_ROUND);
+        shell.Wait(2);
+        Assert.Contains("showCards/typingTxt/label_text  \"" + name + "\"", Show());
+        Assert.True(Room.players[0].game.gotMoney > 0);
+    }
+
+    [Fact]
+    public void BetPanelAmountsAndReservations()
+    {
+        Join();
+        Holdem.Panel_Bet panel = Scene.betPanel;
+        HdRoom room = Scene.room.troom;
+        // my turn in a betting round (the server, between hands, takes none of these bets)
+        room.turnPlayerID = Me;
+        room.state = HoldemRoom.State.BET_FLOP;
+        // the table's highest bet this round, the pot, my stack; what I put in is what ApplyBet sent
+        Action<long, long, long> table = (high, pot, stack) =>
+        {
+            Scene.max_callMoney = high;
+            Scene.myDeck.lastRaiseMoney = 0;
+            Scene.total_beting_money = pot;
+            Scene.room.myTPlayer.game.tableMoney = stack;
+        };
+        Func<long> sent = () => Scene.myDeck.lastRaiseMoney;
+
+        // the call is what the highest bet is above mine
+        table(400, 0, 100000);
+        Scene.myDeck.lastRaiseMoney = 150;
+        Assert.Equal(250, panel.callMoney);
+        Scene.myDeck.lastRaiseMoney = 0;
+        room.bettingCount = 1;
+        panel.OnCall();
+        Assert.Equal(400, sent());
+        Assert.False(Scene.isSideMoney);
+
+        // short of the call: all of the stack, and a side pot
+        table(5000, 0, 1000);
+        panel.OnCall();
+        Assert.Equal(1000, sent());
+        Assert.True(Scene.isSideMoney);
+
+        // a preset raise: its share of the pot (Min: the big blind) on top of the call
+        string[] presets = { "Half", "Quarter", "Full", "Min" };
+        long[] amounts = { 500 + 200, 250 + 200, 1000 + 200, 2000 + 200 };
+        for (int i = 0; i < presets.Length; i++)
+        {
+            table(200, 1000, 100000);
+            panel.OnDirectRaise(presets[i]);
+            Assert.Equal(amounts[i], sent());
+        }
+        // Max: all in, no more than the stack
+        table(200, 1000, 100000);
+        AudioController.PlayedLog.Clear();
+        panel.OnDirectRaise("Max");
+        Assert.Equal(100000, sent());
+        Assert.Contains("V_Allin_Raise", AudioController.PlayedLog);
+        // nothing above the call is a call, and the raise reservation goes
+        table(200, 0, 100000);
+        panel.isEnable_raise = true;
+        panel.OnDirectRaise("Half");
+        Assert.Equal(200, sent());
+        Assert.False(panel.isEnable_raise);
+
+        // the slider: a share of what is left after the call
+        table(200, 0, 1000);
+        panel.slider_pot.value = 0.5f;
+        panel.OnSliderPot();
+        panel.OnApplyBet();
+        Assert.Equal(400, sent());
+
+        // not my turn: fold, call or raise is reserved, one at a time, and nothing is sent
+        table(200, 0, 1000);
+        room.turnPlayerID = 0;
+        panel.OnFold();
+        Assert.True(panel.isEnable_fold);
+        panel.OnCall();
+        Assert.True(panel.isEnable_call);
+        Assert.False(panel.isEnable_fold);
+        panel.isEnable_raise = true;
+        Assert.False(panel.isEnable_call);
+        panel.OnCall();
+        panel.OnCall();
+        Assert.False(panel.isEnable_call);
+        Assert.Equal(0, sent());
+    }
+}
