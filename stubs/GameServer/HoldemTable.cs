@@ -83,7 +83,7 @@ namespace GameServer
         // the player leaves now, or at the hand's end when he is in it (folding on his turn)
         public void Leave(Player player)
         {
-            if (Betting != null && Betting.Seats.Any(s => s.Id == player.T.id))
+            if (Betting != null && Room.state != HoldemRoom.State.END_ROUND && Betting.Seats.Any(s => s.Id == player.T.id))
             {
                 leaving.Add(player.T.id);
                 if (Room.turnPlayerID == player.T.id)
@@ -93,7 +93,7 @@ namespace GameServer
                 return;
             }
             Remove(player);
-            if (Humans.Count > 0 && Room.dealerPlayerID == player.T.id)
+            if (Humans.Count > 0 && Betting == null && Room.dealerPlayerID == player.T.id)
             {
                 NextDealer();
             }
