@@ -121,7 +121,7 @@ namespace GameServer
             Send(Packet.Type.HdUpdatedDecks, new HdUpdatedDecks { room = Room });
         }
 
-        // to each player at the table who has a session (but one, or none)
+        // to each player at the table who is connected and staying, but the one named
         private void Send<T>(Packet.Type type, T message, long but = 0)
         {
             foreach (Player p in Humans.Values.Where(h => h.T.id != but && !leaving.Contains(h.T.id)).ToList())
