@@ -83,12 +83,18 @@ public class HoldemTests : HostTest
         Until(() => Room.turnPlayerID != Me && Game(Me).betType == type);
     }
 
-    // the cards shown face up under that object, by card id
+    // the cards face up under that object, by card id, as many as show prints there
     List<int> Cards(Component under)
     {
-        string shown = Show();
-        return UnityEngine.Object.FindObjectsOfType<Cell_OneCard>().Where(c => c.transform.parent == under.transform && shown.Contains("/" + under.name + "/" + c.name + "  "))
+        string path = "";
+        for (Transform t = under.transform; t != null; t = t.parent)
+        {
+            path = t.name + "/" + path;
+        }
+        List<int> cards = UnityEngine.Object.FindObjectsOfType<Cell_OneCard>().Where(c => c.transform.parent == under.transform && c.front)
             .Select(c => c.CardNumber).OrderBy(c => c).ToList();
+        Assert.Equal(cards.Count, Show().Split('\n').Count(l => l.StartsWith("card ") && l.Contains("  " + path)));
+        return cards;
     }
 
     [Fact]
