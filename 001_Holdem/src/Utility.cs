@@ -92,7 +92,9 @@ public static partial class Utility
         {
             return null;
         }
-        return Search(root.transform, childName);
+        UnityEngine.GameObject found = Search(root.transform, childName);
+        UnityEngine.Transform child = found == null ? root.transform.Find(childName) : null;
+        return child != null ? child.gameObject : found;
     }
 
     public static UnityEngine.GameObject Search(UnityEngine.Component root, string childName)

@@ -587,7 +587,7 @@ namespace UnityEngine
             return NewAsset(t, name);
         }
 
-        static GameObject NewChild(GameObject parent, string name)
+        internal static GameObject NewChild(GameObject parent, string name)
         {
             GameObject child = new GameObject(name, parent.m_asset, false);
             child.m_placeholder = true;
@@ -624,9 +624,11 @@ namespace UnityEngine
 
         internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
         {
-            if (!Object.Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject srcGo = original as GameObject ?? (original as Component)?.m_gameObject;
-            if (srcGo == null)
+            // a placeholder still stands for its prefab when the scene cleared it (a template kept among
+            // the children that its owner's Awake destroys)
+            if (!Object.Alive(original) && (ReferenceEquals(srcGo, null) || !srcGo.m_placeholder)) throw new ArgumentException("The Object you want to instantiate is null.");
+            if (ReferenceEquals(srcGo, null))
             {
                 Object copy = (Object)s_memberwiseClone.Invoke(original, null);
                 copy.name = original.name + "(Clone)";

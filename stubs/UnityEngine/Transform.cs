@@ -60,6 +60,14 @@ namespace UnityEngine
 
         public Transform GetChild(int index) { return m_children[index]; }
 
+        // the direct child of that name; a placeholder (missing scene or prefab data) has the one asked for
+        public Transform Find(string n)
+        {
+            foreach (Transform child in m_children)
+                if (child.name == n) return child;
+            return m_gameObject.m_placeholder && !m_gameObject.m_destroyed ? Player.NewChild(m_gameObject, n).m_transform : null;
+        }
+
         public void SetParent(Transform p) { SetParent(p, true); }
 
         public void SetParent(Transform p, bool worldPositionStays)
