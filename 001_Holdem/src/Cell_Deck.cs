@@ -111,6 +111,11 @@ public class Cell_Deck : MonoBehaviour
 		}
 	}
 
+	public void Awake() {
+		// The concealed row takes fresh cards and names the hand; the public row shows the backs.
+		this.cellCards.isPublic = false;
+	}
+
 	public void HandleUpdatedDecks( TPlayer tplayer ) {
 		// A seat that now shows another player starts over with empty rows.
 		bool initFirst = this.playerID != tplayer.id;

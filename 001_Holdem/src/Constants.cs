@@ -127,7 +127,8 @@ public static class Constants
         {
             AUTO_HIT = 12,
             ASSIGN_DEALER = 14,
-            CHANGED_ROOM_NAME = 23,
+            // Room.Event.DISTRIBUTED_CARDS: Scene_Game deals the cards on it
+            CHANGED_ROOM_NAME = 1,
             RESULT_SCORE = 24,
             RESULT_MONEY = 25,
             CHARGE_CHIP = 31,

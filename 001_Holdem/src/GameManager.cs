@@ -308,6 +308,8 @@ public class GameManager : EventPublisher {
 
 				shopItems = lr.shopItems;
 				notices = lr.notices;
+				// the lobbies offer the newbie guide until its final reward is taken
+				ShowNewbieGuide = !newbieGuide.Contains (Constants.NEWBIEBUIDE_TYPE.GUIDE_FINISH);
 
 				LastPlayGame = lr.mainLobby.lastPlayGame;
 				TopPlayGame = lr.mainLobby.topPlayGame;
