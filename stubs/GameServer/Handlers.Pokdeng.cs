@@ -1,0 +1,95 @@
+// Stand-in for the game's server (not rebuilt): the Pokdeng table's requests. JoinRoom seats the player at a
+// table of the channel (a new one with stand-in players when none has a free seat) within the channel's
+// entry limits; the others go to the player's PokdengTable.
+using System.Linq;
+using dravira;
+
+namespace GameServer
+{
+    public partial class Handlers
+    {
+        [Handles(Packet.Type.JoinRoom)]
+        private void JoinRoom(Session session, JoinRoom request)
+        {
+            Player p = session.Player;
+            TChannel channel = state.Channels.FirstOrDefault(c => c.id == request.channelId && !c.isPrivate);
+            long money = p.T.@base.gameMoney;
+            JoinRoomResult result = new JoinRoomResult();
+            // below the entry minimum PS0010, above the maximum PS0011
+            result.status = channel == null ? "PS0001" : money < channel.entryMinMoney ? "PS0010"
+                : channel.entryMaxMoney >= 0 && money > channel.entryMaxMoney ? "PS0011" : "PS0000";
+            if (result.status == "PS0000")
+            {
+                LeaveTable(p);
+                PokdengTable table = state.PokdengTables.FirstOrDefault(t => t.Channel == channel && t.Seats.Count < PokdengTable.Size);
+                if (table == null)
+                {
+                    table = new PokdengTable(server, state.NextTableID++, channel);
+                    state.PokdengTables.Add(table);
+                }
+                table.Join(p);
+                result.room = table.Snapshot();
+                result.options = table.Options;
+            }
+            session.Send(Packet.Type.JoinRoomResult, result);
+        }
+
+        [Handles(Packet.Type.StartGame)]
+        private void StartGame(Session session, StartGame request)
+        {
+            PokdengTable table = session.Player.Table as PokdengTable;
+            if (table != null)
+            {
+                table.Start(session.Player);
+            }
+        }
+
+        [Handles(Packet.Type.Bet)]
+        private void Bet(Session session, Bet request)
+        {
+            PokdengTable table = session.Player.Table as PokdengTable;
+            if (table != null)
+            {
+                table.Bet(session.Player, request.amount);
+            }
+        }
+
+        [Handles(Packet.Type.HitOrStay)]
+        private void HitOrStay(Session session, HitOrStay request)
+        {
+            PokdengTable table = session.Player.Table as PokdengTable;
+            if (table != null)
+            {
+                table.HitOrStay(session.Player, request.isHit);
+            }
+        }
+
+        [Handles(Packet.Type.DealerOpenPlayer)]
+        private void DealerOpenPlayer(Session session, DealerOpenPlayer request)
+        {
+            PokdengTable table = session.Player.Table as PokdengTable;
+            if (table != null)
+            {
+                table.DealerOpen(session.Player, request.playerID);
+            }
+        }
+
+        // now, or at the round's end when the client reserved it
+        [Handles(Packet.Type.LeaveRoom)]
+        private void LeaveRoom(Session session, LeaveRoom request)
+        {
+            LeaveTable(session.Player);
+            session.Send(Packet.Type.LeaveRoomResult, new LeaveRoomResult { status = "PS0000" });
+            SendPlayerUpdated(session.Player);
+        }
+
+        private void LeaveTable(Player p)
+        {
+            PokdengTable table = p.Table as PokdengTable;
+            if (table != null)
+            {
+                table.Leave(p);
+            }
+        }
+    }
+}

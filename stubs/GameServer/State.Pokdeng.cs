@@ -1,0 +1,11 @@
+// Stand-in for the game's server (not rebuilt): the Pokdeng tables, each of one channel.
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    public partial class State
+    {
+        public readonly List<PokdengTable> PokdengTables = new List<PokdengTable>();
+        public long NextTableID = 1;
+    }
+}
