@@ -2,7 +2,7 @@
 //   call <Type>[#n] <Method> [args...]    calls that public method on the n-th live component of the type
 //   set <Type>[#n] <member.path> <value>  sets a field or property, e.g. set UIInput#2 value hello
 //   wait <seconds>                        runs frames (1/30 s each, paced in real time)
-//   show                                  the scene, the open popups, active labels and buttons
+//   show                                  the scene, the open popups, active labels and buttons, seen sprites
 //   quit
 // n counts from 1 over the live components of the type in creation order (show prints it); an argument
 // for a parameter of a UnityEngine.Object type is written <Type>[#n] too.
@@ -163,6 +163,10 @@ namespace Host
                 {
                     output.WriteLine("button " + name(c) + "  " + PathOf(c.transform) + "  " + (((UIButton)c).isEnabled ? "enabled" : "disabled"));
                 }
+                else if (c is UISprite && ((UISprite)c).spriteName != "" && Seen(c.transform))
+                {
+                    output.WriteLine("sprite " + name(c) + "  " + PathOf(c.transform) + "  \"" + ((UISprite)c).spriteName + "\"");
+                }
             }
         }
 
@@ -242,6 +246,19 @@ namespace Host
             return Player.AllObjects.SelectMany(go => go.GetComponents<Component>()).Where(c => type.IsInstanceOfType(c));
         }
 
+        // a sprite is seen unless it or a parent is transparent, or it is turned edge-on (a card turned back)
+        private static bool Seen(Transform t)
+        {
+            for (Transform x = t; x != null; x = x.parent)
+            {
+                if (x.GetComponents<UIRect>().Any(r => r.alpha <= 0f))
+                {
+                    return false;
+                }
+            }
+            return Math.Abs((t.rotation * Vector3.forward).z) > 0.01f;
+        }
+
         private static string PathOf(Transform t)
         {
             return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
@@ -275,6 +292,12 @@ namespace Host
             if (type.IsEnum)
             {
                 return Enum.Parse(type, s, true);
+            }
+            if (type == typeof(Vector2))
+            {
+                // x,y: e.g. a scroll view's clip offset after a drag
+                float[] xy = s.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                return new Vector2(xy[0], xy[1]);
             }
             if (typeof(Object).IsAssignableFrom(type))
             {
