@@ -19,7 +19,8 @@ namespace GameServer
 
     public abstract class Table
     {
-        private static readonly Random random = new Random();
+        // the cards' randomness (a test may seed it)
+        public static Random Random = new Random();
         private static readonly string[] names = { "Malee", "Somchai", "Kanya", "Niran", "Suda", "Prasert" };
         private static long nextStandInID = 900000001;
 
@@ -78,7 +79,7 @@ namespace GameServer
             {
                 for (int suit = 1; suit <= 4; suit++)
                 {
-                    deck.Insert(random.Next(deck.Count + 1), rank * 1000 + suit);
+                    deck.Insert(Random.Next(deck.Count + 1), rank * 1000 + suit);
                 }
             }
         }
