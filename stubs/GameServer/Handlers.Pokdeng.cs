@@ -37,41 +37,25 @@ namespace GameServer
         [Handles(Packet.Type.StartGame)]
         private void StartGame(Session session, StartGame request)
         {
-            PokdengTable table = session.Player.Table as PokdengTable;
-            if (table != null)
-            {
-                table.Start(session.Player);
-            }
+            TableOf(session)?.Start(session.Player);
         }
 
         [Handles(Packet.Type.Bet)]
         private void Bet(Session session, Bet request)
         {
-            PokdengTable table = session.Player.Table as PokdengTable;
-            if (table != null)
-            {
-                table.Bet(session.Player, request.amount);
-            }
+            TableOf(session)?.Bet(session.Player, request.amount);
         }
 
         [Handles(Packet.Type.HitOrStay)]
         private void HitOrStay(Session session, HitOrStay request)
         {
-            PokdengTable table = session.Player.Table as PokdengTable;
-            if (table != null)
-            {
-                table.HitOrStay(session.Player, request.isHit);
-            }
+            TableOf(session)?.HitOrStay(session.Player, request.isHit);
         }
 
         [Handles(Packet.Type.DealerOpenPlayer)]
         private void DealerOpenPlayer(Session session, DealerOpenPlayer request)
         {
-            PokdengTable table = session.Player.Table as PokdengTable;
-            if (table != null)
-            {
-                table.DealerOpen(session.Player, request.playerID);
-            }
+            TableOf(session)?.DealerOpen(session.Player, request.playerID);
         }
 
         // now, or at the round's end when the client reserved it
@@ -83,13 +67,14 @@ namespace GameServer
             SendPlayerUpdated(session.Player);
         }
 
+        private static PokdengTable TableOf(Session session)
+        {
+            return session.Player.Table as PokdengTable;
+        }
+
         private void LeaveTable(Player p)
         {
-            PokdengTable table = p.Table as PokdengTable;
-            if (table != null)
-            {
-                table.Leave(p);
-            }
+            (p.Table as PokdengTable)?.Leave(p);
         }
     }
 }
