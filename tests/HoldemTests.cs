@@ -65,7 +65,7 @@ public class HoldemTests : HostTest
         LoginGuest();
         Do("call Scene_Main OnClickHoldem");
         shell.Wait(1);
-        Do("call Cell_OneChannel#3 QuickJoin");
+        Do("call Cell_OneChannel#4 QuickJoin");
         shell.Wait(1);
     }
 
@@ -93,7 +93,7 @@ public class HoldemTests : HostTest
         }
         List<int> cards = UnityEngine.Object.FindObjectsOfType<Cell_OneCard>().Where(c => c.transform.parent == under.transform && c.front)
             .Select(c => c.CardNumber).OrderBy(c => c).ToList();
-        Assert.Equal(cards.Count, Show().Split('\n').Count(l => l.StartsWith("card ") && l.Contains("  " + path)));
+        Assert.Equal(cards.Count, Show().Split('\n').Count(l => l.StartsWith("sprite ") && l.Contains("  " + path) && l.Contains("/sprite1  ") && !l.EndsWith("\"card_back\"")));
         return cards;
     }
 
@@ -105,13 +105,13 @@ public class HoldemTests : HostTest
         shell.Wait(1);
 
         // 1,000,000 is over the 100 channel's maximum
-        Do("call Cell_OneChannel#2 QuickJoin");
+        Do("call Cell_OneChannel#3 QuickJoin");
         shell.Wait(1);
         Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
         Assert.Contains("popup  Popup_Alert_Channel_Join#1", Show());
         Assert.Empty(server.State.HoldemTables);
 
-        Do("call Cell_OneChannel#3 QuickJoin");
+        Do("call Cell_OneChannel#4 QuickJoin");
         shell.Wait(1);
         Assert.Equal("Scene_Game_Holdem", Application.loadedLevelName);
         Assert.Equal(3, Room.players.Count);
@@ -236,7 +236,7 @@ public class HoldemTests : HostTest
         server.State.HoldemRandom = new System.Random(18);
         Do("call Scene_Main OnClickHoldem");
         shell.Wait(1);
-        Do("call Cell_OneChannel#3 QuickJoin");
+        Do("call Cell_OneChannel#4 QuickJoin");
         shell.Wait(1);
         Do("call Holdem.Scene_Game OnStartGame");
         Do("call Holdem.Holdem_JokboTip OnClick");
