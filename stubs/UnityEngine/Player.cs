@@ -437,13 +437,33 @@ namespace UnityEngine
                 if (c != null) Fill(c, 0);
             }
             finally { s_filling--; }
-            if (s_filling == 0)
+            if (s_filling == 0) WakeLater();
+            return c;
+        }
+
+        // Awake for the components made with scene data. A reference of theirs that their own Awake destroyed
+        // (it clears its children) pointed, in Unity, at an object elsewhere (a prefab): it gets a new blank.
+        static void WakeLater()
+        {
+            while (s_wakeLater.Count > 0)
             {
                 Component[] wake = s_wakeLater.ToArray();
                 s_wakeLater.Clear();
                 foreach (Component w in wake) Wake(w);
+                s_filling++;
+                try
+                {
+                    foreach (Component w in wake)
+                        if (!w.m_destroyed)
+                            foreach (FieldInfo f in FillFields(w.GetType()))
+                            {
+                                Object o = f.GetValue(w) as Object;
+                                GameObject go = o as GameObject ?? (o as Component)?.m_gameObject;
+                                if (!ReferenceEquals(go, null) && go.m_placeholder && o.m_destroyed) f.SetValue(w, Blank(w, f.FieldType, f.Name, 0));
+                            }
+                }
+                finally { s_filling--; }
             }
-            return c;
         }
 
         // GetComponent<T>() on a placeholder: the class named like the object if it is a T, else T
@@ -508,7 +528,8 @@ namespace UnityEngine
             return type.Assembly == typeof(Player).Assembly ? first : null;
         }
 
-        // Serialized fields of the project's classes: public or [SerializeField], not [HideInInspector].
+        // Serialized fields of the project's classes: public or [SerializeField], not [HideInInspector] (but
+        // lists, which Unity's serialization never leaves null).
         static FieldInfo[] FillFields(Type type)
         {
             FieldInfo[] ret;
@@ -516,9 +537,11 @@ namespace UnityEngine
             List<FieldInfo> list = new List<FieldInfo>();
             for (Type t = type; t != null && t.Assembly != typeof(Player).Assembly; t = t.BaseType)
                 foreach (FieldInfo f in SerializedFields(t))
-                    if (!f.IsDefined(typeof(HideInInspector), true)) list.Add(f);
+                    if (!f.IsDefined(typeof(HideInInspector), true) || IsList(f.FieldType)) list.Add(f);
             return s_fillFields[type] = list.ToArray();
         }
+
+        static bool IsList(Type t) { return t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>); }
 
         static IEnumerable<FieldInfo> SerializedFields(Type t)
         {
@@ -542,6 +565,10 @@ namespace UnityEngine
                     if (typeof(Object).IsAssignableFrom(ft))
                     {
                         if (value == null) f.SetValue(c, Blank(c, ft, f.Name, depth));
+                    }
+                    else if (IsList(ft))
+                    {
+                        if (value == null) f.SetValue(c, Activator.CreateInstance(ft));
                     }
                     else if (ft.IsArray && ft.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(ft.GetElementType()))
                     {
@@ -654,9 +681,8 @@ namespace UnityEngine
             if (position.HasValue) root.m_transform.position = position.Value;
             if (rotation.HasValue) root.m_transform.rotation = rotation.Value;
             foreach (GameObject go in made)
-                foreach (Component c in go.m_components.ToArray())
-                    if (s_filling > 0) s_wakeLater.Add(c);
-                    else Wake(c);
+                s_wakeLater.AddRange(go.m_components);
+            if (s_filling == 0) WakeLater();
             return original is GameObject ? root : (Object)map[original];
         }
 
