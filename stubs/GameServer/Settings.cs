@@ -15,6 +15,9 @@ namespace GameServer
         public long LatestVersion = 0;
         // GAME_SERVER_LANGUAGE: LocalizeInfoResult.languageCode
         public string Language = "en";
+        // GAME_SERVER_BAC_BET_SECONDS: the betting time of a baccarat round; GAME_SERVER_BAC_DECKS: the decks in its shoe
+        public int BacBetSeconds = 10;
+        public int BacDecks = 8;
 
         public static Settings FromEnvironment(string[] args)
         {
@@ -43,6 +46,16 @@ namespace GameServer
             if (!string.IsNullOrEmpty(v))
             {
                 s.Language = v;
+            }
+            v = Environment.GetEnvironmentVariable("GAME_SERVER_BAC_BET_SECONDS");
+            if (!string.IsNullOrEmpty(v))
+            {
+                s.BacBetSeconds = int.Parse(v);
+            }
+            v = Environment.GetEnvironmentVariable("GAME_SERVER_BAC_DECKS");
+            if (!string.IsNullOrEmpty(v))
+            {
+                s.BacDecks = int.Parse(v);
             }
             return s;
         }
