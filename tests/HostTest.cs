@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using GameServer;
 using Host;
 using UnityEngine;
@@ -48,6 +49,7 @@ public abstract class HostTest : IDisposable
         GameClient.Get().Close();
         // the next start is a new process for the client
         GameClient.Get().gameStatus = GameClient.GAME_STATUS.UNKNOWN;
+        typeof(GameManager).GetField("singleton", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(typeof(GameManager), true));
         Facebook.Unity.FB.LogOut();
         server.Stop();
         File.Delete(prefs);
