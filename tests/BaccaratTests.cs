@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-
 using dravira;
 using GameServer;
 using UnityEngine;
@@ -257,8 +256,8 @@ public class BaccaratTests : HostTest
             me.T.@base.gameMoney = 1000000;
         }
         JoinTable();
-        // the score board closed, leaving asks first; "no" stays
-        Do("call Baccara.Baccara_Score_Card ClickClose");
+        // in the betting time (the score board closed), leaving asks first; "no" stays
+        WaitForState(BacTable.Betting);
         shell.Wait(1);
         Assert.Equal("", Do("call Baccara.Scene_Game OnBack"));
         Assert.Contains("popup  Popup_Alert_Default#1", Show());

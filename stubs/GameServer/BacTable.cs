@@ -172,9 +172,9 @@ namespace GameServer
                 seat.game = new BacPlayerGame();
             }
             // a player who can't make the minimum bet is sent away (Alert without id: the client leaves)
-            foreach (Player p in seats.Keys.Where(p => p.T.@base.gameMoney < Channel.minBet))
+            foreach (Session s in seats.Keys.Where(p => p.T.@base.gameMoney < Channel.minBet).Select(server.SessionOf).Where(s => s != null))
             {
-                server.SessionOf(p).Send(Packet.Type.Alert, new Alert { text = Refused });
+                s.Send(Packet.Type.Alert, new Alert { text = Refused });
             }
             SetState(Ready, 1, OpenBetting);
         }
