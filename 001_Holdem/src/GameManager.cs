@@ -212,6 +212,8 @@ public class GameManager : EventPublisher {
 
 				// This prefab is loaded once here and reused by every LockScreen call.
 				loadingPrefab = Resources.Load("Popups/Popup_Loading", typeof(GameObject)) as GameObject;
+				// The game contents table (vault levels and items, private lounge entries) ships as a text asset.
+				GameContetns = ContentsBinaryMaker.Read((Resources.Load("GameContents", typeof(TextAsset)) as TextAsset).text);
 				isChatPopUp = false;
 		}
 

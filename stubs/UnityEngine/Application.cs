@@ -54,7 +54,8 @@ namespace UnityEngine
     {
         internal static readonly Dictionary<string, Object> s_cache = new Dictionary<string, Object>();
 
-        // Nothing ships with the build: every path gives the same blank placeholder each time.
+        // Only text assets ship with the build (a Resources folder beside the program): every other path
+        // gives the same blank placeholder each time.
         public static Object Load(string path, Type systemTypeInstance)
         {
             string key = path + "|" + systemTypeInstance.FullName;

@@ -6,6 +6,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 
 namespace UnityEngine
@@ -616,6 +617,11 @@ namespace UnityEngine
                 if (type == typeof(GameObject) || type == typeof(Object)) return go;
                 return go.GetComponent(type);
             }
+            // a text asset shipped in a Resources folder beside the program (the path leaves out the extension)
+            string dir = Path.Combine(AppContext.BaseDirectory, "Resources", Path.GetDirectoryName(path));
+            if (type == typeof(TextAsset) && Directory.Exists(dir))
+                foreach (string file in Directory.GetFiles(dir, Path.GetFileName(path) + ".*"))
+                    return new TextAsset { name = name, text = File.ReadAllText(file) };
             Type t = ConcreteFor(type, name);
             return t == null ? null : NewAsset(t, name);
         }
