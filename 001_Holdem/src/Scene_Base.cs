@@ -210,7 +210,7 @@ public class Scene_Base : MonoBehaviour, EventListener
                 break;
             }
             case Packet.Type.UpdateLocalize:
-                Utility.AppendValue(packet, new UpdateLocalize());
+                Utility.AppendValue(packet, new UpdateLocalize { language = (int)id });
                 break;
         }
 

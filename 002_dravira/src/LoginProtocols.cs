@@ -323,6 +323,15 @@ namespace dravira
     {
         private IExtension extensionObject;
 
+        private int _language = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"language", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(default(int))]
+        public int language
+        {
+            get { return _language; }
+            set { _language = value; }
+        }
+
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         {
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

@@ -77,6 +77,14 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
     {
         if (obj.GetType() != typeof(global::dravira.UpdateLocalize))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::dravira.UpdateLocalize), obj.GetType());
+        {
+            int val = obj.language;
+            if (val != 0)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            }
+        }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
@@ -87,6 +95,13 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         {
             switch (field)
             {
+                case 1:
+                    if (obj == null)
+                        ProtoBuf.ProtoReader.NoteObject(obj = new global::dravira.UpdateLocalize(), reader);
+                    {
+                        obj.language = reader.ReadInt32();
+                    }
+                    break;
                 default:
                     if (obj == null)
                         ProtoBuf.ProtoReader.NoteObject(obj = new global::dravira.UpdateLocalize(), reader);
