@@ -18,6 +18,10 @@ public class Scene_Main : Scene_Base
         {
             Refresh();
         }
+        else if (e.type == GameEventType.SOCKET_DISCONNECTED)
+        {
+            GoScene("Scene_Login");
+        }
     }
 
     public void Refresh()

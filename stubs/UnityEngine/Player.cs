@@ -262,9 +262,10 @@ namespace UnityEngine
 
         // ---- levels ----
 
+        // as in Unity, a level loads at the end of the frame; only the first one (the host's) at once
         internal static void LoadLevel(string name)
         {
-            if (s_inFrame) s_pendingLevel = name;
+            if (s_inFrame || Application.loadedLevelName != "") s_pendingLevel = name;
             else LoadLevelNow(name);
         }
 
