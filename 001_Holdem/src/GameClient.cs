@@ -170,7 +170,7 @@ public class GameClient : EventPublisher
             packets.Clear();
             lastPacketLength = -1;
 
-            client.GetStream().BeginRead(tempBuffer, 0, READ_BUFFER_SIZE, DoRead, null);
+            client.GetStream().BeginRead(tempBuffer, 0, READ_BUFFER_SIZE, DoRead, client);
 
             HandleConnected();
         }
@@ -243,9 +243,9 @@ public class GameClient : EventPublisher
 
     void DoRead( IAsyncResult ar )
     {
-        if (state.Client == null)
+        // a read of a connection closed since (by Close, or by a new Connect) ends here
+        if (state.Client != ar.AsyncState)
         {
-            Close();
             return;
         }
 
@@ -298,7 +298,7 @@ public class GameClient : EventPublisher
             MemoryStream newBuffer = new MemoryStream();
             newBuffer.Write(readBuffer.GetBuffer(), (int)readBuffer.Position, (int)(readBuffer.Length - readBuffer.Position));
             readBuffer = newBuffer;
-            state.Client.GetStream().BeginRead(tempBuffer, 0, READ_BUFFER_SIZE, DoRead, null);
+            state.Client.GetStream().BeginRead(tempBuffer, 0, READ_BUFFER_SIZE, DoRead, state.Client);
         }
         catch (Exception)
         {
