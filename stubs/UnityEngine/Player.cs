@@ -443,8 +443,7 @@ namespace UnityEngine
             return c;
         }
 
-        // Awake for the components made with scene data. A reference of theirs that their own Awake destroyed
-        // (it clears its children) pointed, in Unity, at an object elsewhere (a prefab): it gets a new blank.
+        // Awake for the components made with scene data
         static void WakeLater()
         {
             while (s_wakeLater.Count > 0)
@@ -452,19 +451,6 @@ namespace UnityEngine
                 Component[] wake = s_wakeLater.ToArray();
                 s_wakeLater.Clear();
                 foreach (Component w in wake) Wake(w);
-                s_filling++;
-                try
-                {
-                    foreach (Component w in wake)
-                        if (!w.m_destroyed)
-                            foreach (FieldInfo f in FillFields(w.GetType()))
-                            {
-                                Object o = f.GetValue(w) as Object;
-                                GameObject go = o as GameObject ?? (o as Component)?.m_gameObject;
-                                if (!ReferenceEquals(go, null) && go.m_placeholder && o.m_destroyed) f.SetValue(w, Blank(w, f.FieldType, f.Name, 0));
-                            }
-                }
-                finally { s_filling--; }
             }
         }
 
@@ -659,9 +645,7 @@ namespace UnityEngine
         internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
         {
             GameObject srcGo = original as GameObject ?? (original as Component)?.m_gameObject;
-            // a placeholder still stands for its prefab when the scene cleared it (a template kept among
-            // the children that its owner's Awake destroys)
-            if (!Object.Alive(original) && (ReferenceEquals(srcGo, null) || !srcGo.m_placeholder)) throw new ArgumentException("The Object you want to instantiate is null.");
+            if (!Object.Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             if (ReferenceEquals(srcGo, null))
             {
                 Object copy = (Object)s_memberwiseClone.Invoke(original, null);
