@@ -13,6 +13,7 @@ namespace UnityEngine
         internal bool m_asset;          // a prefab from Resources.Load: not part of the scene
         internal bool m_placeholder;    // stands for scene/prefab data: GetComponent<T>() adds T
         internal bool m_reference;      // a blank made for a component's field: not one of its parent's counted children
+        internal bool m_instance;       // the root of a copy the code made: a collider there is the code's own (Cell_OneCard.AddButton)
         internal bool m_dontDestroyOnLoad;
 
         public int layer;
@@ -65,7 +66,7 @@ namespace UnityEngine
         {
             foreach (Component c in m_components)
                 if (type.IsInstanceOfType(c) && !c.m_destroyed) return c;
-            return m_placeholder && !m_destroyed ? Player.AddToPlaceholder(this, type) : null;
+            return m_placeholder && !m_destroyed && !(m_instance && typeof(Collider).IsAssignableFrom(type)) ? Player.AddToPlaceholder(this, type) : null;
         }
 
         public T[] GetComponents<T>()

@@ -636,6 +636,7 @@ namespace UnityEngine
             List<GameObject> made = new List<GameObject>();
             GameObject root = CloneTree(srcGo, map, made);
             root.name = srcGo.name + "(Clone)";
+            root.m_instance = true;
             foreach (KeyValuePair<object, object> kv in map)
             {
                 Component src = kv.Key as Component;

@@ -21,7 +21,8 @@ namespace Syribex
         public Cell_Cards cellCardsPublic;
         public Cell_Bet cellBet;
 
-        public Bet9Player tplayer;
+        // a seat with no player yet (Panel_Bet reads my seat's game before the first update)
+        public Bet9Player tplayer = new Bet9Player();
         public long playerID = -1;
         public bool selectable;
 
@@ -179,6 +180,15 @@ namespace Syribex
         #endregion
 
         #region -------------- Events --------------------------
+        /// <summary>
+        /// The private row holds the player's own cards, the public row the backs the others see.
+        /// </summary>
+        public void Awake()
+        {
+            cellCards.isPublic = false;
+            cellCardsPublic.isPublic = true;
+        }
+
         /// <summary>
         /// A seat bound to another player than before starts over, as on joining a running round.
         /// </summary>
