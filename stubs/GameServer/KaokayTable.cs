@@ -410,8 +410,8 @@ namespace GameServer
             Later(ResultTime, Waiting);
         }
 
-        // between rounds: those leaving go, stand-ins short of the big blind get their money back, the
-        // dealer button moves on
+        // between rounds: those leaving go, players short of the big blind are sent off, stand-ins short of
+        // it get their money back, the dealer button moves on
         private void Waiting()
         {
             Betting = null;
@@ -424,9 +424,17 @@ namespace GameServer
                 p.game = new Bet9PlayerGame { tableMoney = standIn && p.game.tableMoney < Options.bigBat ? Channel.entryMinMoney * 10 : p.game.tableMoney, isAi = standIn };
                 p.@base.gameMoney = p.game.tableMoney;
             }
-            foreach (Player gone in Humans.Values.Where(h => leaving.Contains(h.T.id) || server.SessionOf(h) == null).ToList())
+            foreach (Player h in Humans.Values.ToList())
             {
-                Remove(gone);
+                if (leaving.Contains(h.T.id) || server.SessionOf(h) == null)
+                {
+                    Remove(h);
+                }
+                else if (Seat(h.T.id).game.tableMoney < Options.bigBat)
+                {
+                    // one who cannot pay the big blind is sent back to the lobby (his client then leaves)
+                    Event(RoomEvent.KICK_OUT, Seat(h.T.id));
+                }
             }
             if (Humans.Count > 0)
             {

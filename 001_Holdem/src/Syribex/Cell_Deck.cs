@@ -306,6 +306,10 @@ namespace Syribex
                         scene.betPanel.Refresh();
                     }
                     break;
+                case Bet9Room.Event.KICK_OUT:
+                    if(this == scene.myDeck)
+                        scene.KickOut();
+                    break;
             }
         }
         #endregion
