@@ -49,11 +49,8 @@ namespace GameServer
             Channel = channel;
             Room.id = nextID++;
             Room.name = channel.name;
-            Room.turnTimer = TurnTime;
-            Room.turnMinTimer = TurnWarning;
             Options.smallBat = channel.smallBet;
             Options.bigBat = channel.bigBet;
-            Options.entryMin = channel.entryMinMoney;
         }
 
         private Bet9Player Seat(long id)
@@ -93,7 +90,7 @@ namespace GameServer
                     {
                         long id = nextStandIn++;
                         TPlayerBase b = new TPlayerBase { level = 1, name = "Guest" + id, imageURL = "", vip = new TPlayerVip(), gameMoney = Channel.entryMinMoney * 10 };
-                        Room.players.Add(new Bet9Player { id = id, @base = b, game = new Bet9PlayerGame { tableMoney = b.gameMoney, isAi = true } });
+                        Room.players.Add(new Bet9Player { id = id, @base = b, game = new Bet9PlayerGame { tableMoney = b.gameMoney } });
                     }
                 }
             }
@@ -366,7 +363,6 @@ namespace GameServer
                 // the new card goes last, where the client puts it
                 p.game.decks.RemoveAt(index);
                 p.game.decks.Add(Draw());
-                p.game.isChangeCard = true;
                 p.game.score = Score(p.game.decks);
             }
             Event(RoomEvent.DID_CHANGE_CARD, p, index);
@@ -421,7 +417,7 @@ namespace GameServer
             foreach (Bet9Player p in Room.players)
             {
                 bool standIn = !Humans.ContainsKey(p.id);
-                p.game = new Bet9PlayerGame { tableMoney = standIn && p.game.tableMoney < Options.bigBat ? Channel.entryMinMoney * 10 : p.game.tableMoney, isAi = standIn };
+                p.game = new Bet9PlayerGame { tableMoney = standIn && p.game.tableMoney < Options.bigBat ? Channel.entryMinMoney * 10 : p.game.tableMoney };
                 p.@base.gameMoney = p.game.tableMoney;
             }
             foreach (Player h in Humans.Values.ToList())
