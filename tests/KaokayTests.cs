@@ -59,13 +59,25 @@ public class KaokayTests : HostTest
         throw new TimeoutException();
     }
 
+    // the lobby's row of the public channel with that small bet, as the host counts the rows
+    string Row(long bet)
+    {
+        long id = server.State.Bet9Channels.Single(c => !c.isPrivate && c.smallBet == bet).id;
+        int n = 1;
+        while (((Cell_OneChannel)shell.Find("Cell_OneChannel#" + n)).channel_id != id)
+        {
+            n++;
+        }
+        return "Cell_OneChannel#" + n;
+    }
+
     // a new guest at a table of the 1,000 channel (10K to 1M to enter): the dealer, beside two stand-ins
     void Join()
     {
         LoginGuest();
         Do("call Scene_Main OnClickKaokay");
         shell.Wait(1);
-        Do("call Cell_OneChannel#3 QuickJoin");
+        Do("call " + Row(1000) + " QuickJoin");
         shell.Wait(1);
     }
 
@@ -91,17 +103,17 @@ public class KaokayTests : HostTest
         Until(() => Room.state != Bet9Room.State.CHANGE_CARD);
     }
 
-    // the cards face up in that row, by card id, as many as show prints there
+    // the cards face up in that row, by card id, as many as show prints there (its faces, not the backs)
     List<int> Cards(Component row)
     {
-        string path = "/baseCardPrefab(Clone)  ";
+        string path = "/baseCardPrefab(Clone)";
         for (Transform t = row.transform; t != null; t = t.parent)
         {
             path = "/" + t.name + path;
         }
         List<int> cards = UnityEngine.Object.FindObjectsOfType<Cell_OneCard>().Where(c => c.transform.parent == row.transform && c.front)
             .Select(c => c.CardNumber).OrderBy(c => c).ToList();
-        Assert.Equal(cards.Count, Show().Split('\n').Count(l => l.StartsWith("card ") && l.Contains(" " + path.Substring(1))));
+        Assert.Equal(cards.Count, Show().Split('\n').Count(l => (l.StartsWith("card ") || l.StartsWith("sprite ")) && l.Contains(" " + path.Substring(1)) && !l.EndsWith("\"card_back\"")));
         return cards;
     }
 
@@ -119,13 +131,13 @@ public class KaokayTests : HostTest
         shell.Wait(1);
 
         // 1,000,000 is over the 100 channel's maximum
-        Do("call Cell_OneChannel#2 QuickJoin");
+        Do("call " + Row(100) + " QuickJoin");
         shell.Wait(1);
         Assert.Equal("Scene_Lobby_Syribex", Application.loadedLevelName);
         Assert.Contains("popup  Popup_Alert_Channel_Join#1", Show());
         Assert.Empty(server.State.KaokayTables);
 
-        Do("call Cell_OneChannel#3 QuickJoin");
+        Do("call " + Row(1000) + " QuickJoin");
         shell.Wait(1);
         Assert.Equal("Scene_Game_Syribex", Application.loadedLevelName);
         Assert.Equal(3, Room.players.Count);
