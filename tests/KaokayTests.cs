@@ -167,6 +167,8 @@ public class KaokayTests : HostTest
         Assert.Equal(2000, Scene.betPanel.callMoney);
 
         Bet("call Syribex.Panel_Bet OnFold", Bet9Bet.BetType.FOLD, Bet9Room.State.BET);
+        // turned over
+        shell.Wait(0.5f);
         Assert.Empty(Cards(Scene.myDeck.cellCards));
         Until(() => Room.state == Bet9Room.State.END_ROUND, 20);
         Assert.Equal(1000000, server.State.Players.Values.Single().T.@base.gameMoney);
