@@ -399,6 +399,18 @@ public class KaokayTests : HostTest
         panel.OnRasie();
         Assert.Equal(2000 + 200, sent());
 
+        // the slider: a share of the stack, never under the call, sent by the bet button
+        table(200, 0, 1000);
+        panel.slider_pot.value = 0.5f;
+        panel.OnSliderPot();
+        panel.OnApplyBet();
+        Assert.Equal(500, sent());
+        table(200, 0, 1000);
+        panel.slider_pot.value = 0.1f;
+        panel.OnSliderPot();
+        panel.OnApplyBet();
+        Assert.Equal(200, sent());
+
         // the first round's first two bets are the blinds, which the panel leaves alone
         room.state = Bet9Room.State.BET;
         table(200, 1000, 100000);
