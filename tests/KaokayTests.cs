@@ -113,7 +113,7 @@ public class KaokayTests : HostTest
         }
         List<int> cards = UnityEngine.Object.FindObjectsOfType<Cell_OneCard>().Where(c => c.transform.parent == row.transform && c.front)
             .Select(c => c.CardNumber).OrderBy(c => c).ToList();
-        Assert.Equal(cards.Count, Show().Split('\n').Count(l => (l.StartsWith("card ") || l.StartsWith("sprite ")) && l.Contains(" " + path.Substring(1)) && !l.EndsWith("\"card_back\"")));
+        Assert.Equal(cards.Count, Show().Split('\n').Count(l => l.StartsWith("sprite ") && l.Contains(" " + path.Substring(1)) && !l.EndsWith("\"card_back\"")));
         return cards;
     }
 
