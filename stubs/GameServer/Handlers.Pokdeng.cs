@@ -13,11 +13,8 @@ namespace GameServer
         {
             Player p = session.Player;
             TChannel channel = state.Channels.FirstOrDefault(c => c.id == request.channelId && !c.isPrivate);
-            long money = p.T.@base.gameMoney;
             JoinRoomResult result = new JoinRoomResult();
-            // below the entry minimum PS0010, above the maximum PS0011
-            result.status = channel == null ? "PS0001" : money < channel.entryMinMoney ? "PS0010"
-                : channel.entryMaxMoney >= 0 && money > channel.entryMaxMoney ? "PS0011" : "PS0000";
+            result.status = EntryStatus(channel, p);
             if (result.status == "PS0000")
             {
                 LeaveTable(p);
@@ -65,6 +62,14 @@ namespace GameServer
             LeaveTable(session.Player);
             session.Send(Packet.Type.LeaveRoomResult, new LeaveRoomResult { status = "PS0000" });
             SendPlayerUpdated(session.Player);
+        }
+
+        // below the channel's entry minimum PS0010, above the maximum PS0011
+        private static string EntryStatus(TChannel channel, Player p)
+        {
+            long money = p.T.@base.gameMoney;
+            return channel == null ? "PS0001" : money < channel.entryMinMoney ? "PS0010"
+                : channel.entryMaxMoney >= 0 && money > channel.entryMaxMoney ? "PS0011" : "PS0000";
         }
 
         private static PokdengTable TableOf(Session session)

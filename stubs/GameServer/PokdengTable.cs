@@ -20,7 +20,7 @@ namespace GameServer
 
         public readonly TChannel Channel;
         public readonly TRoomOptions Options;
-        private readonly State state;
+        protected readonly State state;
 
         public PokdengTable(Server server, long id, TChannel channel) : base(server, id)
         {
@@ -54,7 +54,7 @@ namespace GameServer
             {
                 NewRound();
             }
-            Broadcast(Packet.Type.UpdatedDecks, new RoomStateChanged { room = Snapshot() }, p);
+            SendDecks(p);
         }
 
         public void Leave(Player p)
@@ -70,17 +70,28 @@ namespace GameServer
                 state.PokdengTables.Remove(this);
                 return;
             }
-            Broadcast(Packet.Type.UpdatedDecks, new RoomStateChanged { room = Snapshot() });
+            SendDecks(null);
         }
 
         private void SetState(int s)
         {
             State = s;
+            SendState();
+        }
+
+        // what the client reads: the room's new state, its seats (to all but one) and a seat's event
+        protected virtual void SendState()
+        {
             Broadcast(Packet.Type.RoomStateChanged, new RoomStateChanged { room = Snapshot() });
         }
 
+        protected virtual void SendDecks(Player except)
+        {
+            Broadcast(Packet.Type.UpdatedDecks, new RoomStateChanged { room = Snapshot() }, except);
+        }
+
         // playerID -1 (p null) for every seat
-        private void Event(Player p, int type, long param1 = 0)
+        protected virtual void Event(Player p, int type, long param1 = 0)
         {
             Broadcast(Packet.Type.FireRoomEvent, new FireRoomEvent { playerID = p == null ? -1 : p.T.id, type = type, param1 = param1, room = Snapshot(), player = p == null ? null : p.T });
         }
@@ -110,9 +121,9 @@ namespace GameServer
             {
                 p.T.game = new TPlayerGame { tableMoney = p.T.@base.gameMoney, isAi = p.StandIn };
             }
-            Dealer = Seats.OrderByDescending(p => p.T.@base.gameMoney).First();
+            Dealer = ChooseDealer();
             State = Room.State.WAITING;
-            Next(StartTime, () =>
+            Next(StartDelay, () =>
             {
                 if (Dealer.StandIn)
                 {
@@ -121,9 +132,25 @@ namespace GameServer
             });
         }
 
+        // the richest deals and starts, a stand-in dealer after StartTime
+        protected virtual Player ChooseDealer()
+        {
+            return Seats.OrderByDescending(p => p.T.@base.gameMoney).First();
+        }
+
+        protected virtual double StartDelay
+        {
+            get { return StartTime; }
+        }
+
+        protected virtual bool MayStart(Player p)
+        {
+            return p == Dealer;
+        }
+
         public bool Start(Player p)
         {
-            if (p != Dealer || State != Room.State.WAITING || Seats.Count < 2)
+            if (!MayStart(p) || State != Room.State.WAITING || Seats.Count < 2)
             {
                 return false;
             }
