@@ -136,6 +136,12 @@ namespace PD_Boss
             }
         }
 
+        public void Awake()
+        {
+            // The concealed row takes fresh cards and names the hand; the public row shows the backs.
+            this.cellCards.isPublic = false;
+        }
+
         public void HandleUpdatedDecks(TPlayer tplayer)
         {
             // A seat that now shows another player starts over with empty rows.
