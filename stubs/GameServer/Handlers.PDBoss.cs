@@ -16,14 +16,7 @@ namespace GameServer
             PDBossJoinRoomResult result = new PDBossJoinRoomResult { status = EntryStatus(channel, p) };
             if (result.status == "PS0000")
             {
-                LeaveTable(p);
-                PDBossTable table = state.PokdengTables.OfType<PDBossTable>().FirstOrDefault(t => t.Channel == channel && t.Seats.Count < PDBossTable.Size);
-                if (table == null)
-                {
-                    table = new PDBossTable(server, state.NextTableID++, channel);
-                    state.PokdengTables.Add(table);
-                }
-                table.Join(p);
+                PDBossTable table = Seat(p, channel, PDBossTable.Size, id => new PDBossTable(server, id, channel));
                 result.room = table.BossSnapshot();
                 result.options = table.BossOptions;
             }

@@ -1,6 +1,7 @@
 // Stand-in for the game's server (not rebuilt): the Pokdeng table's requests. JoinRoom seats the player at a
 // table of the channel (a new one with stand-in players when none has a free seat) within the channel's
 // entry limits; the others go to the player's PokdengTable.
+using System;
 using System.Linq;
 using dravira;
 
@@ -17,14 +18,7 @@ namespace GameServer
             result.status = EntryStatus(channel, p);
             if (result.status == "PS0000")
             {
-                LeaveTable(p);
-                PokdengTable table = state.PokdengTables.FirstOrDefault(t => t.Channel == channel && t.Seats.Count < PokdengTable.Size);
-                if (table == null)
-                {
-                    table = new PokdengTable(server, state.NextTableID++, channel);
-                    state.PokdengTables.Add(table);
-                }
-                table.Join(p);
+                PokdengTable table = Seat(p, channel, PokdengTable.Size, id => new PokdengTable(server, id, channel));
                 result.room = table.Snapshot();
                 result.options = table.Options;
             }
@@ -70,6 +64,20 @@ namespace GameServer
             long money = p.T.@base.gameMoney;
             return channel == null ? "PS0001" : money < channel.entryMinMoney ? "PS0010"
                 : channel.entryMaxMoney >= 0 && money > channel.entryMaxMoney ? "PS0011" : "PS0000";
+        }
+
+        // the player leaves his table and sits at a table of the channel with a free seat, or at a new one
+        private T Seat<T>(Player p, TChannel channel, int size, Func<long, T> table) where T : PokdengTable
+        {
+            LeaveTable(p);
+            T t = state.PokdengTables.OfType<T>().FirstOrDefault(x => x.Channel == channel && x.Seats.Count < size);
+            if (t == null)
+            {
+                t = table(state.NextTableID++);
+                state.PokdengTables.Add(t);
+            }
+            t.Join(p);
+            return t;
         }
 
         private static PokdengTable TableOf(Session session)

@@ -1,4 +1,4 @@
-// Stand-in for the game's server (not rebuilt): the Pokdeng tables, each of one channel.
+// Stand-in for the game's server (not rebuilt): the Pokdeng tables, with a boss or not, each of one channel.
 using System.Collections.Generic;
 
 namespace GameServer
