@@ -20,7 +20,7 @@ namespace GameServer
 
         public readonly TChannel Channel;
         public readonly TRoomOptions Options;
-        protected readonly State state;
+        private readonly State state;
 
         public PokdengTable(Server server, long id, TChannel channel) : base(server, id)
         {
