@@ -1,6 +1,7 @@
 // Stand-in for the game's server (not rebuilt): the Pokdeng table's requests. JoinRoom seats the player at a
 // table of the channel (a new one with stand-in players when none has a free seat) within the channel's
 // entry limits; the others go to the player's PokdengTable.
+using System;
 using System.Linq;
 using dravira;
 
@@ -13,21 +14,11 @@ namespace GameServer
         {
             Player p = session.Player;
             TChannel channel = state.Channels.FirstOrDefault(c => c.id == request.channelId && !c.isPrivate);
-            long money = p.T.@base.gameMoney;
             JoinRoomResult result = new JoinRoomResult();
-            // below the entry minimum PS0010, above the maximum PS0011
-            result.status = channel == null ? "PS0001" : money < channel.entryMinMoney ? "PS0010"
-                : channel.entryMaxMoney >= 0 && money > channel.entryMaxMoney ? "PS0011" : "PS0000";
+            result.status = EntryStatus(channel, p);
             if (result.status == "PS0000")
             {
-                LeaveTable(p);
-                PokdengTable table = state.PokdengTables.FirstOrDefault(t => t.Channel == channel && t.Seats.Count < PokdengTable.Size);
-                if (table == null)
-                {
-                    table = new PokdengTable(server, state.NextTableID++, channel);
-                    state.PokdengTables.Add(table);
-                }
-                table.Join(p);
+                PokdengTable table = Seat(p, channel, PokdengTable.Size, id => new PokdengTable(server, id, channel));
                 result.room = table.Snapshot();
                 result.options = table.Options;
             }
@@ -65,6 +56,28 @@ namespace GameServer
             LeaveTable(session.Player);
             session.Send(Packet.Type.LeaveRoomResult, new LeaveRoomResult { status = "PS0000" });
             SendPlayerUpdated(session.Player);
+        }
+
+        // below the channel's entry minimum PS0010, above the maximum PS0011
+        private static string EntryStatus(TChannel channel, Player p)
+        {
+            long money = p.T.@base.gameMoney;
+            return channel == null ? "PS0001" : money < channel.entryMinMoney ? "PS0010"
+                : channel.entryMaxMoney >= 0 && money > channel.entryMaxMoney ? "PS0011" : "PS0000";
+        }
+
+        // the player leaves his table and sits at a table of the channel with a free seat, or at a new one
+        private T Seat<T>(Player p, TChannel channel, int size, Func<long, T> table) where T : PokdengTable
+        {
+            LeaveTable(p);
+            T t = state.PokdengTables.OfType<T>().FirstOrDefault(x => x.Channel == channel && x.Seats.Count < size);
+            if (t == null)
+            {
+                t = table(state.NextTableID++);
+                state.PokdengTables.Add(t);
+            }
+            t.Join(p);
+            return t;
         }
 
         private static PokdengTable TableOf(Session session)
