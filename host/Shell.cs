@@ -26,7 +26,8 @@ namespace Host
         public const float Step = 1f / 30f;
         public const string Usage = "commands: call <Type>[#n] <Method> [args...] | set <Type>[#n] <member.path> <value> | wait <seconds> | show | quit";
 
-        // scene name -> root class, as the game's GoScene calls name them
+        // scene name -> root class (then the scene objects that no field of it holds), as the game's GoScene
+        // calls name them
         public static readonly string[,] Scenes =
         {
             { "Scene_Login", "Scene_Login" },
@@ -38,9 +39,9 @@ namespace Host
             { "Scene_Lobby_Syribex", "Syribex.Scene_Lobby" },
             { "Scene_Game_Syribex", "Syribex.Scene_Game" },
             { "Scene_Lobby_pdBoss", "PB_Boss.Scene_Lobby" },
-            { "Scene_Game_pdBoss", "PD_Boss.Scene_Game" },
+            { "Scene_Game_pdBoss", "PD_Boss.Scene_Game PD_Boss.DropDown_GameMenu" },
             { "Scene_Lobby_Baccara", "Baccara.Scene_Lobby" },
-            { "Scene_Game_Baccara", "Baccara.Scene_Game" },
+            { "Scene_Game_Baccara", "Baccara.Scene_Game Baccara.DropDown_GameMenu" },
             { "Scene_Private_Lounge", "Scene_Private_Lounge" },
         };
 
@@ -57,10 +58,10 @@ namespace Host
         {
             for (int i = 0; i < Scenes.GetLength(0); i++)
             {
-                Type t = typeof(Utility).Assembly.GetType(Scenes[i, 1]);
-                if (t != null)
+                Type[] types = Scenes[i, 1].Split(' ').Select(n => typeof(Utility).Assembly.GetType(n)).ToArray();
+                if (types[0] != null)
                 {
-                    Player.RegisterScene(Scenes[i, 0], t);
+                    Player.RegisterScene(Scenes[i, 0], types[0], types.Skip(1).ToArray());
                 }
             }
             for (int i = 0; i < Prefabs.GetLength(0); i++)

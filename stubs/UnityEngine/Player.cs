@@ -19,6 +19,7 @@ namespace UnityEngine
         static readonly List<InvokeEntry> s_invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_destroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, Type> s_scenes = new Dictionary<string, Type>();
+        static readonly Dictionary<string, Type[]> s_sceneObjects = new Dictionary<string, Type[]>();
         static readonly Dictionary<string, Type> s_prefabs = new Dictionary<string, Type>();
         static string s_pendingLevel;
         static bool s_inFrame;
@@ -30,9 +31,11 @@ namespace UnityEngine
 
         class InvokeEntry { public MonoBehaviour mb; public string method; public float at, rate; }
 
-        public static void RegisterScene(string name, Type rootComponent)
+        // a scene: its root class, and the scene objects that no field of the root holds (each made beside it)
+        public static void RegisterScene(string name, Type rootComponent, params Type[] sceneObjects)
         {
             s_scenes[name] = rootComponent;
+            s_sceneObjects[name] = sceneObjects;
         }
 
         // a prefab whose root class is not named like it (the host registers these, as it does scenes)
@@ -284,7 +287,15 @@ namespace UnityEngine
             Application.loadedLevelName = name;
             GameObject scene = new GameObject(name);
             scene.m_placeholder = true;
-            AddFilled(scene, root);
+            // every object of the scene is made before any Awake
+            if (s_filling++ == 0) s_filledCount = 0;
+            try
+            {
+                AddFilled(scene, root);
+                foreach (Type t in s_sceneObjects[name]) AddFilled(NewChild(scene, t.Name), t);
+            }
+            finally { s_filling--; }
+            WakeLater();
         }
 
         // ---- messages by name ----
