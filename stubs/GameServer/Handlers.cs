@@ -83,6 +83,8 @@ namespace GameServer
             result.common.friendInviteRewardAmount = State.FriendInviteReward;
             result.common.friendGiftRewardAmount = State.FriendGiftReward;
             result.common.friendGiftAmount = State.FriendGiftAmount;
+            // the shop with the local payments (Popup_Shop's layout with every tab)
+            result.common.aOSLocalBillingOn = true;
             string userID;
             if (!string.IsNullOrEmpty(request.deviceUID) && state.DeviceUsers.TryGetValue(request.deviceUID, out userID))
             {
@@ -126,7 +128,7 @@ namespace GameServer
             result.hdChannels.AddRange(state.HdChannels);
             result.pdBossChannels.AddRange(state.PdBossChannels);
             result.bacChannels.AddRange(state.BacChannels);
-            result.shopItems.AddRange(state.ShopItems);
+            result.shopItems.AddRange(state.ShopItemsOf(p));
             result.notices.AddRange(state.Notices);
             result.vipGrades.AddRange(state.VipGrades);
             result.mainLobby = state.MainLobby(p);

@@ -28,7 +28,7 @@ namespace GameServer
         // the in-game shop's items (Popup_InGame_Shop shows the first two): the chips sold for diamonds
         public List<string> InGameShopIds()
         {
-            return ShopItems.Where(i => i.chargeType == 1001 && i.chips > 0).Select(i => i.id).ToList();
+            return ShopItems.Where(i => i.type == 14).Select(i => i.id).ToList();
         }
     }
 }

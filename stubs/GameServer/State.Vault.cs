@@ -23,10 +23,10 @@ namespace GameServer
             return Contents.Find(c => c.key == key);
         }
 
-        // what the vault holds at most: the capacity of the player's level
+        // what the vault holds at most: the capacity of the player's level, or of his vault item in use
         public long VaultCapacity(TPlayer t)
         {
-            return Content("VAULT" + t.@private.bankMoneyUpgradeLevel).amount1;
+            return Math.Max(Content("VAULT" + t.@private.bankMoneyUpgradeLevel).amount1, VaultItemCapacity(FindPlayer(t.@private.userID)));
         }
     }
 }

@@ -74,21 +74,22 @@ namespace GameServer
                 }
             }
 
-            // chips for money (chargeType 100, Popup_Shop's CHIP tab), chips for diamonds (1001),
+            // chips for money (chargeType 100, Popup_Shop's CHIP tab), chips for diamonds (type 14, priceUnit 1),
             // the vault upgrades and a VIP pass
             string[] chips = { "chips_01", "chips_02", "chips_03" };
             for (int i = 0; i < chips.Length; i++)
             {
                 long amount = 1000000L * (long)Math.Pow(5, i);
-                ShopItems.Add(new TShopItem { id = chips[i], type = 2, chargeType = 100, chips = amount, chipsDesc = amount.ToString("N0"), money = (i * 5 + 1) + ".99", moneyDesc = "USD " + (i * 5 + 1) + ".99", priceUnit = 1, iconID = chips[i], visible = true, isAvaiable = true });
-                ShopItems.Add(new TShopItem { id = "dia_" + chips[i], type = 14, chargeType = 1001, chips = amount, chipsDesc = amount.ToString("N0"), money = (10 * (i * 5 + 1)).ToString(), priceUnit = 2, iconID = chips[i], visible = true, isAvaiable = true });
+                ShopItems.Add(new TShopItem { id = chips[i], type = 2, chargeType = 100, chips = amount, chipsDesc = amount.ToString("N0"), money = (i * 5 + 1) + ".99", moneyDesc = "USD " + (i * 5 + 1) + ".99", priceUnit = 2, iconID = chips[i], visible = true, isAvaiable = true });
+                ShopItems.Add(new TShopItem { id = "dia_" + chips[i], type = 14, chargeType = 100, chips = amount, chipsDesc = amount.ToString("N0"), money = (10 * (i * 5 + 1)).ToString(), priceUnit = 1, iconID = chips[i], visible = true, isAvaiable = true });
             }
             string[] vault = { "vault_max_plus", "vault_max_power", "vault_max_super" };
             for (int i = 0; i < vault.Length; i++)
             {
-                ShopItems.Add(new TShopItem { id = vault[i], type = 10, chargeType = 1001, money = (50 * (i + 1)).ToString(), priceUnit = 2, iconID = vault[i], visible = true, isAvaiable = true });
+                ShopItems.Add(new TShopItem { id = vault[i], type = 10, chargeType = 1001, money = (50 * (i + 1)).ToString(), priceUnit = 1, iconID = vault[i], visible = true, isAvaiable = true });
             }
-            ShopItems.Add(new TShopItem { id = "vip_01", type = 9, chargeType = 100, chips = 5000000, money = "9.99", moneyDesc = "USD 9.99", priceUnit = 1, iconID = "vip_01", visible = true, isAvaiable = true });
+            ShopItems.Add(new TShopItem { id = "vip_01", type = 9, chargeType = 100, chips = 5000000, money = "100", priceUnit = 1, iconID = "vip_01", visible = true, isAvaiable = true });
+            AddShopItems();
 
             for (int grade = 1; grade <= 5; grade++)
             {
@@ -124,6 +125,8 @@ namespace GameServer
             t.@base.imageURL = imageURL ?? "";
             t.@base.gameMoney = StartMoney;
             t.@base.jewel = StartJewel;
+            t.@base.pPoint = StartPPoint;
+            t.@base.shopItem = new TShopHotItem();
             t.@base.vip = new TPlayerVip();
             t.@base.csCode = id.ToString("X6");
             t.game = new TPlayerGame();
