@@ -46,10 +46,25 @@ public class PlatformManager
         return 1f;
     }
 
+    //  the store's answer to the next purchase: cancelled, unless a test's own call sets this (nothing else does)
+    public static bool nextPurchasePaid;
+
     public static void RequestPurchase(string productId, string developerPayload)
     {
-        //  there is no store here: billing answers that the purchase was not paid
-        Debug.Log("RequestPurchase " + productId + ": not paid");
-        GameManager.Get().DispatchEvent(new GameEvent(GameEventType.PURCHASE_CANCELLED));
+        bool paid = nextPurchasePaid;
+        nextPurchasePaid = false;
+        if (!paid)
+        {
+            //  there is no store here: billing answers that the purchase was cancelled
+            Debug.Log("RequestPurchase " + productId + ": cancelled");
+            GameManager.Get().DispatchEvent(new GameEvent(GameEventType.PURCHASE_CANCELLED));
+            return;
+        }
+        //  paid: the receipt goes to the game server, which credits the item of the payload it issued
+        Packet packet = new Packet();
+        packet.type = Packet.Type.StoreBilling;
+        Utility.AppendValue(packet, new StoreBilling());
+        GameClient.Get().SendPacket(packet);
+        GameManager.Get().DispatchEvent(new GameEvent(GameEventType.PURCHASE_COMPLETED));
     }
 }

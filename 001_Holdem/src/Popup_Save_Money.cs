@@ -41,7 +41,16 @@ public class Popup_Save_Money : Popup_ShopBase
                     //refresh money
                     isGetAdReward = true;
                 }
+            } else if (packet.type == Packet.Type.StoreBillingResult) {
+                // the package's purchase ends here, as in Popup_Shop
+                StoreBillingResult result = Utility.GetExtensible<StoreBillingResult>(packet);
+                GameManager.Get().UnlockScreen();
+                if (StatusCode.isSuccess(result.status)) {
+                    GameManager.Get().myPlayer.HandleTPlayer(result.player);
+                }
             }
+        } else if (e.type == GameEventType.PURCHASE_CANCELLED) {
+            GameManager.Get().UnlockScreen();
         }
     }
     public void Refresh(TAdvertisementInfo AdInfo)

@@ -721,6 +721,8 @@ public class Popup_Shop : Popup_ShopBase
             else if (packet.type == Packet.Type.StoreBillingResult)
             {
                 StoreBillingResult result = Utility.GetExtensible<StoreBillingResult>(packet);
+                // the answer ends the wait that the purchase's button locked the screen for
+                GameManager.Get().UnlockScreen();
 
                 if (StatusCode.isSuccess(result.status))
                 {
@@ -821,6 +823,7 @@ public class Popup_Shop : Popup_ShopBase
             else if (packet.type == Packet.Type.LocalBillingCallBack)
             {
                 LocalBillingCallBack result = Utility.GetExtensible<LocalBillingCallBack>(packet);
+                GameManager.Get().UnlockScreen();
 
                 if (StatusCode.isSuccess(result.status))
                 {
@@ -862,6 +865,7 @@ public class Popup_Shop : Popup_ShopBase
             else if (packet.type == Packet.Type.FacebookBillingCallBack)
             {
                 FacebookBillingCallBack result = Utility.GetExtensible<FacebookBillingCallBack>(packet);
+                GameManager.Get().UnlockScreen();
 
                 if (StatusCode.isSuccess(result.status))
                 {

@@ -50,6 +50,10 @@ public class Scene_Base : MonoBehaviour, EventListener
 
     public virtual void HandleEvent(GameEvent e)
     {
+        if (e.type == GameEventType.SHOPINFO_UPDATED)
+        {
+            RequestList_delegate(Packet.Type.ShopInfo, 0);
+        }
     }
 
     public virtual void OnBack()

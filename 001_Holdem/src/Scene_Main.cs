@@ -8,6 +8,13 @@ public class Scene_Main : Scene_Base
         base.Start();
 
         Refresh();
+
+        // a player without the money to play is offered the special package (and the refill, Popup_Save_Money)
+        if (GameManager.Get().myPlayer.tplayer.@base.gameMoney < Constants.CAN_REFILL_MONEY)
+        {
+            Popup_Save_Money popup = GameManager.Get().ShowPopup("Popup_Save_Money") as Popup_Save_Money;
+            popup.SetShopItem("save_money_package");
+        }
     }
 
     public override void HandleEvent(GameEvent e)
