@@ -32,8 +32,9 @@ namespace GameServer
         public int NextTransferID = 1;
         private static readonly tprojectSerializer model = new tprojectSerializer();
 
-        // the items beside State()'s own: one of chips and one of diamonds for each payment type, two VIP
-        // items, the broke player's package (Popup_Save_Money), the P-shop's and the hot items
+        // the items beside State()'s own: one of chips and one of diamonds for each payment type (amounts by the
+        // type, so that each method's list tells itself apart), two VIP items, the broke player's package
+        // (Popup_Save_Money), the P-shop's and the hot items
         private void AddShopItems()
         {
             string[] methods = { "ios", "store", "easy2pay", "dtac", "ais", "truemoney", "molpoint" };
@@ -46,9 +47,9 @@ namespace GameServer
                 }
                 if (type != 2)
                 {
-                    ShopItems.Add(new TShopItem { id = "chips_" + name, type = type, chargeType = 100, chips = 3000000, chipsDesc = "3,000,000", salesDesc = "+0%", money = "99", moneyDesc = "THB 99", priceUnit = 2, iconID = "chips_02", visible = true, isAvaiable = true });
+                    ShopItems.Add(new TShopItem { id = "chips_" + name, type = type, chargeType = 100, chips = 1000000L * type, chipsDesc = (1000000L * type).ToString("N0"), salesDesc = "+0%", money = "99", moneyDesc = "THB 99", priceUnit = 2, iconID = "chips_02", visible = true, isAvaiable = true });
                 }
-                ShopItems.Add(new TShopItem { id = "dia_" + name, type = type, chargeType = 1001, chips = 100, chipsDesc = "100", salesDesc = "+0%", money = "99", moneyDesc = "THB 99", priceUnit = 2, iconID = "dia_01", visible = true, isAvaiable = true });
+                ShopItems.Add(new TShopItem { id = "dia_" + name, type = type, chargeType = 1001, chips = 10 * type, chipsDesc = (10 * type).ToString(), salesDesc = "+0%", money = "99", moneyDesc = "THB 99", priceUnit = 2, iconID = "dia_01", visible = true, isAvaiable = true });
             }
             // the VIP items of grades 2 and 3 (Cell_ShopItem.OnUpdateVIPItemInfo), beside State()'s vip_01
             ShopItems.Add(new TShopItem { id = "vip_new_02", type = 9, chargeType = 100, chips = 10000000, salesDesc = "+0%", money = "200", priceUnit = 1, iconID = "vip_01", visible = true, isAvaiable = true });
@@ -65,7 +66,7 @@ namespace GameServer
 
             // hot items (type 12), their displayData as Cell_Hot_ShopItem reads it: the start pack for diamonds
             // (chips:daily chips:diamonds:days), the clubs for money (chips:daily chips:keys:days:bonus chips:keys)
-            HotItems.Add(new TShopHotItem { id = "hot_start_pack", type = 12, displayData = "2000000:100000:5:7", money = "5", priceUnit = 1, isSale = true });
+            HotItems.Add(new TShopHotItem { id = "hot_start_pack", type = 12, displayData = "2000000:100000:5:7", money = "30", priceUnit = 1, isSale = true });
             HotItems.Add(new TShopHotItem { id = "hot_bronz_club", type = 12, displayData = "3000000:200000:1:20:1000000:1", money = "99", priceUnit = 2 });
             HotItems.Add(new TShopHotItem { id = "hot_silver_club", type = 12, displayData = "6000000:400000:2:20:2000000:2", money = "199", priceUnit = 2 });
             HotItems.Add(new TShopHotItem { id = "hot_gold_club", type = 12, displayData = "15000000:1000000:3:20:5000000:3", money = "399", priceUnit = 2 });
