@@ -130,13 +130,15 @@ public class ShopTests : HostTest
     public void AFacebookPaymentIsNotPaid()
     {
         OpenShop();
-        Do("call Popup_Shop OnDiamond");
+        Do("call Popup_Shop OnChips");
         Do("call Popup_Shop OnMARKET_FB");
-        Do("call Cell_ShopItem#8 OnBuyDiamond");
+        Do("call Cell_ShopItem#1 OnBuyChips");
         shell.Wait(1);
         AssertUnlocked();
-        Assert.Equal(10, Me.@base.jewel);
-        Assert.Contains("Popup_Shop_N(Clone)/PlayerDias  \"10\"", Show());
+        Assert.Equal(1000000, Me.@base.gameMoney);
+        string shown = Show();
+        Assert.Contains("ChipsItems[0]/quantityLabel  \"16,000,000\"", shown);
+        Assert.Contains("Popup_Shop_N(Clone)/PlayerChips  \"1,000,000\"", shown);
     }
 
     [Fact]
