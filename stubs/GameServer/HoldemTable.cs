@@ -345,6 +345,11 @@ namespace GameServer
                 HdPlayer p = Seat(s.Id);
                 p.game.gotMoney = won[s];
                 Sync(p, s);
+                Player h;
+                if (Humans.TryGetValue(s.Id, out h))
+                {
+                    server.State.RoundPlayed(h, Game.HOLDEM);
+                }
             }
             Room.turnPlayerID = 0;
             StateTo(HoldemRoom.State.END_ROUND);

@@ -400,6 +400,11 @@ namespace GameServer
                 Bet9Player p = Seat(s.Id);
                 p.game.gotMoney = won[s] - s.Total;
                 Sync(p, s);
+                Player h;
+                if (Humans.TryGetValue(s.Id, out h))
+                {
+                    server.State.RoundPlayed(h, Game.SYRIBEX);
+                }
             }
             Room.turnPlayerID = 0;
             StateTo(RoomState.END_ROUND);

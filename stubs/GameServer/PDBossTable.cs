@@ -43,6 +43,11 @@ namespace GameServer
             get { return BossStartTime; }
         }
 
+        protected override Game Game
+        {
+            get { return Game.POKDENG_BOSS; }
+        }
+
         protected override bool MayStart(Player p)
         {
             return true;

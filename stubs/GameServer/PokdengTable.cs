@@ -143,6 +143,11 @@ namespace GameServer
             get { return StartTime; }
         }
 
+        protected virtual Game Game
+        {
+            get { return Game.POKDENG; }
+        }
+
         protected virtual bool MayStart(Player p)
         {
             return p == Dealer;
@@ -316,6 +321,10 @@ namespace GameServer
             foreach (Player p in Punters.Where(p => !p.T.game.showDeck))
             {
                 Settle(p);
+            }
+            foreach (Player p in People.Where(p => p.T.game.inGame))
+            {
+                server.State.RoundPlayed(p, Game);
             }
             SetState(Room.State.ALL_OPEN_CARDS);
             Next(OpenTime, () =>
