@@ -1,5 +1,5 @@
 // The host's command interpreter: a person's touches and looks, one command a line.
-//   call <Type>[#n] <Method> [args...]    calls that public method on the n-th live component of the type
+//   call <Type>[#n] <Method> [args...]    calls that public method on the n-th live component of the type, in a frame
 //   set <Type>[#n] <member.path> <value>  sets a field or property, e.g. set UIInput#2 value hello
 //   wait <seconds>                        runs frames (1/30 s each, paced in real time)
 //   show                                  the scene, the open popups, active labels and buttons, seen sprites
@@ -186,12 +186,29 @@ namespace Host
             {
                 values[i] = i < args.Count ? Convert(args[i], ps[i].ParameterType) : ps[i].DefaultValue;
             }
-            object ret = m.Invoke(target, values);
-            if (ret is IEnumerator && target is MonoBehaviour)
+            // a touch is handled in a frame, so that a scene it asks for loads at that frame's end
+            object ret = null;
+            Exception thrown = null;
+            Player.Frame(Step, () =>
             {
-                ((MonoBehaviour)target).StartCoroutine((IEnumerator)ret);
+                try
+                {
+                    ret = m.Invoke(target, values);
+                    if (ret is IEnumerator && target is MonoBehaviour)
+                    {
+                        ((MonoBehaviour)target).StartCoroutine((IEnumerator)ret);
+                    }
+                }
+                catch (Exception e)
+                {
+                    thrown = e;
+                }
+            });
+            if (thrown != null)
+            {
+                throw thrown;
             }
-            else if (m.ReturnType != typeof(void))
+            if (!(ret is IEnumerator) && m.ReturnType != typeof(void))
             {
                 output.WriteLine("= " + ret);
             }

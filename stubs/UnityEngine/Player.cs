@@ -53,7 +53,9 @@ namespace UnityEngine
             }
         }
 
-        public static void Frame(float deltaTime)
+        // one frame; input, when given, is a touch handled at its end: a level it asks for loads then, and
+        // what it makes starts in the next frame, before any reply it asked for is read
+        public static void Frame(float deltaTime, Action input = null)
         {
             if (deltaTime <= 0f) deltaTime = 1f / 30f;
             s_inFrame = true;
@@ -66,6 +68,7 @@ namespace UnityEngine
                 RunInvokes();
                 RunCoroutines();
                 CallAll("LateUpdate");
+                if (input != null) input();
                 EndOfFrame();
             }
             finally { s_inFrame = false; }
