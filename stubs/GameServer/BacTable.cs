@@ -261,6 +261,7 @@ namespace GameServer
                 long bet = kv.Value.Sum(b => b.amount), got = kv.Value.Sum(b => Payout(b, winner));
                 kv.Key.T.@base.gameMoney += got;
                 server.State.RoundPlayed(kv.Key, Game.BACCARAT);
+                server.State.BacRecord(kv.Key, got - bet, kv.Value.Select(b => b.betType).Where(Room.winBetTypes.Contains));
                 BacPlayer seat;
                 Session s = server.SessionOf(kv.Key);
                 if (seats.TryGetValue(kv.Key, out seat))

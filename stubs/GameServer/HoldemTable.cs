@@ -349,6 +349,7 @@ namespace GameServer
                 if (Humans.TryGetValue(s.Id, out h))
                 {
                     server.State.RoundPlayed(h, Game.HOLDEM);
+                    server.State.HdRecord(h, won[s] - s.Total, p.game.betType == HdBet.BetType.FOLD ? null : p.game.jokboName);
                 }
             }
             Room.turnPlayerID = 0;

@@ -90,7 +90,7 @@ namespace GameServer
                     {
                         long id = nextStandIn++;
                         TPlayerBase b = new TPlayerBase { level = 1, name = "Guest" + id, imageURL = "", vip = new TPlayerVip(), gameMoney = Channel.entryMinMoney * 10 };
-                        Room.players.Add(new Bet9Player { id = id, @base = b, game = new Bet9PlayerGame { tableMoney = b.gameMoney } });
+                        Room.players.Add(new Bet9Player { id = id, @base = b, game = new Bet9PlayerGame { tableMoney = b.gameMoney, isAi = true } });
                     }
                 }
             }
@@ -404,6 +404,7 @@ namespace GameServer
                 if (Humans.TryGetValue(s.Id, out h))
                 {
                     server.State.RoundPlayed(h, Game.SYRIBEX);
+                    server.State.Bet9Record(h, p.game.gotMoney, p.game.betType == dravira.Bet9Bet.BetType.FOLD ? 0 : p.game.score);
                 }
             }
             Room.turnPlayerID = 0;
@@ -422,7 +423,7 @@ namespace GameServer
             foreach (Bet9Player p in Room.players)
             {
                 bool standIn = !Humans.ContainsKey(p.id);
-                p.game = new Bet9PlayerGame { tableMoney = standIn && p.game.tableMoney < Options.bigBat ? Channel.entryMinMoney * 10 : p.game.tableMoney };
+                p.game = new Bet9PlayerGame { tableMoney = standIn && p.game.tableMoney < Options.bigBat ? Channel.entryMinMoney * 10 : p.game.tableMoney, isAi = standIn };
                 p.@base.gameMoney = p.game.tableMoney;
             }
             foreach (Player h in Humans.Values.ToList())

@@ -325,6 +325,7 @@ namespace GameServer
             foreach (Player p in People.Where(p => p.T.game.inGame))
             {
                 server.State.RoundPlayed(p, Game);
+                server.State.PdRecord(p, Game, p == Dealer ? -Punters.Sum(s => s.T.game.gotMoney) : p.T.game.gotMoney, PokdengHand.Kind(p.T.game.decks));
             }
             SetState(Room.State.ALL_OPEN_CARDS);
             Next(OpenTime, () =>
