@@ -66,8 +66,9 @@ namespace Facebook.Unity
     }
 
     // Signing in logs in the one local user named by the environment: FB_USER_ID (needed) and
-    // FB_USER_NAME (the id when unset). With no FB_USER_ID the login answers an error. Every call
-    // answers at once; nothing goes over the network.
+    // FB_USER_NAME (the id when unset). With no FB_USER_ID the login answers an error. The user's
+    // friends who play and those he may invite are FB_FRIENDS and FB_INVITABLE_FRIENDS ("id:name,..."). Every
+    // call answers at once; nothing goes over the network.
     public static class FB
     {
         static int requestCount;
@@ -104,7 +105,7 @@ namespace Facebook.Unity
 
         public static void LogOut() => AccessToken.CurrentAccessToken = null;
 
-        // Answers "me" (id, and name when asked) and the friend lists, which are empty.
+        // Answers "me" (id, and name when asked) and the friend lists.
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, IDictionary<string, string> formData = null)
         {
             callback?.Invoke(Graph(query));
@@ -118,7 +119,7 @@ namespace Facebook.Unity
             string[] parts = query.TrimStart('/').Split('?');
             string path = parts[0].TrimEnd('/');
             if (path == "me/friends" || path == "me/invitable_friends")
-                return Result.Success(new Dictionary<string, object> { { "data", new List<object>() } });
+                return Result.Success(new Dictionary<string, object> { { "data", Friends(path == "me/friends" ? "FB_FRIENDS" : "FB_INVITABLE_FRIENDS") } });
             if (path != "me")
                 return Result.Failure("Unknown query: " + query);
             Dictionary<string, object> me = new Dictionary<string, object> { { "id", token.UserId } };
@@ -135,6 +136,19 @@ namespace Facebook.Unity
                     return Result.Failure("Unknown field: " + field);
             }
             return Result.Success(me);
+        }
+
+        // the friends a setting names, each with its id, name and picture
+        static List<object> Friends(string setting)
+        {
+            List<object> friends = new List<object>();
+            foreach (string friend in (Environment.GetEnvironmentVariable(setting) ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] idName = friend.Split(':');
+                Dictionary<string, object> picture = new Dictionary<string, object> { { "url", "https://graph.facebook.com/" + idName[0] + "/picture" } };
+                friends.Add(new Dictionary<string, object> { { "id", idName[0] }, { "name", idName.Length > 1 ? idName[1] : idName[0] }, { "picture", new Dictionary<string, object> { { "data", picture } } } });
+            }
+            return friends;
         }
 
         // The request goes to the given ids (no one gets it); with none the dialog counts as cancelled.
