@@ -331,6 +331,18 @@ namespace Syribex
                 scene.ShowEffect(this, Scene_Game.EffectType.CHAT, gameObject, 1.0f, text);
         }
 
+        /// <summary>
+        /// Pressed on the seat: shows the player's profile.
+        /// </summary>
+        public void OnClick()
+        {
+            if(tplayer == null || playerID < 0)
+                return;
+            scene.PlayFX("SE_Button");
+            Popup_OtherProfile popup = GameManager.Get().ShowPopup("Popup_OtherProfile") as Popup_OtherProfile;
+            popup.Initialize(tplayer, Game_Type.SYRIBEX);
+        }
+
         public void ShowSpotLight(bool show)
         {
             Utility.SetActiveNGUI(spotLight, show);
