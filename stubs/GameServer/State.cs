@@ -121,7 +121,7 @@ namespace GameServer
             t.id = id;
             t.@base = new TPlayerBase();
             t.@base.level = 1;
-            t.@base.name = string.IsNullOrEmpty(name) ? "Guest" + id : name;
+            t.@base.name = string.IsNullOrEmpty(name) ? "GUEST" + id : name;
             t.@base.imageURL = imageURL ?? "";
             t.@base.gameMoney = StartMoney;
             t.@base.jewel = StartJewel;
