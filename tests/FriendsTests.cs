@@ -238,10 +238,11 @@ public class FriendsTests : HostTest, IDisposable
         {
             shell.Wait(0.1f);
         }
+        // her hand is whole by the dealer's open; the table clears it soon after the result
+        int kind = PokdengHand.Kind(bua.T.game.decks);
         Do("call Panel_HitStay OnOpenAll");
         shell.Wait(3);
         long result = bua.T.@base.gameMoney - 1000000;
-        int kind = PokdengHand.Kind(bua.T.game.decks);
         PlayRecord record = bua.PdRecord.playRecord;
         Assert.Equal(Math.Sign(result), record.win - record.lose);
         Assert.Equal(Math.Max(result, 0), record.maxGotMoney);
