@@ -37,6 +37,7 @@ namespace GameServer
             result.status = "PS0000";
             result.room = table.Room;
             result.options = table.Options;
+            result.shopIds.AddRange(state.InGameShopIds());
             session.Send(Packet.Type.Bet9JoinRoomResult, result);
         }
 

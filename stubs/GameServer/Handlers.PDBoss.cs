@@ -19,6 +19,7 @@ namespace GameServer
                 PDBossTable table = Seat(p, channel, PDBossTable.Size, id => new PDBossTable(server, id, channel));
                 result.room = table.BossSnapshot();
                 result.options = table.BossOptions;
+                result.shopIds.AddRange(state.InGameShopIds());
             }
             session.Send(Packet.Type.PDBossJoinRoomResult, result);
         }

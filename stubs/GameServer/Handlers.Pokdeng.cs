@@ -21,6 +21,7 @@ namespace GameServer
                 PokdengTable table = Seat(p, channel, PokdengTable.Size, id => new PokdengTable(server, id, channel));
                 result.room = table.Snapshot();
                 result.options = table.Options;
+                result.shopIds.AddRange(state.InGameShopIds());
             }
             session.Send(Packet.Type.JoinRoomResult, result);
         }
