@@ -29,6 +29,7 @@ namespace GameServer
         {
             Settings = settings;
             handlers = new Handlers(this);
+            State.Server = this;
         }
 
         // the bound port (Settings.Port, or the one the system chose for 0)

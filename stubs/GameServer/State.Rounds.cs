@@ -18,6 +18,7 @@ namespace GameServer
             p.LastGame = game;
             p.Rounds[game] = p.Rounds.GetValueOrDefault(game) + 1;
             Plays[game] = Plays.GetValueOrDefault(game) + 1;
+            CountRound(p, game);
         }
     }
 }
