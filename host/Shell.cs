@@ -1,6 +1,7 @@
 // The host's command interpreter: a person's touches and looks, one command a line.
 //   call <Type>[#n] <Method> [args...]    calls that public method on the n-th live component of the type
 //   set <Type>[#n] <member.path> <value>  sets a field or property, e.g. set UIInput#2 value hello
+//   touch <Type>[#n] <member.path> <x,y>  presses the object at that member of the component, at x,y of its own space
 //   wait <seconds>                        runs frames (1/30 s each, paced in real time)
 //   show                                  the scene, the open popups, active labels and buttons, seen sprites
 //   quit
@@ -24,7 +25,7 @@ namespace Host
     public class Shell
     {
         public const float Step = 1f / 30f;
-        public const string Usage = "commands: call <Type>[#n] <Method> [args...] | set <Type>[#n] <member.path> <value> | wait <seconds> | show | quit";
+        public const string Usage = "commands: call <Type>[#n] <Method> [args...] | set <Type>[#n] <member.path> <value> | touch <Type>[#n] <member.path> <x,y> | wait <seconds> | show | quit";
 
         // scene name -> root class (then the scene objects that no field of it holds), as the game's GoScene
         // calls name them
@@ -33,13 +34,13 @@ namespace Host
             { "Scene_Login", "Scene_Login" },
             { "Scene_Main", "Scene_Main" },
             { "Scene_Lobby", "Scene_Lobby" },
-            { "Scene_Game", "Scene_Game" },
+            { "Scene_Game", "Scene_Game Check_New_Msg" },
             { "Scene_Lobby_Holdem", "Holdem.Scene_Lobby" },
-            { "Scene_Game_Holdem", "Holdem.Scene_Game" },
+            { "Scene_Game_Holdem", "Holdem.Scene_Game Check_New_Msg" },
             { "Scene_Lobby_Syribex", "Syribex.Scene_Lobby" },
-            { "Scene_Game_Syribex", "Syribex.Scene_Game" },
+            { "Scene_Game_Syribex", "Syribex.Scene_Game Check_New_Msg" },
             { "Scene_Lobby_pdBoss", "PB_Boss.Scene_Lobby" },
-            { "Scene_Game_pdBoss", "PD_Boss.Scene_Game PD_Boss.DropDown_GameMenu" },
+            { "Scene_Game_pdBoss", "PD_Boss.Scene_Game PD_Boss.DropDown_GameMenu Check_New_Msg" },
             { "Scene_Lobby_Baccara", "Baccara.Scene_Lobby" },
             { "Scene_Game_Baccara", "Baccara.Scene_Game Baccara.DropDown_GameMenu" },
             { "Scene_Private_Lounge", "Scene_Private_Lounge" },
@@ -49,6 +50,15 @@ namespace Host
         public static readonly string[,] Prefabs =
         {
             { "Popup_Shop_N", "Popup_Shop" },
+        };
+
+        // class, field, value: what the scenes and prefabs set beside their objects, where a job reads it
+        public static readonly string[,] Values =
+        {
+            // the badge of the daily missions' button, which keeps the missions for the table's mission box
+            { "Check_New_Msg", "key", "Mission" },
+            // the top of the gift's slider
+            { "Popup_OtherProfile", "maxMoney", "100000" },
         };
 
         private static readonly Assembly[] assemblies = { typeof(Utility).Assembly, typeof(Component).Assembly };
@@ -68,6 +78,10 @@ namespace Host
             {
                 Player.RegisterPrefab(Prefabs[i, 0], typeof(Utility).Assembly.GetType(Prefabs[i, 1]));
             }
+            for (int i = 0; i < Values.GetLength(0); i++)
+            {
+                Player.RegisterValue(typeof(Utility).Assembly.GetType(Values[i, 0]), Values[i, 1], Values[i, 2]);
+            }
         }
 
         // gameInfo: the settings file's text, in the shape GameManager.GameInfo.DeserializeInfo reads
@@ -86,7 +100,7 @@ namespace Host
             {
                 return true;
             }
-            if (words.Count < (words[0] == "call" || words[0] == "set" ? 3 : words[0] == "wait" ? 2 : 1))
+            if (words.Count < (words[0] == "call" || words[0] == "set" || words[0] == "touch" ? 3 : words[0] == "wait" ? 2 : 1))
             {
                 output.WriteLine(Usage);
                 return true;
@@ -110,6 +124,9 @@ namespace Host
                         // the value is the rest of the line
                         string value = Regex.Match(line, "^\\s*set\\s+\\S+\\s+\\S+\\s(.*)$").Groups[1].Value;
                         Set(Find(words[1]), words[2], value);
+                        break;
+                    case "touch":
+                        Touch(Find(words[1]), words[2], words.Count > 3 ? words[3] : "0,0");
                         break;
                     default:
                         output.WriteLine(Usage);
@@ -214,6 +231,26 @@ namespace Host
             {
                 ((PropertyInfo)last).SetValue(target, Convert(value, ((PropertyInfo)last).PropertyType));
             }
+        }
+
+        // a finger on the object at that member of the component, at x,y of its own space: what NGUI's camera tells of
+        // it (the collider hit, a widget's as large as the widget, and the point), then a press there
+        public void Touch(Component target, string path, string point)
+        {
+            foreach (string name in path.Split('.'))
+            {
+                MemberInfo m = Member(target.GetType(), name);
+                target = (Component)(m is FieldInfo ? ((FieldInfo)m).GetValue(target) : ((PropertyInfo)m).GetValue(target));
+            }
+            BoxCollider collider = target.GetComponent<BoxCollider>() ?? target.gameObject.AddComponent<BoxCollider>();
+            if (target is UIWidget)
+            {
+                collider.size = new Vector3(((UIWidget)target).width, ((UIWidget)target).height);
+            }
+            Vector2 xy = (Vector2)Convert(point, typeof(Vector2));
+            UICamera.lastHit = new RaycastHit { collider = collider };
+            UICamera.lastWorldPosition = target.transform.TransformPoint(new Vector3(xy.x, xy.y, 0));
+            Player.Press();
         }
 
         // "Type" or "Type#n": the n-th live component of that type (a namespaced class by its full name)

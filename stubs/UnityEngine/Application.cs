@@ -87,14 +87,16 @@ namespace UnityEngine
         public static int height { get; set; } = 720;
     }
 
-    // No input device: no touch, no key, no button.
+    // No input device: no touch, no key; the mouse button 0 is down while the host presses (Player.Press).
     public static class Input
     {
+        internal static bool s_down, s_up;
+
         public static Touch[] touches { get { return new Touch[0]; } }
         public static int touchCount { get { return 0; } }
         public static bool GetKeyDown(KeyCode key) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButton(int button) { return button == 0 && s_down; }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && s_up; }
     }
 
     public struct Touch

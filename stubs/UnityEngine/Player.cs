@@ -21,6 +21,7 @@ namespace UnityEngine
         static readonly Dictionary<string, Type> s_scenes = new Dictionary<string, Type>();
         static readonly Dictionary<string, Type[]> s_sceneObjects = new Dictionary<string, Type[]>();
         static readonly Dictionary<string, Type> s_prefabs = new Dictionary<string, Type>();
+        static readonly Dictionary<Tuple<Type, string>, string> s_values = new Dictionary<Tuple<Type, string>, string>();
         static string s_pendingLevel;
         static bool s_inFrame;
 
@@ -42,6 +43,13 @@ namespace UnityEngine
         public static void RegisterPrefab(string name, Type rootComponent)
         {
             s_prefabs[name] = rootComponent;
+        }
+
+        // a value that the scenes and prefabs give every component of that class (an inspector's field; the host
+        // registers these)
+        public static void RegisterValue(Type type, string field, string value)
+        {
+            s_values[Tuple.Create(type, field)] = value;
         }
 
         public static IEnumerable<GameObject> AllObjects
@@ -69,6 +77,17 @@ namespace UnityEngine
                 EndOfFrame();
             }
             finally { s_inFrame = false; }
+        }
+
+        // the host's press: the mouse button down through a frame, and let go in the next
+        public static void Press()
+        {
+            Input.s_down = true;
+            Frame(1f / 30f);
+            Input.s_down = false;
+            Input.s_up = true;
+            Frame(1f / 30f);
+            Input.s_up = false;
         }
 
         public static void Reset()
@@ -554,6 +573,11 @@ namespace UnityEngine
         static void Fill(Component c, int depth)
         {
             if (depth >= MaxFillDepth) return;
+            foreach (KeyValuePair<Tuple<Type, string>, string> v in s_values)
+            {
+                FieldInfo f = v.Key.Item1.IsInstanceOfType(c) ? v.Key.Item1.GetField(v.Key.Item2) : null;
+                if (f != null) f.SetValue(c, Convert.ChangeType(v.Value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+            }
             s_fillChain.Add(c.GetType());
             try
             {
