@@ -234,7 +234,8 @@ namespace Host
         }
 
         // a finger on the object at that member of the component, at x,y of its own space: what NGUI's camera tells of
-        // it (the collider hit, a widget's as large as the widget, and the point), then a press there
+        // it (the collider hit, a widget's as large as the widget, the point in the world and on the screen), then a
+        // press there
         public void Touch(Component target, string path, string point)
         {
             foreach (string name in path.Split('.'))
@@ -248,8 +249,13 @@ namespace Host
                 collider.size = new Vector3(((UIWidget)target).width, ((UIWidget)target).height);
             }
             Vector2 xy = (Vector2)Convert(point, typeof(Vector2));
+            if (UICamera.currentCamera == null)
+            {
+                UICamera.currentCamera = Camera.main ?? new GameObject("Camera").AddComponent<Camera>();
+            }
             UICamera.lastHit = new RaycastHit { collider = collider };
             UICamera.lastWorldPosition = target.transform.TransformPoint(new Vector3(xy.x, xy.y, 0));
+            UICamera.lastTouchPosition = UICamera.currentCamera.WorldToScreenPoint(UICamera.lastWorldPosition);
             Player.Press();
         }
 

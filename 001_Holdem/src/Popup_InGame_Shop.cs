@@ -442,6 +442,8 @@ public class Popup_InGame_Shop : Popup_Base
 			if (packet.type == Packet.Type.BuyItemResult)
 			{
 				BuyItemResult res = Utility.GetExtensible<BuyItemResult>(packet);
+				// OnBuyChip locked the screen until this answer.
+				GameManager.Get().UnlockScreen();
 				
 				if (StatusCode.isSuccess(res.status))
 				{

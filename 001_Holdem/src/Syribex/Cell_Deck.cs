@@ -310,6 +310,22 @@ namespace Syribex
                     if(this == scene.myDeck)
                         scene.KickOut();
                     break;
+                case Bet9Room.Event.THROW_ICON:
+                {
+                    // This seat throws: param1 is the Popup_OtherProfile.THROW_TYPE, param2 the target's id.
+                    Cell_Deck target = scene.GetDeckByID(param2);
+                    if(target == null)
+                        break;
+                    Scene_Game.EffectType effect = Scene_Game.EffectType.THROW_ICON_BEER;
+                    if(param1 == (long)Popup_OtherProfile.THROW_TYPE.ROSE)
+                        effect = Scene_Game.EffectType.THROW_ICON_ROSE;
+                    else if(param1 == (long)Popup_OtherProfile.THROW_TYPE.TOMATO)
+                        effect = Scene_Game.EffectType.THROW_ICON_TOMATO;
+                    else if(param1 == (long)Popup_OtherProfile.THROW_TYPE.EGG)
+                        effect = Scene_Game.EffectType.THROW_ICON_EGG;
+                    scene.ShowEffect(this, effect, target.gameObject);
+                    break;
+                }
             }
         }
         #endregion
@@ -321,6 +337,15 @@ namespace Syribex
             scene.total_beting_money += money;
             scene.max_callMoney = Math.Max(scene.max_callMoney, lastRaiseMoney);
             cellBet.Bet(money);
+        }
+
+        // Pressed on the seat: shows the player's profile.
+        public void OnClick()
+        {
+            if(tplayer == null)
+                return;
+            Popup_OtherProfile popup = GameManager.Get().ShowPopup("Popup_OtherProfile") as Popup_OtherProfile;
+            popup.Initialize(tplayer, Game_Type.SYRIBEX);
         }
 
         public void Say(string emoticonID, string text)
