@@ -83,7 +83,9 @@ namespace UnityEngine
         {
             T[] all = GetComponentsInChildren<T>(includeInactive);
             if (all.Length > 0) return all[0];
-            return m_placeholder ? GetComponent<T>() : default(T);
+            // a placeholder holds the engine's and the libraries' parts asked of it, but none of the project's own
+            // components: those the scene holds are made as its objects (Cell_New_Message, Popup_gNotice are not there)
+            return m_placeholder && typeof(T).Assembly == typeof(Player).Assembly ? GetComponent<T>() : default(T);
         }
 
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
