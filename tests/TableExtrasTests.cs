@@ -26,10 +26,11 @@ public class TableExtrasTests : HostTest
         shell.Wait(0.5f);
     }
 
-    // a new guest at "Pokdeng 10000", where a stand-in deals and starts the round
+    // a new guest at "Pokdeng 10000", where a stand-in deals and starts the round; no pok in its first deals
     void JoinPokdeng()
     {
         Join("OnClickPokdeng", "Cell_OneChannel#5", "Scene_Game");
+        Table.Random = new System.Random(8);
     }
 
     void Until(Func<bool> condition, float seconds = 15)
@@ -151,13 +152,20 @@ public class TableExtrasTests : HostTest
         GameManager.Get().bgmVolume = GameManager.Get().voiceVolume = 1;
     }
 
-    [Fact]
-    public void MissionBoxShowsAtTheDealAndTheRoundEventCountsTheRound()
+    // my bet in the next betting state, and the deal
+    void BetAndDeal()
     {
-        JoinPokdeng();
-        Until(() => Scene_Game.Get().room.state == Room.State.BET);
+        Until(() => Scene_Game.Get().room.state == Room.State.BET, 30);
         Do("call Panel_Bet OnPlus20");
         Until(() => Scene_Game.Get().room.state == Room.State.PLAYER_HIT_OR_STAY);
+    }
+
+    [Fact]
+    public void MissionBoxShowsAtEachDealAndTheRoundEventCountsTheRound()
+    {
+        JoinPokdeng();
+        BetAndDeal();
+        // the round being played counts
         string shown = Show();
         Assert.Contains("Scene_Game/_MissionBox/_labelProgress  \"( 1/3 )\"", shown);
         Assert.Contains("Scene_Game/_MissionBox/_imgMission  \"popup_daily_icon_total_playCount1\"", shown);
@@ -169,6 +177,9 @@ public class TableExtrasTests : HostTest
         Assert.Contains("Scene_Game/RoundEvent/label_goal  \"/5\"", shown);
         Assert.Contains("Scene_Game/RoundEvent/sprite_reward  \"roundEvent_chip\"", shown);
         Assert.Equal(new[] { 1, 1 }, Me.Missions.Select(m => m.player_count));
+
+        BetAndDeal();
+        Assert.Contains("Scene_Game/_MissionBox/_labelProgress  \"( 2/3 )\"", Show());
     }
 
     [Fact]
