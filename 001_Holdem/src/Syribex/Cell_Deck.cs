@@ -310,6 +310,22 @@ namespace Syribex
                     if(this == scene.myDeck)
                         scene.KickOut();
                     break;
+                case Bet9Room.Event.THROW_ICON:
+                {
+                    // This seat throws: param1 is the Popup_OtherProfile.THROW_TYPE, param2 the target's id.
+                    Cell_Deck target = scene.GetDeckByID(param2);
+                    if(target == null)
+                        break;
+                    Scene_Game.EffectType effect = Scene_Game.EffectType.THROW_ICON_BEER;
+                    if(param1 == (long)Popup_OtherProfile.THROW_TYPE.ROSE)
+                        effect = Scene_Game.EffectType.THROW_ICON_ROSE;
+                    else if(param1 == (long)Popup_OtherProfile.THROW_TYPE.TOMATO)
+                        effect = Scene_Game.EffectType.THROW_ICON_TOMATO;
+                    else if(param1 == (long)Popup_OtherProfile.THROW_TYPE.EGG)
+                        effect = Scene_Game.EffectType.THROW_ICON_EGG;
+                    scene.ShowEffect(this, effect, target.gameObject);
+                    break;
+                }
             }
         }
         #endregion
