@@ -48,12 +48,12 @@ namespace GameServer
             }
         }
 
-        // the dealer starts the hand
+        // the dealer starts the hand (at a private room the host)
         [Handles(Packet.Type.HdStartGame)]
         private void HdStartGame(Session session, HdStartGame request)
         {
             HoldemTable table = session.Player.HoldemTable;
-            if (table != null && table.Room.dealerPlayerID == session.Player.T.id)
+            if (table != null && table.Starter == session.Player.T.id)
             {
                 table.Start();
             }

@@ -58,12 +58,12 @@ namespace GameServer
             }
         }
 
-        // the dealer starts the round
+        // the dealer starts the round (at a private room the host)
         [Handles(Packet.Type.Bet9StartGame)]
         private void Bet9StartGame(Session session, Bet9StartGame request)
         {
             KaokayTable table = session.Player.KaokayTable;
-            if (table != null && table.Room.dealerPlayerID == session.Player.T.id)
+            if (table != null && table.Starter == session.Player.T.id)
             {
                 table.Start();
             }

@@ -56,6 +56,31 @@ namespace GameServer
             return Room.players.Find(p => p.id == id);
         }
 
+        // who starts the round: the dealer, at a private room its host
+        public long Starter
+        {
+            get { return Room.privateRoom == null ? Room.dealerPlayerID : Room.privateRoom.hostPlayer; }
+        }
+
+        // a private room's host sends a seat away: a player leaves as by himself, a stand-in at once or when
+        // the round is over
+        public void Kick(long id)
+        {
+            Player human;
+            if (Humans.TryGetValue(id, out human))
+            {
+                Leave(human);
+            }
+            else if (Betting != null && Betting.Seats.Any(s => s.Id == id))
+            {
+                leaving.Add(id);
+            }
+            else if (Room.players.Remove(Seat(id)))
+            {
+                Send(Packet.Type.HdUpdatedDecks, new HdUpdatedDecks { room = Room });
+            }
+        }
+
         // the player sits down; at a new table he deals first, beside the stand-ins. One who reserved his
         // leave during the hand stays.
         public void Join(Player player)
@@ -365,6 +390,7 @@ namespace GameServer
             Room.state = HoldemRoom.State.WAITING;
             Room.turnPlayerID = 0;
             Room.bettingCount = 0;
+            Room.players.RemoveAll(p => !Humans.ContainsKey(p.id) && leaving.Remove(p.id));
             Room.communityDecks.Clear();
             foreach (HdPlayer p in Room.players)
             {
@@ -397,7 +423,7 @@ namespace GameServer
             }
             StateTo(HoldemRoom.State.WAITING);
             Event(HoldemRoom.Event.DEALER_PLAYER_CHANGED, Seat(Room.dealerPlayerID), Room.dealerPlayerID);
-            if (!Humans.ContainsKey(Room.dealerPlayerID))
+            if (!Humans.ContainsKey(Starter))
             {
                 Later(StartTime, Start);
             }

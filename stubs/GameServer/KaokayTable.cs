@@ -58,6 +58,31 @@ namespace GameServer
             return Room.players.Find(p => p.id == id);
         }
 
+        // who starts the round: the dealer, at a private room its host
+        public long Starter
+        {
+            get { return Room.privateRoom == null ? Room.dealerPlayerID : Room.privateRoom.hostPlayer; }
+        }
+
+        // a private room's host sends a seat away: a player leaves as by himself, a stand-in at once or when
+        // the round is over
+        public void Kick(long id)
+        {
+            Player human;
+            if (Humans.TryGetValue(id, out human))
+            {
+                Leave(human);
+            }
+            else if (Betting != null && Betting.Seats.Any(s => s.Id == id))
+            {
+                leaving.Add(id);
+            }
+            else if (Room.players.Remove(Seat(id)))
+            {
+                Send(Packet.Type.Bet9UpdatedDecks, new Bet9UpdatedDecks { room = Room });
+            }
+        }
+
         // a hand's rank, higher wins, by the rules of Syribex.Cell_Deck (card ids rank * 1000 + suit, 11
         // the ace, 12 to 14 the jack, queen and king): tong (three of a rank), straight flush, sam lueang
         // (three of jack, queen or king), straight (the ace below the two or above the king), flush, and
@@ -419,6 +444,7 @@ namespace GameServer
             Room.state = RoomState.WAITING;
             Room.turnPlayerID = 0;
             Room.bettingCount = 0;
+            Room.players.RemoveAll(p => !Humans.ContainsKey(p.id) && leaving.Remove(p.id));
             foreach (Bet9Player p in Room.players)
             {
                 bool standIn = !Humans.ContainsKey(p.id);
@@ -458,7 +484,7 @@ namespace GameServer
             }
             StateTo(RoomState.WAITING);
             Event(BetEvent.EVENT_SHUFFLED, Seat(Room.dealerPlayerID), Room.dealerPlayerID);
-            if (!Humans.ContainsKey(Room.dealerPlayerID))
+            if (!Humans.ContainsKey(Starter))
             {
                 Later(StartTime, Start);
             }

@@ -20,6 +20,8 @@ namespace GameServer
 
         public readonly TChannel Channel;
         public readonly TRoomOptions Options;
+        // the private room the table is, or null
+        public TPrivateRoom Private;
         private readonly State state;
 
         public PokdengTable(Server server, long id, TChannel channel) : base(server, id)
@@ -42,7 +44,7 @@ namespace GameServer
 
         public TRoom Snapshot()
         {
-            TRoom room = new TRoom { id = ID, name = Channel.name, state = State, dealerPlayerID = Dealer == null ? -1 : Dealer.T.id };
+            TRoom room = new TRoom { id = ID, name = Channel.name, state = State, dealerPlayerID = Dealer == null ? -1 : Dealer.T.id, privateRoom = Private };
             room.players.AddRange(Seats.Select(p => p.T));
             return room;
         }
@@ -125,9 +127,10 @@ namespace GameServer
             State = Room.State.WAITING;
             Next(StartDelay, () =>
             {
-                if (Dealer.StandIn)
+                Player starter = Seats.Find(MayStart);
+                if (starter != null && starter.StandIn)
                 {
-                    Start(Dealer);
+                    Start(starter);
                 }
             });
         }
@@ -148,9 +151,10 @@ namespace GameServer
             get { return Game.POKDENG; }
         }
 
+        // the dealer starts the round, at a private room its host
         protected virtual bool MayStart(Player p)
         {
-            return p == Dealer;
+            return Private == null ? p == Dealer : p.T.id == Private.hostPlayer;
         }
 
         public bool Start(Player p)
