@@ -31,18 +31,18 @@ namespace Host
         public static readonly string[,] Scenes =
         {
             { "Scene_Login", "Scene_Login" },
-            { "Scene_Main", "Scene_Main" },
-            { "Scene_Lobby", "Scene_Lobby" },
+            { "Scene_Main", "Scene_Main Popup_PrivateRoom_InviteCard" },
+            { "Scene_Lobby", "Scene_Lobby Popup_PrivateRoom_InviteCard" },
             { "Scene_Game", "Scene_Game" },
-            { "Scene_Lobby_Holdem", "Holdem.Scene_Lobby" },
+            { "Scene_Lobby_Holdem", "Holdem.Scene_Lobby Popup_PrivateRoom_InviteCard" },
             { "Scene_Game_Holdem", "Holdem.Scene_Game" },
-            { "Scene_Lobby_Syribex", "Syribex.Scene_Lobby" },
+            { "Scene_Lobby_Syribex", "Syribex.Scene_Lobby Popup_PrivateRoom_InviteCard" },
             { "Scene_Game_Syribex", "Syribex.Scene_Game" },
             { "Scene_Lobby_pdBoss", "PB_Boss.Scene_Lobby" },
             { "Scene_Game_pdBoss", "PD_Boss.Scene_Game PD_Boss.DropDown_GameMenu" },
             { "Scene_Lobby_Baccara", "Baccara.Scene_Lobby" },
             { "Scene_Game_Baccara", "Baccara.Scene_Game Baccara.DropDown_GameMenu" },
-            { "Scene_Private_Lounge", "Scene_Private_Lounge" },
+            { "Scene_Private_Lounge", "Scene_Private_Lounge Popup_PrivateRoom_InviteCard" },
         };
 
         // prefab name -> root class, where the two differ
@@ -163,6 +163,10 @@ namespace Host
                 else if (c is UIButton)
                 {
                     output.WriteLine("button " + name(c) + "  " + PathOf(c.transform) + "  " + (((UIButton)c).isEnabled ? "enabled" : "disabled"));
+                }
+                else if (c is UIPopupList)
+                {
+                    output.WriteLine("list   " + name(c) + "  " + PathOf(c.transform) + "  \"" + ((UIPopupList)c).value + "\"  [" + string.Join(" | ", ((UIPopupList)c).items) + "]");
                 }
                 else if (c is UISprite && ((UISprite)c).spriteName != "" && Seen(c.transform))
                 {

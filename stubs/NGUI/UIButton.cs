@@ -83,7 +83,7 @@ public class UIPopupList : MonoBehaviour
 	public float dropdownlist_movetoposition_x;
 	public float dropdownlist_movetoposition_y;
 
-	[SerializeField] string mSelectedItem;
+	[SerializeField] string mSelectedItem = "";
 
 	public string value
 	{
