@@ -39,7 +39,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 	TPrivateRoom privateRoomInfo;
 	bool isChangedTitle;
 	/// <summary>
-	/// Twelve entry minimums, four per game in the order holdem, baduki, HD, read from the PRIVATE1
+	/// Twelve entry minimums, four per game in the order Pokdeng, Kaokay, Hold'em, read from the PRIVATE1
 	/// to PRIVATE12 content keys.
 	/// </summary>
 	long[] MinEntry = new long[12];
@@ -75,7 +75,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 			}
 		}
 		
-		// Baduki and HD channels take smallBet as their minimum bet, while holdem uses minBet.
+		// Kaokay and Hold'em channels take smallBet as their minimum bet, while Pokdeng uses minBet.
 		foreach (var channel in GameManager.Get().b9_channels)
 		{
 			if (channel.isPrivate) {
@@ -227,7 +227,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 			label_title_value.text = privateRoomInfo.title;
 			
 		// A game outside these three leaves the list value as it was, and the checks below then
-		// fall through to HD.
+		// fall through to Hold'em.
 		if (privateRoomInfo.game == dravira.Game.POKDENG) {
 				GameList_popup.value = Localization.Get ("P00376");
 			}
@@ -300,7 +300,7 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 			target.Sort((x, y) => x.minBet.CompareTo(y.minBet));
 
 			// The stake's rank in the sorted list sets how many entry choices remain; a higher
-			// rank drops the lower entries. For holdem, rank 2 offers MinEntry[2] and MinEntry[3].
+			// rank drops the lower entries. For Pokdeng, rank 2 offers MinEntry[2] and MinEntry[3].
 			for (int i=0; i<target.Count; i++) {
 				if (i == 0 && target [i].minBet == value) {
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [0]));

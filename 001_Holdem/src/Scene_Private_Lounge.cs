@@ -504,7 +504,7 @@ public class Scene_Private_Lounge : Scene_Base
        
         cell.label_hostName.text = m_roomInfo[index].hostName;
 
-        cell.back_holdem.SetActive(m_roomInfo[index].game == Game.POKDENG); 
+        cell.back_pokdeng.SetActive(m_roomInfo[index].game == Game.POKDENG); 
         cell.back_kaokay.SetActive(m_roomInfo[index].game == Game.SYRIBEX); 
         cell.back_holdem.SetActive(m_roomInfo[index].game == Game.HOLDEM); 
     }
