@@ -193,6 +193,19 @@ namespace GameServer
                 room.T.hostPlayer = request.playerID;
                 state.Count(room);
                 SendPrivateRoom(room);
+                if (!room.People.Any(p => p.T.id == request.playerID))
+                {
+                    // a stand-in host starts the round himself, as a stand-in dealer does
+                    server.After(PokdengTable.StartTime, () =>
+                    {
+                        if (room.Open && room.T.hostPlayer == request.playerID && room.Members.Contains(request.playerID))
+                        {
+                            room.Pokdeng?.Start(room.Pokdeng.Seats.Find(s => s.T.id == request.playerID));
+                            room.Kaokay?.Start();
+                            room.Holdem?.Start();
+                        }
+                    });
+                }
             }
         }
 
