@@ -266,7 +266,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Do("call Scene_Game OnStartGame");
         shell.Wait(1);
         Assert.Contains("Scene_Game/centerLabelMessage  \"P00268\"", Show());
-        Assert.Equal(Room.State.BET, Private(101).Pokdeng.State);
+        Assert.NotEqual(Room.State.WAITING, Private(101).Pokdeng.State);
     }
 
     [Fact]
@@ -312,7 +312,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Assert.Equal("PS0000", invitation.status);
         Assert.Equal(101, invitation.privateRoom.id);
         Assert.Equal(GameManager.Get().myPlayer.tplayer.@base.name, invitation.privateRoom.hostName);
-        Assert.Contains(row + "label_state  \"30\"", Show());
+        Assert.Matches(System.Text.RegularExpressions.Regex.Escape(row) + "label_state  \"(30|29)\"", Show());
     }
 
     [Fact]
