@@ -73,6 +73,10 @@ public static class Constants
     {
         public const string EVENT_GAME_PLAY_INGAME = "EVENT_GAME_PLAY_INGAME";
         public const string EVENT_RECOMMEND_LIST = "EVENT_RECOMMEND_LIST";
+        //  at the main menu: args [banner id, popup JSON]; [reward chips, seconds to full, period hours]; [store url]
+        public const string EVENT_BANNER = "EVENT_BANNER";
+        public const string EVENT_PIGGY_BANK = "EVENT_PIGGY_BANK";
+        public const string EVENT_RATE = "EVENT_RATE";
     }
 
     public class PtoS_ReqCode

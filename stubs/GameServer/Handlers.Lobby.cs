@@ -28,6 +28,12 @@ namespace GameServer
                         p.T.@base.jewel += State.NewbieGuideJewels;
                     }
                     break;
+                case Constants.EVENT_TYPE.RECOMMEND:
+                    result.status = Recommend(p, request.args);
+                    break;
+                case Constants.EVENT_TYPE.RECHARGE:
+                    result.status = Recharge(p);
+                    break;
                 default:
                     Console.Error.WriteLine("no handler for EventReward type " + request.type);
                     return;

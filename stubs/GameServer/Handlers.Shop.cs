@@ -80,6 +80,16 @@ namespace GameServer
                         p.Items[item.id] = DateTime.UtcNow.AddDays(State.VaultItemDays);
                     }
                     break;
+                case 8:
+                    // the free refill ("popup_refill"): under the refill amount, while refills are left today
+                    state.CountRefills(p);
+                    result.status = b.gameMoney < State.RefillCheckAmount && p.T.@private.remainingRefills > 0 ? "PS0000" : State.NotNow;
+                    if (result.status == "PS0000")
+                    {
+                        p.T.@private.remainingRefills--;
+                        b.gameMoney += State.RefillMoney;
+                    }
+                    break;
                 case 12:
                     // a hot item: the chips its displayData starts with
                     TShopHotItem hot = state.HotItems.Find(i => i.id == request.id);
@@ -107,7 +117,7 @@ namespace GameServer
             return "PS0000";
         }
 
-        // by type: 11, the P-shop's chips or diamonds for P-points (State.TooFew when too few)
+        // by type: 11, the P-shop's chips or diamonds for P-points (State.TooFew when too few); 1 and 2, a box's prize ticket
         [Handles(Packet.Type.BuyPPointItem)]
         private void BuyPPointItem(Session session, BuyPPointItem request)
         {
@@ -131,6 +141,11 @@ namespace GameServer
                             b.gameMoney += item.chips;
                         }
                     }
+                    break;
+                case Constants.PPOINT_DIRECT_PPC:
+                case Constants.PPOINT_DIRECT_PPC_CANCEL:
+                    // the prize ticket of the last box: taken, or turned into P-points
+                    result.status = TakePPC(session.Player, request.type == Constants.PPOINT_DIRECT_PPC);
                     break;
                 default:
                     Console.Error.WriteLine("no case of BuyPPointItem for type " + request.type);

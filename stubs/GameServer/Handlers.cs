@@ -121,6 +121,7 @@ namespace GameServer
                 state.DeviceUsers[request.deviceUID] = p.UserID;
             }
             session.Player = p;
+            state.CountRefills(p);
 
             result.player = p.T;
             result.channels.AddRange(state.Channels);
@@ -131,6 +132,7 @@ namespace GameServer
             result.shopItems.AddRange(state.ShopItemsOf(p));
             result.notices.AddRange(state.Notices);
             result.vipGrades.AddRange(state.VipGrades);
+            result.achievementDataes.AddRange(state.AchievementData);
             result.mainLobby = state.MainLobby(p);
             session.Send(Packet.Type.LoginResult, result);
         }
