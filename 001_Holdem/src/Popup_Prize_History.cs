@@ -510,7 +510,7 @@ public class Popup_Prize_History : Popup_Base
         // A drop or no change is written at once, with no counting animation.
         if (_balance <= 0)
         {
-            GameManager.Get().myPlayer.tplayer.@base.jewel = (int)_ppoint;
+            GameManager.Get().myPlayer.tplayer.@base.pPoint = (int)_ppoint;
             label_ppoint.text = Utility.CommaNumber(_ppoint);
             return ;
         }
