@@ -14,7 +14,7 @@ public class UniClipboard {
 					#elif UNITY_ANDROID
 					new AndroidBoard();
 					#else
-					null;
+					new EditorBoard();
 					#endif
 			}
 
