@@ -31,7 +31,7 @@ namespace Host
         public static readonly string[,] Scenes =
         {
             { "Scene_Login", "Scene_Login" },
-            { "Scene_Main", "Scene_Main" },
+            { "Scene_Main", "Scene_Main UI_Refill_Ticket Event_PiggyBank" },
             { "Scene_Lobby", "Scene_Lobby" },
             { "Scene_Game", "Scene_Game" },
             { "Scene_Lobby_Holdem", "Holdem.Scene_Lobby" },
@@ -51,6 +51,12 @@ namespace Host
             { "Popup_Shop_N", "Popup_Shop" },
         };
 
+        // array fields whose scene data holds another number of elements than Player.BlankArrayLength
+        public static readonly string[,] ArrayLengths =
+        {
+            { "Popup_Chest.cellChests", "8" },
+        };
+
         private static readonly Assembly[] assemblies = { typeof(Utility).Assembly, typeof(Component).Assembly };
 
         // registers the scenes whose classes are built; the others are skipped
@@ -67,6 +73,10 @@ namespace Host
             for (int i = 0; i < Prefabs.GetLength(0); i++)
             {
                 Player.RegisterPrefab(Prefabs[i, 0], typeof(Utility).Assembly.GetType(Prefabs[i, 1]));
+            }
+            for (int i = 0; i < ArrayLengths.GetLength(0); i++)
+            {
+                Player.RegisterArrayLength(ArrayLengths[i, 0], int.Parse(ArrayLengths[i, 1]));
             }
         }
 

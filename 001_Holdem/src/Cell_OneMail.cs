@@ -34,6 +34,10 @@ public class Cell_OneMail : Popup_Base {
 
 	public void SetOneMail(dravira.TMailBox ll)
     {
+		_labelAccount.text = ll.senderName;
+		_labelItem.text = Utility.CommaNumber(ll.rewardAmount);
+		_labelTimer.text = System.DateTimeOffset.FromUnixTimeSeconds(ll.expiredAt).LocalDateTime.ToString();
+		Utility.SetActiveNGUI(button, true);
 	}
 
 	/// <summary>

@@ -14,7 +14,6 @@ public static class FacebookUtil
 
     public static void SendFeed(string toId, string link, string linkName, string linkCaption, string linkDescription, string picture)
     {
-        //  no feed dialog here
-        Debug.Log("SendFeed " + toId + " " + link + " " + linkName + " " + linkCaption + " " + linkDescription + " " + picture);
+        Facebook.Unity.FB.FeedShare(toId, new System.Uri(link), linkName, linkCaption, linkDescription, string.IsNullOrEmpty(picture) ? null : new System.Uri(picture));
     }
 }

@@ -3,6 +3,20 @@ using dravira;
 
 public class Scene_Main : Scene_Base
 {
+    // the badges of the mailbox and achievement buttons, and the referral event's button
+    public Check_New_Msg mailboxBadge;
+    public Check_New_Msg achievementBadge;
+    public Invitation_Event invitationEvent;
+
+    private Popup_Save_Money saveMoney;
+
+    public override void Awake()
+    {
+        base.Awake();
+        mailboxBadge.key = "Mailbox";
+        achievementBadge.key = "Achievement";
+    }
+
     public override void Start()
     {
         base.Start();
@@ -12,9 +26,22 @@ public class Scene_Main : Scene_Base
         // a player without the money to play is offered the special package (and the refill, Popup_Save_Money)
         if (GameManager.Get().myPlayer.tplayer.@base.gameMoney < Constants.CAN_REFILL_MONEY)
         {
-            Popup_Save_Money popup = GameManager.Get().ShowPopup("Popup_Save_Money") as Popup_Save_Money;
-            popup.SetShopItem("save_money_package");
+            saveMoney = GameManager.Get().ShowPopup("Popup_Save_Money") as Popup_Save_Money;
+            saveMoney.SetShopItem("save_money_package");
+            Request(Packet.Type.AdvertisementInfo, new AdvertisementInfo());
         }
+
+        // the player, the main menu's events (AlertList) and the mailbox for its badge
+        GameManager.Get().UpdatePlayerInfo();
+        Request(Packet.Type.LoadMailBox, new LoadMailBox());
+    }
+
+    private void Request<T>(Packet.Type type, T message)
+    {
+        Packet packet = new Packet();
+        packet.type = type;
+        Utility.AppendValue(packet, message);
+        GameClient.Get().SendPacket(packet);
     }
 
     public override void HandleEvent(GameEvent e)
@@ -28,6 +55,74 @@ public class Scene_Main : Scene_Base
         else if (e.type == GameEventType.SOCKET_DISCONNECTED)
         {
             GoScene("Scene_Login");
+        }
+        else if (e.type == GameEventType.SOCKET_GOT_PACKET)
+        {
+            HandlePacket(e.args[0] as Packet);
+        }
+    }
+
+    private void HandlePacket(Packet packet)
+    {
+        MyPlayer myPlayer = GameManager.Get().myPlayer;
+        switch (packet.type)
+        {
+            case Packet.Type.PlayerUpdated:
+                myPlayer.HandleTPlayer(Utility.GetExtensible<PlayerUpdated>(packet).player);
+                break;
+            case Packet.Type.AlertList:
+                GameManager.Get().listEvent.Clear();
+                foreach (Alert alert in Utility.GetExtensible<AlertList>(packet).alerts)
+                {
+                    HandleAlert(alert);
+                }
+                break;
+            case Packet.Type.BuyItemResult:
+                // the refill asked for by UI_Refill_Ticket or Popup_Save_Money
+                if (GameManager.Get().RefillOrder)
+                {
+                    GameManager.Get().RefillOrder = false;
+                    BuyItemResult bought = Utility.GetExtensible<BuyItemResult>(packet);
+                    if (StatusCode.isSuccess(bought.status))
+                        myPlayer.HandleTPlayer(bought.player);
+                    else
+                        GameManager.Get().ShowAlertGry(Localization.Get(bought.status));
+                }
+                break;
+            case Packet.Type.EventRewardResult:
+                // the referral code (Popup_Recommender) and the piggy bank (Popup_PiggyBank)
+                EventRewardResult reward = Utility.GetExtensible<EventRewardResult>(packet);
+                if (StatusCode.isSuccess(reward.status) && (reward.type == Constants.EVENT_TYPE.RECOMMEND || reward.type == Constants.EVENT_TYPE.RECHARGE))
+                {
+                    if (reward.type == Constants.EVENT_TYPE.RECHARGE)
+                        GameManager.Get().timeForPiggyBank = System.DateTime.UtcNow.AddHours(GameManager.Get().period_PiggyBank);
+                    myPlayer.HandleTPlayer(reward.player);
+                }
+                break;
+            case Packet.Type.AdvertisementInfoResult:
+                // the AdColony ad (id 1) of Popup_Save_Money's video cell
+                if (saveMoney != null)
+                    saveMoney.Refresh(Utility.GetExtensible<AdvertisementInfoResult>(packet).advertisementInfo.Find(ad => ad.id == 1));
+                break;
+        }
+    }
+
+    private void HandleAlert(Alert alert)
+    {
+        if (alert.id == Constants.EventAlert.EVENT_BANNER)
+        {
+            GameManager.Get().listEvent.Add(new Popup_Manager.Popup_Info { id = alert.args[0], p_type = Popup_Manager.POPUP_TYPE.EVENT_BANNER, alert = alert });
+        }
+        else if (alert.id == Constants.EventAlert.EVENT_PIGGY_BANK)
+        {
+            GameManager.Get().piggy_reward_chip = alert.args[0];
+            GameManager.Get().timeForPiggyBank = System.DateTime.UtcNow.AddSeconds(long.Parse(alert.args[1]));
+            GameManager.Get().period_PiggyBank = int.Parse(alert.args[2]);
+        }
+        else if (alert.id == Constants.EventAlert.EVENT_RATE)
+        {
+            Popup_RateAlert popup = GameManager.Get().ShowPopup("Popup_RateAlert") as Popup_RateAlert;
+            popup.Initialize(alert.args[0]);
         }
     }
 
@@ -107,6 +202,9 @@ public class Scene_Main : Scene_Base
     {
         PlayFX("SE_Button");
         GameManager.Get().ShowPopup("Popup_Chest");
+        // the boxes' prices; Popup_Chest unlocks the screen on their arrival
+        Request(Packet.Type.BoxInfo, new BoxInfo());
+        GameManager.Get().LockScreen();
     }
 
     public void OnClickCoupon()
@@ -119,6 +217,9 @@ public class Scene_Main : Scene_Base
     {
         PlayFX("SE_Button");
         GameManager.Get().ShowPopup("Popup_Daily_Mission");
+        // the video ads' rows; Popup_Daily_Mission unlocks the screen on their arrival
+        Request(Packet.Type.AdvertisementInfo, new AdvertisementInfo());
+        GameManager.Get().LockScreen();
     }
 
     public void OnClickOption()
@@ -131,6 +232,9 @@ public class Scene_Main : Scene_Base
     {
         PlayFX("SE_Button");
         GameManager.Get().ShowPopup("Popup_Event");
+        // the banners; Popup_Event unlocks the screen on their arrival
+        Request(Packet.Type.EventBanner, new EventBanner());
+        GameManager.Get().LockScreen();
     }
 
     public void OnClickNotice()
@@ -154,7 +258,8 @@ public class Scene_Main : Scene_Base
     public void OnClickRecommender()
     {
         PlayFX("SE_Button");
-        GameManager.Get().ShowPopup("Popup_Recommender");
+        Popup_Recommender popup = GameManager.Get().ShowPopup("Popup_Recommender") as Popup_Recommender;
+        popup.Initialize(invitationEvent);
     }
 
     public void OnClickMailbox()

@@ -26,8 +26,15 @@ namespace UnityEngine
 
         [ThreadStatic] internal static GameObject s_constructingFor;
 
-        // Length of the blank arrays made for null array fields of scene and prefab components.
+        // Length of the blank arrays made for null array fields of scene and prefab components, but those the
+        // host registers ("Class.field", as the scene data holds them).
         public static int BlankArrayLength = 7;
+        static readonly Dictionary<string, int> s_arrayLengths = new Dictionary<string, int>();
+
+        public static void RegisterArrayLength(string field, int length)
+        {
+            s_arrayLengths[field] = length;
+        }
 
         class InvokeEntry { public MonoBehaviour mb; public string method; public float at, rate; }
 
@@ -571,7 +578,9 @@ namespace UnityEngine
                     }
                     else if (ft.IsArray && ft.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(ft.GetElementType()))
                     {
-                        Array arr = (Array)value ?? Array.CreateInstance(ft.GetElementType(), BlankArrayLength);
+                        int length;
+                        if (!s_arrayLengths.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out length)) length = BlankArrayLength;
+                        Array arr = (Array)value ?? Array.CreateInstance(ft.GetElementType(), length);
                         for (int i = 0; i < arr.Length; i++)
                             if (arr.GetValue(i) == null) arr.SetValue(Blank(c, ft.GetElementType(), f.Name + "[" + i + "]", depth), i);
                         f.SetValue(c, arr);

@@ -26,8 +26,10 @@ namespace Facebook.Unity
 
     public interface IAppRequestResult : IResult { }
 
+    public interface IShareResult : IResult { }
+
     // Every answer's RawResult is JSON: the body on success, {"error": ...} on an error, {"cancelled": true} when cancelled.
-    internal sealed class Result : ILoginResult, IGraphResult, IAppRequestResult
+    internal sealed class Result : ILoginResult, IGraphResult, IAppRequestResult, IShareResult
     {
         public string Error { get; private set; }
         public string RawResult { get; private set; }
@@ -68,7 +70,7 @@ namespace Facebook.Unity
     // Signing in logs in the one local user named by the environment: FB_USER_ID (needed) and
     // FB_USER_NAME (the id when unset). With no FB_USER_ID the login answers an error. Every call
     // answers at once; nothing goes over the network.
-    public static class FB
+    public static partial class FB
     {
         static int requestCount;
 
