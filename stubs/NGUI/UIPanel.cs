@@ -58,7 +58,15 @@ public class UIScrollView : MonoBehaviour
 	public delegate void OnDragNotification ();
 
 	public OnDragNotification onDragFinished;
-	public UICenterOnChild centerOnChild;
+
+	UICenterOnChild mCenterOnChild;
+
+	/// <summary>The UICenterOnChild under it (which sets itself here when enabled), else the one its scene data holds.</summary>
+	public UICenterOnChild centerOnChild
+	{
+		get { return mCenterOnChild != null ? mCenterOnChild : (mCenterOnChild = GetComponentInChildren<UICenterOnChild>()); }
+		set { mCenterOnChild = value; }
+	}
 
 	UIPanel mPanel;
 	bool mStartKnown;
