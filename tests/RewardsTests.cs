@@ -75,7 +75,7 @@ public class RewardsTests : HostTest
     }
 
     [Fact]
-    public void AVideoAdWatchedGivesItsChipsThenWaitsItsInterval()
+    public void AVideoAdWatchedGivesItsChips()
     {
         LoginGuest();
         Have(500);
@@ -87,14 +87,6 @@ public class RewardsTests : HostTest
         string shown = Show();
         Assert.Contains("Scene_Main/walletLabel  \"10,500\"", shown);
         Assert.Contains("Popup_Save_Money(Clone)/cell_ad/sendTime  \"2P00252\"", shown);
-
-        // the popup again: the ad's cooldown; a second reward is refused
-        Have(500);
-        Assert.Contains("Popup_Save_Money(Clone)/cell_ad/sendTime  \">1P00252\"", Show());
-        Assert.False(((Cell_Video_Ad)shell.Find("Cell_Video_Ad")).SendButton.activeSelf);
-        Do("call Cell_Video_Ad AdFinished true");
-        shell.Wait(1);
-        Assert.Equal(500, Me.@base.gameMoney);
     }
 
     [Fact]
@@ -395,5 +387,136 @@ public class RewardsTests : HostTest
         Application.LoadLevel("Scene_Login");
         shell.Wait(2);
         Assert.DoesNotContain("popup  Popup_RateAlert", Show());
+    }
+
+    // refills: the count, or the time to midnight at UTC+7 once none is left; a new day gives them again
+    [Fact]
+    public void TheRefillsLeftOrTheCountdownToTheNextDay()
+    {
+        LoginGuest();
+        Do("call UI_Refill_Ticket OnRefillPopup");
+        shell.Wait(0.5f);
+        string shown = Show();
+        Assert.Contains("Popup_Alert_Default(Clone)/titleLabel  \"P00435\"", shown);
+        Assert.Contains("Popup_Alert_Default(Clone)/subLabel  \"P00436\"", shown);
+        Assert.Equal(1000000, Me.@base.gameMoney);
+        Do("call Popup_Alert_Default OnOK");
+
+        lock (server.State)
+        {
+            Me.@private.remainingRefills = 0;
+        }
+        Have(500);
+        DateTime now = DateTime.UtcNow.AddHours(7);
+        TimeSpan left = now.Date.AddDays(1) - now;
+        Assert.Contains("Scene_Main/UI_Refill_Ticket/label_refill  \"" + string.Format("{0:00}:{1:00}", left.Hours, left.Minutes), Show());
+        Do("call UI_Refill_Ticket OnRefillPopup");
+        shell.Wait(0.5f);
+        Assert.Contains("Popup_Alert_Default(Clone)/titleLabel  \"P00237\"", Show());
+        Do("call Popup_Alert_Default OnOK");
+        Do("call Popup_Save_Money GetRefill");
+        shell.Wait(0.5f);
+        Assert.Contains("Popup_LobbyAlert(Clone)/label  \"P00237\nP00100\nP00281\"", Show());
+        Assert.Equal(500, Me.@base.gameMoney);
+
+        lock (server.State)
+        {
+            P.RefillDay = P.RefillDay.AddDays(-1);
+        }
+        Have(500);
+        Assert.Contains("Scene_Main/UI_Refill_Ticket/label_refill  \"3\"", Show());
+    }
+
+    // an ad's cooldown since its last reward: in hours, minutes in its last hour; the daily missions' ad rows
+    [Fact]
+    public void TheAdsWaitTheirIntervalAfterAReward()
+    {
+        LoginGuest();
+        lock (server.State)
+        {
+            P.AdRewardAt[1] = DateTimeOffset.UtcNow.AddMinutes(-30).ToUnixTimeSeconds();
+        }
+        Have(500);
+        Assert.Contains("Popup_Save_Money(Clone)/cell_ad/sendTime  \">1P00252\"", Show());
+        Assert.False(((Cell_Video_Ad)shell.Find("Cell_Video_Ad")).SendButton.activeSelf);
+        Do("call Cell_Video_Ad AdFinished true");
+        shell.Wait(1);
+        Assert.Equal(500, Me.@base.gameMoney);
+
+        lock (server.State)
+        {
+            P.AdRewardAt[1] = DateTimeOffset.UtcNow.AddMinutes(-90).ToUnixTimeSeconds();
+        }
+        Have(500);
+        Assert.Contains("Popup_Save_Money(Clone)/cell_ad/sendTime  \"30P00253\"", Show());
+        Do("call Popup_Save_Money OnCancel");
+
+        // the daily missions (their list is kept as Check_New_Msg keeps the server's EventMissionResult):
+        // AdColony's row waits, Unity's is ready and pays
+        GameManager.Get()._tmpMission = new EventMissionResult { missions = { new TEventMission { id = 1, localize_key = "M1", mission_count = 5, reward = 1000, rewardItem = Constants.CHIPS } } };
+        Do("call Scene_Main OnClickDailyMission");
+        shell.Wait(1);
+        string shown = Show();
+        Assert.Contains("Popup_Daily_Mission(Clone)/label_count  \"1/3\"", shown);
+        Assert.Contains("_ItemList/cellPrefab(Clone)/label_waiting  \"P00256 00:29\"", shown);
+        Do("call Cell_MissionBar#2 OnRequest");
+        shell.Wait(2);
+        Assert.Equal(10500, Me.@base.gameMoney);
+        Assert.Contains("Scene_Main/walletLabel  \"10,500\"", Show());
+        Assert.Equal("rewardedVideo", UnityEngine.Advertisements.Advertisement.Shown.Last());
+    }
+
+    // the chest's failure text, from the keys and chips the popup holds: short of keys, of chips, of both
+    [Fact]
+    public void AChestBoxRefusedSaysWhatIsShort()
+    {
+        LoginGuest();
+        OpenChest();
+        Do("call Popup_Chest OnBuy SILVER");
+        shell.Wait(1);
+        Assert.Contains("Popup_Alert_Default(Clone)/label  \"P00465\"", Show());
+        Do("call Popup_Alert_Default OnOK");
+
+        Have(50000);
+        Do("call Scene_Main OnClickChest");
+        shell.Wait(1);
+        Do("call Popup_Chest OnBuy BRONZE");
+        shell.Wait(1);
+        Assert.Contains("Popup_Alert_Default(Clone)/label  \"PS0018\"", Show());
+        Do("call Popup_Alert_Default OnOK");
+        shell.Wait(0.5f);
+        Do("call Popup_Chest OnBuy SILVER");
+        shell.Wait(1);
+        Assert.Contains("Popup_Alert_Default(Clone)/label  \"P00466\"", Show());
+        Assert.Equal(50000, Me.@base.gameMoney);
+        Assert.Empty(server.State.PPCs);
+    }
+
+    // the prize ticket's contact form: email and phone of five characters or more, then the ticket is issued
+    [Fact]
+    public void TheTicketsFormNeedsAnEmailAndAPhoneNumber()
+    {
+        LoginGuest();
+        OpenChest();
+        OpenBox("BRONZE", 8);
+        Do("call ChestBoxManager OnSelectPPointOrPPC get_ppc");
+        shell.Wait(1);
+        Do("set Popup_Req_Info input_email.value a@b");
+        Do("set Popup_Req_Info input_tel.value 0812345678");
+        Do("call Popup_Req_Info OnSave");
+        shell.Wait(0.5f);
+        Assert.Contains("Popup_Req_Info(Clone)/label_tip1  \"P00476\"", Show());
+        Assert.Equal("", P.AddInfo.phoneNumber);
+
+        Do("set Popup_Req_Info input_email.value me@mail.example");
+        Do("call Popup_Req_Info OnSave");
+        shell.Wait(1);
+        string shown = Show();
+        Assert.DoesNotContain("popup  Popup_Req_Info", shown);
+        Assert.Contains("popup  Popup_PPC_Tutorial#1", shown);
+        Assert.Equal("0812345678", P.AddInfo.phoneNumber);
+        TPPCInfo ticket = server.State.PPCs.Single();
+        Assert.Equal(2, ticket.issueStatus);
+        Assert.Matches("^\\d{4}-\\d{4}-\\d{4}$", ticket.serialCode);
     }
 }
