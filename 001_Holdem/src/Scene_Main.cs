@@ -3,9 +3,8 @@ using dravira;
 
 public class Scene_Main : Scene_Base
 {
-    // the badges of the mailbox and achievement buttons, and the referral event's button
+    // the mailbox button's badge, and the referral event's button
     public Check_New_Msg mailboxBadge;
-    public Check_New_Msg achievementBadge;
     public Invitation_Event invitationEvent;
 
     private Popup_Save_Money saveMoney;
@@ -14,7 +13,6 @@ public class Scene_Main : Scene_Base
     {
         base.Awake();
         mailboxBadge.key = "Mailbox";
-        achievementBadge.key = "Achievement";
     }
 
     public override void Start()

@@ -40,7 +40,8 @@ namespace GameServer
             session.Send(Packet.Type.AdvertisementInfoResult, result);
         }
 
-        // an ad watched: its chips once its interval has passed since the last
+        // an ad watched: its chips once its interval has passed since the last (and the wallet, which
+        // Popup_Save_Money only shows)
         [Handles(Packet.Type.AdViewReward)]
         private void AdViewReward(Session session, AdViewReward request)
         {
@@ -55,6 +56,10 @@ namespace GameServer
             }
             result.gameMoney = p.T.@base.gameMoney;
             session.Send(Packet.Type.AdViewRewardResult, result);
+            if (result.status == "PS0000")
+            {
+                SendPlayerUpdated(p);
+            }
         }
 
         [Handles(Packet.Type.AchievementInfo)]
