@@ -215,9 +215,8 @@ public class Scene_Main : Scene_Base
     {
         PlayFX("SE_Button");
         GameManager.Get().ShowPopup("Popup_Daily_Mission");
-        // the video ads' rows; Popup_Daily_Mission unlocks the screen on their arrival
+        // the video ads' rows (the screen is not locked: the popup builds its rows only with the event missions' list)
         Request(Packet.Type.AdvertisementInfo, new AdvertisementInfo());
-        GameManager.Get().LockScreen();
     }
 
     public void OnClickOption()
