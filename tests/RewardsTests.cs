@@ -407,9 +407,10 @@ public class RewardsTests : HostTest
             Me.@private.remainingRefills = 0;
         }
         Have(500);
+        // the label was written at the last frame, a moment before
         DateTime now = DateTime.UtcNow.AddHours(7);
-        TimeSpan left = now.Date.AddDays(1) - now;
-        Assert.Contains("Scene_Main/UI_Refill_Ticket/label_refill  \"" + string.Format("{0:00}:{1:00}", left.Hours, left.Minutes), Show());
+        string shownLeft = Show();
+        Assert.Contains(new[] { now, now.AddSeconds(-3) }.Select(t => t.Date.AddDays(1) - t).Select(left => "UI_Refill_Ticket/label_refill  \"" + string.Format("{0:00}:{1:00}", left.Hours, left.Minutes) + "\""), shownLeft.Contains);
         Do("call UI_Refill_Ticket OnRefillPopup");
         shell.Wait(0.5f);
         Assert.Contains("Popup_Alert_Default(Clone)/titleLabel  \"P00237\"", Show());
