@@ -32,7 +32,7 @@ namespace Host
         public static readonly string[,] Scenes =
         {
             { "Scene_Login", "Scene_Login" },
-            { "Scene_Main", "Scene_Main Popup_PrivateRoom_InviteCard" },
+            { "Scene_Main", "Scene_Main UI_Refill_Ticket Event_PiggyBank Popup_PrivateRoom_InviteCard" },
             { "Scene_Lobby", "Scene_Lobby Popup_PrivateRoom_InviteCard" },
             { "Scene_Game", "Scene_Game Check_New_Msg" },
             { "Scene_Lobby_Holdem", "Holdem.Scene_Lobby Popup_PrivateRoom_InviteCard" },
@@ -61,6 +61,12 @@ namespace Host
             { "Popup_OtherProfile", "maxMoney", "100000" },
         };
 
+        // array fields whose scene data holds another number of elements than Player.BlankArrayLength
+        public static readonly string[,] ArrayLengths =
+        {
+            { "Popup_Chest.cellChests", "8" },
+        };
+
         private static readonly Assembly[] assemblies = { typeof(Utility).Assembly, typeof(Component).Assembly };
 
         // registers the scenes whose classes are built; the others are skipped
@@ -81,6 +87,10 @@ namespace Host
             for (int i = 0; i < Values.GetLength(0); i++)
             {
                 Player.RegisterValue(typeof(Utility).Assembly.GetType(Values[i, 0]), Values[i, 1], Values[i, 2]);
+            }
+            for (int i = 0; i < ArrayLengths.GetLength(0); i++)
+            {
+                Player.RegisterArrayLength(ArrayLengths[i, 0], int.Parse(ArrayLengths[i, 1]));
             }
         }
 
