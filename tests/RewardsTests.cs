@@ -137,7 +137,7 @@ public class RewardsTests : HostTest
     public void AMailboxGiftIsCollectedOnce()
     {
         LoginGuest();
-        Assert.Contains("Scene_Main/mailboxBadge/label_count  \"2\"", Show());
+        Assert.Contains("Scene_Main/mailboxBadge/_New_Message_Box(Clone)/label_count  \"2\"", Show());
         Do("call Scene_Main OnClickMailbox");
         shell.Wait(1);
         Assert.Contains("_ItemList/cellPrefab(Clone)/_labelItem  \"50,000\"", Show());

@@ -84,8 +84,9 @@ namespace UnityEngine
             T[] all = GetComponentsInChildren<T>(includeInactive);
             if (all.Length > 0) return all[0];
             // a placeholder holds the engine's and the libraries' parts asked of it, but none of the project's own
-            // components: those the scene holds are made as its objects (Cell_New_Message, Popup_gNotice are not there)
-            return m_placeholder && typeof(T).Assembly == typeof(Player).Assembly ? GetComponent<T>() : default(T);
+            // components: those the scene holds are made as its objects (Cell_New_Message, Popup_gNotice are not there);
+            // a copy the code made of one holds what its prefab does (Popup_Event's banner cell)
+            return m_placeholder && (m_instance || typeof(T).Assembly == typeof(Player).Assembly) ? GetComponent<T>() : default(T);
         }
 
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
