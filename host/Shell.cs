@@ -32,7 +32,7 @@ namespace Host
         public static readonly string[,] Scenes =
         {
             { "Scene_Login", "Scene_Login" },
-            { "Scene_Main", "Scene_Main UI_Refill_Ticket Event_PiggyBank Popup_PrivateRoom_InviteCard" },
+            { "Scene_Main", "Scene_Main UI_Refill_Ticket Event_PiggyBank Popup_PrivateRoom_InviteCard Check_New_Msg" },
             { "Scene_Lobby", "Scene_Lobby Popup_PrivateRoom_InviteCard" },
             { "Scene_Game", "Scene_Game Check_New_Msg" },
             { "Scene_Lobby_Holdem", "Holdem.Scene_Lobby Popup_PrivateRoom_InviteCard" },
@@ -55,7 +55,7 @@ namespace Host
         // class, field, value: what the scenes and prefabs set beside their objects, where a job reads it
         public static readonly string[,] Values =
         {
-            // the badge of the daily missions' button, which keeps the missions for the table's mission box
+            // the badge of the daily missions' button, which keeps the missions for the daily missions and the table's mission box
             { "Check_New_Msg", "key", "Mission" },
             // the top of the gift's slider
             { "Popup_OtherProfile", "maxMoney", "100000" },

@@ -5,7 +5,7 @@ using dravira;
 using UnityEngine;
 using Xunit;
 
-// The rewards from the main menu against the stand-in server: the refill, video ads, achievements, the
+// The rewards from the main menu against the stand-in server: the refill, video ads, achievements, a mission, the
 // mailbox, chest boxes and their prize tickets, the prize history, coupons, referral codes, the piggy bank,
 // banners, notices and the rating; then the refill's countdown, the ads' cooldown, the chest's failure text
 // and the contact form's checks.
@@ -131,6 +131,34 @@ public class RewardsTests : HostTest
         Assert.Contains("Popup_Alert_Gray(Clone)/label  \"PS0058\"", Show());
         Assert.Equal(1001000, Me.@base.gameMoney);
         Assert.Equal(1, P.AchievementLevels[(Game.POKDENG, 1)]);
+    }
+
+    [Fact]
+    public void AReachedMissionPaysOnceAndLeavesTheBadge()
+    {
+        LoginGuest();
+        lock (server.State)
+        {
+            P.Missions[0].player_count = P.Missions[0].mission_count;
+        }
+        Have(1000000);
+        Assert.Contains("Scene_Main/Check_New_Msg/_New_Message_Box(Clone)/label_count  \"1\"", Show());
+        Do("call Scene_Main OnClickDailyMission");
+        shell.Wait(1);
+
+        // the rows: the two ads, then the missions
+        Do("call Cell_MissionBar#3 OnRequest");
+        shell.Wait(1);
+        Assert.Equal(1050000, Me.@base.gameMoney);
+        Assert.Contains("Scene_Main/walletLabel  \"1,050,000\"", Show());
+        Do("call Cell_MissionBar#3 OnRequest");
+        shell.Wait(1);
+        Assert.Equal(1050000, Me.@base.gameMoney);
+        Assert.Contains("Popup_Alert(Clone)/label  \"PS0026\"", Show());
+
+        Do("call Popup_Daily_Mission OnOK");
+        shell.Wait(1.5f);
+        Assert.DoesNotContain("Scene_Main/Check_New_Msg/_New_Message_Box", Show());
     }
 
     [Fact]
@@ -452,13 +480,11 @@ public class RewardsTests : HostTest
         Assert.Contains("Popup_Save_Money(Clone)/cell_ad/sendTime  \"30P00253\"", Show());
         Do("call Popup_Save_Money OnCancel");
 
-        // the daily missions (their list is kept as Check_New_Msg keeps the server's EventMissionResult):
-        // AdColony's row waits, Unity's is ready and pays
-        GameManager.Get()._tmpMission = new EventMissionResult { missions = { new TEventMission { id = 1, localize_key = "M1", mission_count = 5, reward = 1000, rewardItem = Constants.CHIPS } } };
+        // the daily missions: AdColony's row waits, Unity's is ready and pays (the two missions are not reached)
         Do("call Scene_Main OnClickDailyMission");
         shell.Wait(1);
         string shown = Show();
-        Assert.Contains("Popup_Daily_Mission(Clone)/label_count  \"1/3\"", shown);
+        Assert.Contains("Popup_Daily_Mission(Clone)/label_count  \"1/4\"", shown);
         Assert.Contains("_ItemList/cellPrefab(Clone)/label_waiting  \"P00256 00:29\"", shown);
         Do("call Cell_MissionBar#2 OnRequest");
         shell.Wait(2);

@@ -29,9 +29,10 @@ public class Scene_Main : Scene_Base
             Request(Packet.Type.AdvertisementInfo, new AdvertisementInfo());
         }
 
-        // the player, the main menu's events (AlertList) and the mailbox for its badge
+        // the player, the main menu's events (AlertList), the mailbox and the daily missions for their badges
         GameManager.Get().UpdatePlayerInfo();
         Request(Packet.Type.LoadMailBox, new LoadMailBox());
+        GameManager.Get().RequestList(Packet.Type.EventMission, 0);
     }
 
     private void Request<T>(Packet.Type type, T message)
