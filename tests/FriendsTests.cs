@@ -232,6 +232,8 @@ public class FriendsTests : HostTest, IDisposable
         Do("call Scene_Main OnClickPokdeng");
         shell.Wait(1);
         Do("call " + Enumerable.Range(1, 9).Select(n => "Cell_OneChannel#" + n).First(c => ((Cell_OneChannel)shell.Find(c)).name == "Pokdeng 1000") + " QuickJoin");
+        // no pok in the first two cards, so that the dealer's open comes
+        Table.Random = new System.Random(8);
         shell.Wait(2);
         Do("call Scene_Game OnStartGame");
         for (int i = 0; i < 200 && Scene_Game.Get().room.state != Room.State.DEALER_OPEN_PLAYERS; i++)
