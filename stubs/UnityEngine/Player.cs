@@ -691,9 +691,9 @@ namespace UnityEngine
 
         internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
         {
-            GameObject srcGo = original as GameObject ?? (original as Component)?.m_gameObject;
             if (!Object.Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
-            if (ReferenceEquals(srcGo, null))
+            GameObject srcGo = original as GameObject ?? (original as Component)?.m_gameObject;
+            if (srcGo == null)
             {
                 Object copy = (Object)s_memberwiseClone.Invoke(original, null);
                 copy.name = original.name + "(Clone)";
