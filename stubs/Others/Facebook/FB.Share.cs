@@ -6,21 +6,14 @@ namespace Facebook.Unity
 {
     public static partial class FB
     {
-        // The feed posts shared, as "name: description" (newest last); nothing is posted anywhere.
+        // The feed posts the logged-in user shared, as "name: description" (newest last); nothing is posted anywhere.
         public static readonly List<string> Feed = new List<string>();
 
         public static void FeedShare(string toId = "", Uri link = null, string linkName = "", string linkCaption = "",
-            string linkDescription = "", Uri picture = null, string mediaSource = "", FacebookDelegate<IShareResult> callback = null)
+            string linkDescription = "", Uri picture = null)
         {
-            Result result;
-            if (AccessToken.CurrentAccessToken == null)
-                result = Result.Failure("Not logged in");
-            else
-            {
+            if (AccessToken.CurrentAccessToken != null)
                 Feed.Add(linkName + ": " + linkDescription);
-                result = Result.Success(new Dictionary<string, object> { { "id", AccessToken.CurrentAccessToken.UserId + "_" + Feed.Count } });
-            }
-            callback?.Invoke(result);
         }
     }
 }

@@ -26,10 +26,8 @@ namespace Facebook.Unity
 
     public interface IAppRequestResult : IResult { }
 
-    public interface IShareResult : IResult { }
-
     // Every answer's RawResult is JSON: the body on success, {"error": ...} on an error, {"cancelled": true} when cancelled.
-    internal sealed class Result : ILoginResult, IGraphResult, IAppRequestResult, IShareResult
+    internal sealed class Result : ILoginResult, IGraphResult, IAppRequestResult
     {
         public string Error { get; private set; }
         public string RawResult { get; private set; }
