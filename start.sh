@@ -2,7 +2,8 @@
 # Starts the stand-in game server and the host together: builds once, runs the server in the background
 # on 127.0.0.1:8300 (the port the client fixes; logs in build.log and server.log), waits for the port, runs the
 # host with this terminal's input and stops the server when the host ends. Server settings (environment):
-# GAME_SERVER_STATUS, GAME_SERVER_LOGIN_STATUS, GAME_SERVER_LATEST_VERSION, GAME_SERVER_LANGUAGE.
+# GAME_SERVER_STATUS, GAME_SERVER_LOGIN_STATUS, GAME_SERVER_LATEST_VERSION, GAME_SERVER_LANGUAGE,
+# GAME_SERVER_BAC_BET_SECONDS, GAME_SERVER_BAC_DECKS.
 set -euo pipefail
 cd "$(dirname "$0")"
 export GAME_SERVER_PORT=8300
