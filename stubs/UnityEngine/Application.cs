@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine (Unity engine API): the app services: Application, Time (from the Player's
-// frame loop), Resources, SystemInfo, Screen, Input (no device: nothing pressed), Debug (to stderr),
-// GUIUtility and AudioListener. Not the engine; see README.
+// frame loop), Resources, SystemInfo, Screen, Input (no device: the mouse button only while the host
+// presses), Debug (to stderr), GUIUtility and AudioListener. Not the engine; see README.
 using System;
 using System.Collections.Generic;
 
