@@ -127,7 +127,7 @@ namespace GameServer
             {
                 Func<Player, TInvitePlayer.PlayerStatus, TInvitePlayer> invitee = (p, status) => new TInvitePlayer { playerID = p.T.id, name = p.T.@base.name, profileImg = p.T.@base.imageURL, money = p.T.@base.gameMoney, status = status };
                 Func<Player, TInvitePlayer.PlayerStatus> statusOf = p => server.SessionOf(p) == null ? TInvitePlayer.PlayerStatus.LogOut
-                    : p.Table != null || p.KaokayTable != null || p.HoldemTable != null || p.BacTable != null ? TInvitePlayer.PlayerStatus.InGame : TInvitePlayer.PlayerStatus.Lobby;
+                    : TableOf(p) != null ? TInvitePlayer.PlayerStatus.InGame : TInvitePlayer.PlayerStatus.Lobby;
                 result.friends.AddRange(state.FriendsOf(session.Player).Where(p => !room.Members.Contains(p.T.id)).Select(p => invitee(p, statusOf(p))));
                 lock (server.Sessions)
                 {
@@ -145,7 +145,7 @@ namespace GameServer
         private void InvitePrivateRoom(Session session, InvitePrivateRoom request)
         {
             PrivateRoom room = state.FindPrivateRoom(request.id);
-            Player invited = state.Players.Values.FirstOrDefault(p => p.T.id == request.playerID);
+            Player invited = state.PlayerByID(request.playerID);
             Session to = invited == null ? null : server.SessionOf(invited);
             if (room != null && room.Members.Contains(session.Player.T.id) && to != null)
             {

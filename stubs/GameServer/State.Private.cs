@@ -78,7 +78,7 @@ namespace GameServer
         // the room's count of seats and its host's name and picture, as they are now
         public TPrivateRoom Count(PrivateRoom room)
         {
-            TPlayerBase host = room.Seat(room.T.hostPlayer) ?? Players.Values.FirstOrDefault(p => p.T.id == room.T.hostPlayer)?.T.@base;
+            TPlayerBase host = room.Seat(room.T.hostPlayer) ?? PlayerByID(room.T.hostPlayer)?.T.@base;
             room.T.curPlayCount = room.Members.Count;
             room.T.hostName = host == null ? "" : host.name;
             room.T.hostProfileImg = host == null ? "" : host.imageURL;
