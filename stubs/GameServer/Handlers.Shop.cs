@@ -132,14 +132,7 @@ namespace GameServer
                     if (result.status == "PS0000")
                     {
                         b.pPoint -= price;
-                        if (item.chargeType == Constants.DIAMOND)
-                        {
-                            b.jewel += (int)item.chips;
-                        }
-                        else
-                        {
-                            b.gameMoney += item.chips;
-                        }
+                        Give(b, item.chargeType, item.chips);
                     }
                     break;
                 case Constants.PPOINT_DIRECT_PPC:

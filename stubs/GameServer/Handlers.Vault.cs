@@ -29,13 +29,10 @@ namespace GameServer
         private void BankMoneyUpgrade(Session session, BankMoneyUpgrade request)
         {
             TPlayer t = session.Player.T;
-            long price = state.Content("VAULT" + request.upgradeLevel).amount2;
             BankMoneyUpgradeResult result = new BankMoneyUpgradeResult();
-            // PS0050: too few diamonds
-            result.status = t.@base.jewel < price ? "PS0050" : "PS0000";
+            result.status = PayDiamonds(t.@base, state.Content("VAULT" + request.upgradeLevel).amount2.ToString());
             if (result.status == "PS0000")
             {
-                t.@base.jewel -= (int)price;
                 t.@private.bankMoneyUpgradeLevel = request.upgradeLevel;
             }
             result.upgradeLevel = t.@private.bankMoneyUpgradeLevel;
