@@ -77,7 +77,7 @@ namespace GameServer
         private void FriendGift(Session session, FriendGift request)
         {
             Player p = session.Player;
-            long id, now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            long id, now = Now;
             Player friend = long.TryParse(request.friendIds, out id) ? state.FriendsOf(p).Find(f => f.T.id == id) : null;
             FriendGiftResult result = new FriendGiftResult { friendIds = request.friendIds, status = "PS0001" };
             if (friend != null && state.GiftsLeftToday(p) > 0 && now - p.GiftSentAt.GetValueOrDefault(id) >= State.FriendGiftHours * 3600)
