@@ -181,7 +181,6 @@ namespace GameServer
                 }
             }
             result.money = b.gameMoney;
-            result.key = b.key;
             result.jewel = b.jewel;
             result.ppoint = b.pPoint;
             session.Send(Packet.Type.OpenBoxResult, result);
@@ -310,7 +309,7 @@ namespace GameServer
         private void InputCoupon(Session session, InputCoupon request)
         {
             Player p = session.Player;
-            InputCouponResult result = new InputCouponResult { couponNum = request.couponNum, status = State.NoSuchCode };
+            InputCouponResult result = new InputCouponResult { status = State.NoSuchCode };
             (string name, long chips) coupon;
             if (state.Coupons.TryGetValue(request.couponNum, out coupon))
             {

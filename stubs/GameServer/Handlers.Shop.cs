@@ -188,8 +188,7 @@ namespace GameServer
         [Handles(Packet.Type.FacebookBilling)]
         private void FacebookBilling(Session session, FacebookBilling request)
         {
-            Player p = session.Player;
-            session.Send(Packet.Type.FacebookBillingCallBack, new FacebookBillingCallBack { status = State.NotPaid, id = request.id, player = p.T, playerID = p.T.id });
+            session.Send(Packet.Type.FacebookBillingCallBack, new FacebookBillingCallBack { status = State.NotPaid, player = session.Player.T });
         }
 
         // a bank transfer booked: the account to pay into, the amount and a deadline
@@ -197,7 +196,7 @@ namespace GameServer
         private void BatReady(Session session, BatReady request)
         {
             TShopItem item = state.ShopItem(request.id);
-            BatReadyResult result = new BatReadyResult { status = "PS0000", id = item.id, transferId = state.NextTransferID++, bankAccount = BankAccount, transferAmount = item.moneyDesc };
+            BatReadyResult result = new BatReadyResult { status = "PS0000", transferId = state.NextTransferID++, bankAccount = BankAccount, transferAmount = item.moneyDesc };
             result.transferTime = DateTimeOffset.UtcNow.AddMinutes(State.TransferMinutes).ToUnixTimeSeconds();
             session.Player.Transfers[result.transferId] = new TShopItemBat { shopItem = item, transferTime = result.transferTime };
             session.Send(Packet.Type.BatReadyResult, result);

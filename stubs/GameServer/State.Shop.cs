@@ -47,14 +47,14 @@ namespace GameServer
                 }
                 if (type != 2)
                 {
-                    ShopItems.Add(new TShopItem { id = "chips_" + name, type = type, chargeType = 100, chips = 1000000L * type, chipsDesc = (1000000L * type).ToString("N0"), salesDesc = "+0%", money = "99", moneyDesc = "THB 99", priceUnit = 2, iconID = "chips_02", visible = true, isAvaiable = true });
+                    ShopItems.Add(new TShopItem { id = "chips_" + name, type = type, chargeType = 100, chips = 1000000L * type, salesDesc = "+0%", money = "99", moneyDesc = "THB 99", priceUnit = 2, iconID = "chips_02", visible = true, isAvaiable = true });
                 }
-                ShopItems.Add(new TShopItem { id = "dia_" + name, type = type, chargeType = 1001, chips = 10 * type, chipsDesc = (10 * type).ToString(), salesDesc = "+0%", money = "99", moneyDesc = "THB 99", priceUnit = 2, iconID = "dia_01", visible = true, isAvaiable = true });
+                ShopItems.Add(new TShopItem { id = "dia_" + name, type = type, chargeType = 1001, chips = 10 * type, salesDesc = "+0%", money = "99", moneyDesc = "THB 99", priceUnit = 2, iconID = "dia_01", visible = true, isAvaiable = true });
             }
             // the VIP items of grades 2 and 3 (Cell_ShopItem.OnUpdateVIPItemInfo), beside State()'s vip_01
             ShopItems.Add(new TShopItem { id = "vip_new_02", type = 9, chargeType = 100, chips = 10000000, salesDesc = "+0%", money = "200", priceUnit = 1, iconID = "vip_01", visible = true, isAvaiable = true });
             ShopItems.Add(new TShopItem { id = "vip_new_03", type = 9, chargeType = 100, chips = 20000000, salesDesc = "+0%", money = "300", priceUnit = 1, iconID = "vip_01", visible = true, isAvaiable = true });
-            ShopItems.Add(new TShopItem { id = "save_money_package", type = 2, chargeType = 100, chips = 5000000, chipsDesc = "5,000,000", salesDesc = "+300%", money = "1.99", moneyDesc = "USD 1.99", priceUnit = 2, iconID = "chips_03", isAvaiable = true });
+            ShopItems.Add(new TShopItem { id = "save_money_package", type = 2, chargeType = 100, chips = 5000000, salesDesc = "+300%", money = "1.99", moneyDesc = "USD 1.99", priceUnit = 2, iconID = "chips_03", isAvaiable = true });
 
             // the P-shop: prize tickets (top, not sold here: PS0063) and chips or diamonds (bottom) for P-points
             ShopItems.Add(new TShopItem { id = "P_movievoucher_m_200", type = 11, chargeType = Constants.OFF_MOVIE_VOUCHER, money = "2000", iconID = "popup_pshop_movie", visible = true, isAvaiable = true });

@@ -80,8 +80,8 @@ namespace GameServer
             for (int i = 0; i < chips.Length; i++)
             {
                 long amount = 1000000L * (long)Math.Pow(5, i);
-                ShopItems.Add(new TShopItem { id = chips[i], type = 2, chargeType = 100, chips = amount, chipsDesc = amount.ToString("N0"), money = (i * 5 + 1) + ".99", moneyDesc = "USD " + (i * 5 + 1) + ".99", priceUnit = 2, iconID = chips[i], visible = true, isAvaiable = true });
-                ShopItems.Add(new TShopItem { id = "dia_" + chips[i], type = 14, chargeType = 100, chips = amount, chipsDesc = amount.ToString("N0"), money = (10 * (i * 5 + 1)).ToString(), priceUnit = 1, iconID = chips[i], visible = true, isAvaiable = true });
+                ShopItems.Add(new TShopItem { id = chips[i], type = 2, chargeType = 100, chips = amount, money = (i * 5 + 1) + ".99", moneyDesc = "USD " + (i * 5 + 1) + ".99", priceUnit = 2, iconID = chips[i], visible = true, isAvaiable = true });
+                ShopItems.Add(new TShopItem { id = "dia_" + chips[i], type = 14, chargeType = 100, chips = amount, money = (10 * (i * 5 + 1)).ToString(), priceUnit = 1, iconID = chips[i], visible = true, isAvaiable = true });
             }
             string[] vault = { "vault_max_plus", "vault_max_power", "vault_max_super" };
             for (int i = 0; i < vault.Length; i++)
