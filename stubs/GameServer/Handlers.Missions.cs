@@ -20,12 +20,12 @@ namespace GameServer
         {
             TPlayerBase b = session.Player.T.@base;
             TEventMission m = session.Player.Missions.Find(x => x.id == request.id);
-            MissionRewardResult result = new MissionRewardResult { id = request.id, status = Constants.PS0026 };
+            MissionRewardResult result = new MissionRewardResult { id = request.id, status = "PS0026" };
             if (m != null && !m.is_complete && m.player_count >= m.mission_count)
             {
                 m.is_complete = true;
                 Give(b, m.rewardItem, m.reward);
-                result.status = Constants.PS0000;
+                result.status = "PS0000";
             }
             result.gameMoney = b.gameMoney;
             session.Send(Packet.Type.MissionRewardResult, result);
