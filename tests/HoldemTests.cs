@@ -42,23 +42,6 @@ public class HoldemTests : HostTest
         }
     }
 
-    // runs frames until the condition holds (read under the server's lock)
-    void Until(Func<bool> condition, float seconds = 10)
-    {
-        for (float t = 0; t < seconds; t += 0.1f)
-        {
-            lock (server.State)
-            {
-                if (condition())
-                {
-                    return;
-                }
-            }
-            shell.Wait(0.1f);
-        }
-        throw new TimeoutException();
-    }
-
     // a new guest at a table of the 1,000 channel (10K to 1M to enter): the dealer, beside two stand-ins
     void Join()
     {

@@ -43,6 +43,26 @@ public abstract class HostTest : IDisposable
         return output.ToString();
     }
 
+    // runs frames until the condition holds (read under the server's lock)
+    protected void Until(Func<bool> condition, float seconds = 15)
+    {
+        for (float t = 0; ; t += 0.1f)
+        {
+            lock (server.State)
+            {
+                if (condition())
+                {
+                    return;
+                }
+            }
+            if (t >= seconds)
+            {
+                throw new TimeoutException();
+            }
+            shell.Wait(0.1f);
+        }
+    }
+
     public void Dispose()
     {
         UnityEngine.Player.Reset();

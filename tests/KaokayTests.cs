@@ -42,23 +42,6 @@ public class KaokayTests : HostTest
         }
     }
 
-    // runs frames until the condition holds (read under the server's lock)
-    void Until(Func<bool> condition, float seconds = 10)
-    {
-        for (float t = 0; t < seconds; t += 0.1f)
-        {
-            lock (server.State)
-            {
-                if (condition())
-                {
-                    return;
-                }
-            }
-            shell.Wait(0.1f);
-        }
-        throw new TimeoutException();
-    }
-
     // the lobby's row of the public channel with that small bet, as the host counts the rows
     string Row(long bet)
     {

@@ -30,7 +30,7 @@ public class PokdengBossTests : HostTest
         Lobby();
         Table.Random = new System.Random(seed);
         Do("call " + Within + " QuickJoin");
-        WaitFor(() => PD_Boss.Scene_Game.Get() != null, 3);
+        Until(() => PD_Boss.Scene_Game.Get() != null, 3);
         return PD_Boss.Scene_Game.Get();
     }
 
@@ -39,18 +39,9 @@ public class PokdengBossTests : HostTest
     {
         PD_Boss.Scene_Game scene = Join(seed);
         Do("call PD_Boss.Scene_Game OnStartGame");
-        WaitFor(() => scene.room.state == PDBossRoom.State.BET, 2);
+        Until(() => scene.room.state == PDBossRoom.State.BET, 2);
         Do("call PD_Boss.Panel_Bet " + chip);
         return scene;
-    }
-
-    private void WaitFor(Func<bool> done, float seconds)
-    {
-        for (float t = 0; t < seconds && !done(); t += 0.1f)
-        {
-            shell.Wait(0.1f);
-        }
-        Assert.True(done());
     }
 
     private GameServer.Player Me
@@ -112,7 +103,7 @@ public class PokdengBossTests : HostTest
         shell.Wait(1);
         Assert.Equal(PDBossRoom.State.WAITING, scene.room.state);
         Do("call PD_Boss.Scene_Game OnStartGame");
-        WaitFor(() => scene.room.state == PDBossRoom.State.BET, 1);
+        Until(() => scene.room.state == PDBossRoom.State.BET, 1);
         string shown = Show();
         Assert.Contains("Scene_Game_pdBoss/centerLabelMessage  \"P00268\"", shown);
         Assert.Contains("Scene_Game_pdBoss/betPanel/betButton  enabled", shown);
@@ -135,14 +126,14 @@ public class PokdengBossTests : HostTest
     public void HitDrawsAThirdCardAndTheRoundPaysTheHandsIntoTheWallet()
     {
         PD_Boss.Scene_Game scene = Bet(PlayersWinOnHit, "OnPlus20");
-        WaitFor(() => scene.room.state == PDBossRoom.State.PLAYER_HIT_OR_STAY, 6);
+        Until(() => scene.room.state == PDBossRoom.State.PLAYER_HIT_OR_STAY, 6);
         PD_Boss.Cell_Deck me = scene.myDeck;
-        WaitFor(() => me.cellCards.jokboLabel.text == me.HandsName, 3);
+        Until(() => me.cellCards.jokboLabel.text == me.HandsName, 3);
         string shown = Show();
         Assert.Contains("Scene_Game_pdBoss/hitStayPanel/hitButton  enabled", shown);
         AssertCardsShown(shown, me);
         Do("call PD_Boss.Panel_HitStay OnHit");
-        WaitFor(() => me.resultLabel.gameObject.activeSelf, 20);
+        Until(() => me.resultLabel.gameObject.activeSelf, 20);
 
         shown = Show();
         Assert.Equal(3, me.cardCount);
@@ -179,13 +170,13 @@ public class PokdengBossTests : HostTest
         PDBossTable table = (PDBossTable)Me.Table;
         foreach (int result in new[] { 1, -1 })
         {
-            WaitFor(() => scene.room.state == PDBossRoom.State.WAITING, 12);
+            Until(() => scene.room.state == PDBossRoom.State.WAITING, 12);
             Do("call PD_Boss.Scene_Game OnStartGame");
-            WaitFor(() => scene.room.state == PDBossRoom.State.BET, 2);
+            Until(() => scene.room.state == PDBossRoom.State.BET, 2);
             Do("call PD_Boss.Panel_Bet OnReset");
-            WaitFor(() => scene.room.state == PDBossRoom.State.PLAYER_HIT_OR_STAY, 6);
+            Until(() => scene.room.state == PDBossRoom.State.PLAYER_HIT_OR_STAY, 6);
             Do("call PD_Boss.Panel_HitStay OnStay");
-            WaitFor(() => scene.room.state == PDBossRoom.State.FINAL_MATCH_DISPLAY, 12);
+            Until(() => scene.room.state == PDBossRoom.State.FINAL_MATCH_DISPLAY, 12);
             shell.Wait(0.5f);
 
             Assert.All(table.Seats.Where(p => p != table.Boss), p => Assert.Equal(result, p.T.game.matchResult));

@@ -38,17 +38,8 @@ public class PokdengTests : HostTest
         Lobby();
         Do("call " + Row(channel) + " QuickJoin");
         Table.Random = new System.Random(seed);
-        WaitFor(() => Scene_Game.Get() != null, 3);
+        Until(() => Scene_Game.Get() != null, 3);
         return Scene_Game.Get();
-    }
-
-    private void WaitFor(Func<bool> done, float seconds = 15)
-    {
-        for (float t = 0; t < seconds && !done(); t += 0.1f)
-        {
-            shell.Wait(0.1f);
-        }
-        Assert.True(done());
     }
 
     private GameServer.Player Me
@@ -109,21 +100,21 @@ public class PokdengTests : HostTest
     {
         Scene_Game scene = Join("Pokdeng 10000", PlainDeal);
         Assert.False(scene.room.isDealer);
-        WaitFor(() => scene.room.state == Room.State.BET);
+        Until(() => scene.room.state == Room.State.BET);
         Do("call Panel_Bet OnPlus20");
         shell.Wait(0.5f);
         // twice the minimum: two chips of 10K on my seat
         Assert.Equal(2, Show().Split('\n').Count(l => l.Contains("Scene_Game/decks[0]/cellBet/baseChipSprite(Clone)  \"chip_n10000\"")));
-        WaitFor(() => scene.room.state == Room.State.PLAYER_HIT_OR_STAY);
+        Until(() => scene.room.state == Room.State.PLAYER_HIT_OR_STAY);
         Cell_Deck me = scene.myDeck;
-        WaitFor(() => me.cellCards.jokboLabel.text == me.HandsName, 3);
+        Until(() => me.cellCards.jokboLabel.text == me.HandsName, 3);
         string shown = Show();
         Assert.Contains("Scene_Game/hitStayPanel/hitButton  enabled", shown);
         // my two cards face up and my hand named
         AssertCardsShown(shown, me);
         Assert.Contains("Scene_Game/decks[0]/cellCards/jokboLabel  \"" + me.HandsName + "\"", shown);
         Do("call Panel_HitStay OnHit");
-        WaitFor(() => me.resultLabel.gameObject.activeSelf, 25);
+        Until(() => me.resultLabel.gameObject.activeSelf, 25);
 
         shown = Show();
         Assert.Equal(3, me.tplayer.game.decks.Count);
@@ -144,20 +135,20 @@ public class PokdengTests : HostTest
         Assert.True(scene.room.isDealer);
         Assert.True(scene.startGameButton.activeSelf);
         Do("call Scene_Game OnStartGame");
-        WaitFor(() => scene.room.state == Room.State.DEALER_OPEN_PLAYERS);
+        Until(() => scene.room.state == Room.State.DEALER_OPEN_PLAYERS);
         Assert.Contains("Scene_Game/hitStayPanel/openAllButton  enabled", Show());
 
         Cell_Deck opened = scene.decks.First(d => d.selectable);
         Do("call Cell_Deck#" + (Array.IndexOf(scene.decks, opened) + 1) + " OnClick");
-        WaitFor(() => opened.showingDeck && opened.tplayer.game.showDeck, 3);
+        Until(() => opened.showingDeck && opened.tplayer.game.showDeck, 3);
         shell.Wait(0.5f);
         AssertCardsShown(Show(), opened);
         Cell_Deck closed = scene.decks.Single(d => d.visible && d != opened && d != scene.myDeck);
         Assert.False(closed.showingDeck);
 
         Do("call Panel_HitStay OnOpenAll");
-        WaitFor(() => scene.room.state == Room.State.FINAL_MATCH_DISPLAY, 8);
-        WaitFor(() => closed.resultLabel.gameObject.activeSelf, 10);
+        Until(() => scene.room.state == Room.State.FINAL_MATCH_DISPLAY, 8);
+        Until(() => closed.resultLabel.gameObject.activeSelf, 10);
         AssertCardsShown(Show(), closed);
         // the dealer pays or takes each player's result against the dealer's two cards
         List<GameServer.Player> players = server.State.PokdengTables.Single().Seats.Where(p => p.StandIn).ToList();
@@ -184,7 +175,7 @@ public class PokdengTests : HostTest
     public void ReservedLeaveWaitsForTheRoundsEnd()
     {
         Scene_Game scene = Join("Pokdeng 10000", PlainDeal);
-        WaitFor(() => scene.room.state == Room.State.BET);
+        Until(() => scene.room.state == Room.State.BET);
         Do("call Panel_Bet OnReset");
         Do("call DropDown_GameMenu Click_ExitGame");
         shell.Wait(0.5f);
@@ -193,10 +184,10 @@ public class PokdengTests : HostTest
         Assert.True(scene.isReservedExit);
         Assert.Contains("Scene_Game/gameMenu/label_exit  \"P00963\"", Show());
 
-        WaitFor(() => scene.room.state == Room.State.FINAL_MATCH_DISPLAY, 25);
+        Until(() => scene.room.state == Room.State.FINAL_MATCH_DISPLAY, 25);
         Assert.Equal("Scene_Game", Application.loadedLevelName);
         Assert.Same(server.State.PokdengTables.Single(), Me.Table);
-        WaitFor(() => Application.loadedLevelName == "Scene_Lobby", 15);
+        Until(() => Application.loadedLevelName == "Scene_Lobby", 15);
         shell.Wait(1);
         Assert.Null(Me.Table);
         Assert.NotEqual(1000000, Me.T.@base.gameMoney);
@@ -207,9 +198,9 @@ public class PokdengTests : HostTest
     public void HandsTipLightsTheRowOfMyHand()
     {
         Scene_Game scene = Join("Pokdeng 10000", PlainDeal);
-        WaitFor(() => scene.room.state == Room.State.BET);
+        Until(() => scene.room.state == Room.State.BET);
         Do("call Panel_Bet OnReset");
-        WaitFor(() => scene.room.state == Room.State.PLAYER_HIT_OR_STAY);
+        Until(() => scene.room.state == Room.State.PLAYER_HIT_OR_STAY);
         Do("call jokboTip OnClick");
         shell.Wait(0.5f);
 
@@ -252,10 +243,10 @@ public class PokdengTests : HostTest
         Lobby();
         Func<string> jackpot = () => string.Concat(UnityEngine.Object.FindObjectOfType<Scene_Lobby>().jackpotLabel.GetComponentsInChildren<UILabel>()
             .Where(l => l.name == "up").Reverse().Select(l => l.text));
-        WaitFor(() => jackpot() == "$10,000,000", 3);
+        Until(() => jackpot() == "$10,000,000", 3);
         // what bets add, asked for again every 5 seconds
         server.State.Jackpot += 2500;
-        WaitFor(() => jackpot() == "$10,002,500", 7);
+        Until(() => jackpot() == "$10,002,500", 7);
     }
 
     [Fact]

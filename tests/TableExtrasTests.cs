@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using dravira;
 using GameServer;
@@ -31,15 +30,6 @@ public class TableExtrasTests : HostTest
     {
         Join("OnClickPokdeng", "Cell_OneChannel#5", "Scene_Game");
         Table.Random = new System.Random(8);
-    }
-
-    void Until(Func<bool> condition, float seconds = 15)
-    {
-        for (float t = 0; t < seconds && !condition(); t += 0.1f)
-        {
-            shell.Wait(0.1f);
-        }
-        Assert.True(condition());
     }
 
     // the host's name of that component: its type and place among the live ones
