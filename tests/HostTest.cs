@@ -43,6 +43,26 @@ public abstract class HostTest : IDisposable
         return output.ToString();
     }
 
+    // what Application.OpenURL printed meanwhile
+    protected string Printed(params string[] lines)
+    {
+        TextWriter console = Console.Out;
+        StringWriter printed = new StringWriter();
+        Console.SetOut(printed);
+        try
+        {
+            foreach (string line in lines)
+            {
+                Do(line);
+            }
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return printed.ToString();
+    }
+
     // runs frames until the condition holds (read under the server's lock)
     protected void Until(Func<bool> condition, float seconds = 15)
     {

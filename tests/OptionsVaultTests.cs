@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using dravira;
 using GameServer;
@@ -84,21 +83,10 @@ public class OptionsVaultTests : HostTest
         LoginGuest();
         Do("call Scene_Main OnClickOption");
         shell.Wait(0.5f);
-        TextWriter console = Console.Out;
-        StringWriter printed = new StringWriter();
-        Console.SetOut(printed);
-        try
-        {
-            Do("call Popup_Option OnService");
-            Do("call Popup_Option OnHelp");
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
+        string printed = Printed("call Popup_Option OnService", "call Popup_Option OnHelp");
 
         Assert.Equal(new[] { "OpenURL: https://social.example/game-page/", "OpenURL: https://social.example/game-page/app/APP_ID/?ref=page_internal" },
-            printed.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
+            printed.Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
     }
 
     [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using dravira;
 using UnityEngine;
@@ -36,26 +35,6 @@ public class RewardsTests : HostTest
         }
         Application.LoadLevel("Scene_Login");
         shell.Wait(2);
-    }
-
-    // what Application.OpenURL printed meanwhile
-    string Printed(params string[] lines)
-    {
-        TextWriter console = Console.Out;
-        StringWriter printed = new StringWriter();
-        Console.SetOut(printed);
-        try
-        {
-            foreach (string line in lines)
-            {
-                Do(line);
-            }
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        return printed.ToString();
     }
 
     [Fact]
