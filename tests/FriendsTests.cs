@@ -79,7 +79,7 @@ public class FriendsTests : HostTest, IDisposable
     {
         Do("call Scene_Main OnClickPokdeng");
         shell.Wait(1);
-        Do("call " + Enumerable.Range(1, 9).Select(n => "Cell_OneChannel#" + n).First(c => ((Cell_OneChannel)shell.Find(c)).name == "Pokdeng 10000") + " QuickJoin");
+        Do("call " + Row("Pokdeng 10000") + " QuickJoin");
         shell.Wait(2);
         lock (server.State)
         {
@@ -231,7 +231,7 @@ public class FriendsTests : HostTest, IDisposable
         GameServer.Player bua = LoginFacebook("2002", "Bua");
         Do("call Scene_Main OnClickPokdeng");
         shell.Wait(1);
-        Do("call " + Enumerable.Range(1, 9).Select(n => "Cell_OneChannel#" + n).First(c => ((Cell_OneChannel)shell.Find(c)).name == "Pokdeng 1000") + " QuickJoin");
+        Do("call " + Row("Pokdeng 1000") + " QuickJoin");
         // no pok in the first two cards, so that the dealer's open comes
         Table.Random = new System.Random(8);
         shell.Wait(2);

@@ -43,6 +43,18 @@ public abstract class HostTest : IDisposable
         return output.ToString();
     }
 
+    // the lobby row of the channel of that name (the first rows are the template and, in some lobbies, the guide)
+    protected string Row(string channel)
+    {
+        for (int n = 1; ; n++)
+        {
+            if (((Cell_OneChannel)shell.Find("Cell_OneChannel#" + n)).name == channel)
+            {
+                return "Cell_OneChannel#" + n;
+            }
+        }
+    }
+
     // what Application.OpenURL printed meanwhile
     protected string Printed(params string[] lines)
     {

@@ -20,18 +20,6 @@ public class PokdengTests : HostTest
         shell.Wait(1);
     }
 
-    // the lobby row of that channel (the first rows are the template and the guide)
-    private string Row(string channel)
-    {
-        for (int n = 1; ; n++)
-        {
-            if (((Cell_OneChannel)shell.Find("Cell_OneChannel#" + n)).name == channel)
-            {
-                return "Cell_OneChannel#" + n;
-            }
-        }
-    }
-
     // a new guest at a table of that channel; the deck of its first round shuffled from the seed
     private Scene_Game Join(string channel, int seed)
     {
