@@ -236,10 +236,7 @@ public class FriendsTests : HostTest, IDisposable
         Table.Random = new System.Random(8);
         shell.Wait(2);
         Do("call Scene_Game OnStartGame");
-        for (int i = 0; i < 200 && Scene_Game.Get().room.state != Room.State.DEALER_OPEN_PLAYERS; i++)
-        {
-            shell.Wait(0.1f);
-        }
+        Until(() => Scene_Game.Get().room.state == Room.State.DEALER_OPEN_PLAYERS, 20);
         // her hand is whole by the dealer's open; the table clears it soon after the result
         int kind = PokdengHand.Kind(bua.T.game.decks);
         Do("call Panel_HitStay OnOpenAll");
