@@ -55,6 +55,12 @@ public abstract class HostTest : IDisposable
         }
     }
 
+    // the sprite of a card's face: card ids are rank * 1000 + suit (11 the ace, 12 to 14 the jack, queen and king)
+    protected static string Face(int card)
+    {
+        return new[] { "", "d", "c", "s", "h" }[card % 10] + "_" + (card / 1000 == 11 ? "a" : card / 1000 == 12 ? "j" : card / 1000 == 13 ? "q" : card / 1000 == 14 ? "k" : (card / 1000).ToString());
+    }
+
     // what Application.OpenURL printed meanwhile
     protected string Printed(params string[] lines)
     {

@@ -65,8 +65,7 @@ public class PokdengBossTests : HostTest
     {
         foreach (int card in deck.tplayer.game.decks)
         {
-            string face = new[] { "", "d", "c", "s", "h" }[card % 10] + "_" + (card / 1000 == 11 ? "a" : card / 1000 == 12 ? "j" : card / 1000 == 13 ? "q" : card / 1000 == 14 ? "k" : (card / 1000).ToString());
-            Assert.Contains(Seat(deck) + "cellCards/baseCardPrefab(Clone)/sprite1  \"" + face + "\"", shown);
+            Assert.Contains(Seat(deck) + "cellCards/baseCardPrefab(Clone)/sprite1  \"" + Face(card) + "\"", shown);
         }
     }
 
