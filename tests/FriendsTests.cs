@@ -79,7 +79,7 @@ public class FriendsTests : HostTest, IDisposable
     {
         Do("call Scene_Main OnClickPokdeng");
         shell.Wait(1);
-        Do("call " + Enumerable.Range(1, 9).Select(n => "Cell_OneChannel#" + n).First(c => ((Cell_OneChannel)shell.Find(c)).name == "Pokdeng 10000") + " QuickJoin");
+        Do("call " + Row("Pokdeng 10000") + " QuickJoin");
         shell.Wait(2);
         lock (server.State)
         {
@@ -231,15 +231,12 @@ public class FriendsTests : HostTest, IDisposable
         GameServer.Player bua = LoginFacebook("2002", "Bua");
         Do("call Scene_Main OnClickPokdeng");
         shell.Wait(1);
-        Do("call " + Enumerable.Range(1, 9).Select(n => "Cell_OneChannel#" + n).First(c => ((Cell_OneChannel)shell.Find(c)).name == "Pokdeng 1000") + " QuickJoin");
+        Do("call " + Row("Pokdeng 1000") + " QuickJoin");
         // no pok in the first two cards, so that the dealer's open comes
         Table.Random = new System.Random(8);
         shell.Wait(2);
         Do("call Scene_Game OnStartGame");
-        for (int i = 0; i < 200 && Scene_Game.Get().room.state != Room.State.DEALER_OPEN_PLAYERS; i++)
-        {
-            shell.Wait(0.1f);
-        }
+        Until(() => Scene_Game.Get().room.state == Room.State.DEALER_OPEN_PLAYERS, 20);
         // her hand is whole by the dealer's open; the table clears it soon after the result
         int kind = PokdengHand.Kind(bua.T.game.decks);
         Do("call Panel_HitStay OnOpenAll");

@@ -43,6 +43,64 @@ public abstract class HostTest : IDisposable
         return output.ToString();
     }
 
+    // the lobby row of the channel of that name (the first rows are the template and, in some lobbies, the guide)
+    protected string Row(string channel)
+    {
+        for (int n = 1; ; n++)
+        {
+            if (((Cell_OneChannel)shell.Find("Cell_OneChannel#" + n)).name == channel)
+            {
+                return "Cell_OneChannel#" + n;
+            }
+        }
+    }
+
+    // the sprite of a card's face: card ids are rank * 1000 + suit (11 the ace, 12 to 14 the jack, queen and king)
+    protected static string Face(int card)
+    {
+        return new[] { "", "d", "c", "s", "h" }[card % 10] + "_" + (card / 1000 == 11 ? "a" : card / 1000 == 12 ? "j" : card / 1000 == 13 ? "q" : card / 1000 == 14 ? "k" : (card / 1000).ToString());
+    }
+
+    // what Application.OpenURL printed meanwhile
+    protected string Printed(params string[] lines)
+    {
+        TextWriter console = Console.Out;
+        StringWriter printed = new StringWriter();
+        Console.SetOut(printed);
+        try
+        {
+            foreach (string line in lines)
+            {
+                Do(line);
+            }
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return printed.ToString();
+    }
+
+    // runs frames until the condition holds (read under the server's lock)
+    protected void Until(Func<bool> condition, float seconds = 15)
+    {
+        for (float t = 0; ; t += 0.1f)
+        {
+            lock (server.State)
+            {
+                if (condition())
+                {
+                    return;
+                }
+            }
+            if (t >= seconds)
+            {
+                throw new TimeoutException();
+            }
+            shell.Wait(0.1f);
+        }
+    }
+
     public void Dispose()
     {
         UnityEngine.Player.Reset();
