@@ -191,14 +191,7 @@ namespace GameServer
             {
                 return;
             }
-            deck.Clear();
-            for (int rank = 2; rank <= 14; rank++)
-            {
-                for (int suit = 1; suit <= 4; suit++)
-                {
-                    deck.Insert(server.State.HoldemRandom.Next(deck.Count + 1), rank * 1000 + suit);
-                }
-            }
+            Table.Shuffle(deck, server.State.HoldemRandom);
             Betting = new Betting(dealt.Select(p => new Betting.Seat { Id = p.id, Stack = p.game.tableMoney }));
             foreach (HdPlayer p in dealt)
             {

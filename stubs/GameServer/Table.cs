@@ -71,15 +71,22 @@ namespace GameServer
             Closed = !People.Any();
         }
 
-        // cards as the client reads them: rank * 1000 + suit, ranks 2-10, 11 ace, 12 jack, 13 queen, 14 king
+        // a new deck, in the order of Table.Random
         protected void Shuffle()
+        {
+            Shuffle(deck, Random);
+        }
+
+        // a new deck in the order of that randomness (the Hold'em and Kaokay tables keep their own): cards as the
+        // client reads them, rank * 1000 + suit, ranks 2-10, 11 ace, 12 jack, 13 queen, 14 king
+        public static void Shuffle(List<int> deck, Random random)
         {
             deck.Clear();
             for (int rank = 2; rank <= 14; rank++)
             {
                 for (int suit = 1; suit <= 4; suit++)
                 {
-                    deck.Insert(Random.Next(deck.Count + 1), rank * 1000 + suit);
+                    deck.Insert(random.Next(deck.Count + 1), rank * 1000 + suit);
                 }
             }
         }
