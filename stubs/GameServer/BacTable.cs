@@ -108,14 +108,7 @@ namespace GameServer
 
         private void Send<T>(Packet.Type type, T message)
         {
-            foreach (Player p in seats.Keys)
-            {
-                Session s = server.SessionOf(p);
-                if (s != null)
-                {
-                    s.Send(type, message);
-                }
-            }
+            Table.Send(server, seats.Keys, type, message);
         }
 
         private void SetState(int state, double seconds, Action next)

@@ -149,14 +149,7 @@ namespace GameServer
         // to each player at the table who is connected and staying, but the one named
         private void Send<T>(Packet.Type type, T message, long but = 0)
         {
-            foreach (Player p in Humans.Values.Where(h => h.T.id != but && !leaving.Contains(h.T.id)).ToList())
-            {
-                Session session = server.SessionOf(p);
-                if (session != null)
-                {
-                    session.Send(type, message);
-                }
-            }
+            Table.Send(server, Humans.Values.Where(h => h.T.id != but && !leaving.Contains(h.T.id)), type, message);
         }
 
         private void StateTo(int state)

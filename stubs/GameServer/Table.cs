@@ -113,7 +113,13 @@ namespace GameServer
 
         public void Broadcast<T>(Packet.Type type, T message, Player except = null)
         {
-            foreach (Player p in People.Where(p => p != except).ToList())
+            Send(server, People.Where(p => p != except), type, message);
+        }
+
+        // to each of those players who is connected
+        public static void Send<T>(Server server, IEnumerable<Player> players, Packet.Type type, T message)
+        {
+            foreach (Player p in players.ToList())
             {
                 Session s = server.SessionOf(p);
                 if (s != null)
