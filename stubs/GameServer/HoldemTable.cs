@@ -149,14 +149,7 @@ namespace GameServer
         // to each player at the table who is connected and staying, but the one named
         private void Send<T>(Packet.Type type, T message, long but = 0)
         {
-            foreach (Player p in Humans.Values.Where(h => h.T.id != but && !leaving.Contains(h.T.id)).ToList())
-            {
-                Session session = server.SessionOf(p);
-                if (session != null)
-                {
-                    session.Send(type, message);
-                }
-            }
+            Table.Send(server, Humans.Values.Where(h => h.T.id != but && !leaving.Contains(h.T.id)), type, message);
         }
 
         private void StateTo(int state)
@@ -191,14 +184,7 @@ namespace GameServer
             {
                 return;
             }
-            deck.Clear();
-            for (int rank = 2; rank <= 14; rank++)
-            {
-                for (int suit = 1; suit <= 4; suit++)
-                {
-                    deck.Insert(server.State.HoldemRandom.Next(deck.Count + 1), rank * 1000 + suit);
-                }
-            }
+            Table.Shuffle(deck, server.State.HoldemRandom);
             Betting = new Betting(dealt.Select(p => new Betting.Seat { Id = p.id, Stack = p.game.tableMoney }));
             foreach (HdPlayer p in dealt)
             {
