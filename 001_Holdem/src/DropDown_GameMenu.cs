@@ -110,7 +110,7 @@ public class DropDown_GameMenu : MonoBehaviour {
 	public void OpenMenu(string _sound = null) {
 		if(_sound == null) AudioController.Play("SE_Button");
 		
-		// NN rooms always get the normal menu; other rooms give the host menu only to the room's
+		// ALL rooms always get the normal menu; other rooms give the host menu only to the room's
 		// host.
 		if(Scene_Game.Get().pRoomInfo.game == dravira.Game.ALL) {
 			currentType = TYPE.NORMAL;

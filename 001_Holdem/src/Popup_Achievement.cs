@@ -80,7 +80,7 @@ public class Popup_Achievement : Popup_Base {
     {
         _achievement = GameManager.Get().G_Achievement;
 
-        // The screen stays locked until an ACHIEVEMENT_INFO_RESULT packet arrives and HandleEvent
+        // The screen stays locked until an AchievementInfoResult packet arrives and HandleEvent
         // unlocks it.
         Request_Achievement_Info();
         gameType = Game.ALL;

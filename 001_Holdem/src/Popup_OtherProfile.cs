@@ -1016,7 +1016,7 @@ public class Popup_OtherProfile : Popup_Base
 
 	/// <summary>
 	/// The request type follows the current status: NOT_FRIEND sends FRIEND, FRIEND sends INVITE,
-	/// and DELETE_RESERVATION sends GIFT. The status changes only when GAMEFRIEND_REQ_R reports success.
+	/// and DELETE_RESERVATION sends GIFT. The status changes only when GameFriendReqResult reports success.
 	/// </summary>
 	public void OnRequestFriend()
 	{

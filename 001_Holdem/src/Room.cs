@@ -197,7 +197,7 @@ public class Room
                     break;
                 case Packet.Type.UpdatedDecks:
                     {
-                        // UPDATED_DECKS is read with the same message type as a state change, but
+                        // UpdatedDecks is read with the same message type as a state change, but
                         // oldState is left unchanged.
                         dravira.RoomStateChanged m = p.GetExtensible<dravira.RoomStateChanged>();
                         this.troom = m.room;

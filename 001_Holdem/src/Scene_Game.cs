@@ -388,7 +388,7 @@ public class Scene_Game : Scene_Base {
 			}
 		}
 		// A private room shows its number instead of the room name. SetPrivateRoom sets game to
-		// PRIVATE_ROOM, so any room that has privateRoom data takes this branch.
+		// POKDENG, so any room that has privateRoom data takes this branch.
 		this.nameLabel.text = pRoomInfo.game != Game.ALL ? string.Format("NO.{0}", pRoomInfo.id) : this.room.troom.name;
 		// Only the dealer in a public room, or the host in a private room, sees the start button.
 		// It also needs state 0 and at least two players.

@@ -35,7 +35,7 @@ public class WinEffect_Contoller : MonoBehaviour {
 	public void SetWinner( List<BacBetType.BetType> _winBetType)
 	{
 		// List.Find returns default when nothing matches, so this test only works while
-		// BetTypeNone is the enum's default value.
+		// NONE is the enum's default value.
 		BacBetType.BetType win = _winBetType.Find(obj => obj == BacBetType.BetType.PLAYER);
 		obj_PlayerWin.SetActive(!(win == BacBetType.BetType.NONE));
 

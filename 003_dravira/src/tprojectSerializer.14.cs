@@ -67,7 +67,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
                 case dravira.Packet.Type.EventRewardResult:
                     ProtoBuf.ProtoWriter.WriteInt32((int)108, dest);
                     break;
-                // Code 109 is skipped; ProjectileUpdate is 110, not 109.
+                // Code 109 is skipped; BroadCastPPC is 110, not 109.
                 case dravira.Packet.Type.BroadCastPPC:
                     ProtoBuf.ProtoWriter.WriteInt32((int)110, dest);
                     break;

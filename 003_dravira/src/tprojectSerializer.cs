@@ -155,7 +155,7 @@ public sealed partial class tprojectSerializer : ProtoBuf.Meta.TypeModel
         if ((object)instance.GetType() != typeof(dravira.AchievementNotice))
             TypeModel.ThrowUnexpectedSubtype(typeof(dravira.AchievementNotice), instance.GetType());
         var game = instance.game;
-        // Mahjong is treated as the default and is never written. A reader that finds no field 1
+        // ALL is treated as the default and is never written. A reader that finds no field 1
         // never assigns game, so it keeps whatever value the new object was built with. Both sides
         // must therefore agree on that default.
         if (game != Game.ALL)

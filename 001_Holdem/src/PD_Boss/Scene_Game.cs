@@ -260,7 +260,7 @@ namespace PD_Boss
         return;
 
 
-      // Requests the ranking list before HandleBeginState, so a reply can arrive while the initial
+      // Requests the shop info before HandleBeginState, so a reply can arrive while the initial
       // state is drawn.
       GameManager.Get().RequestList(Packet.Type.ShopInfo, 0L);
 

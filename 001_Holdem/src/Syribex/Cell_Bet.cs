@@ -106,7 +106,7 @@ namespace Syribex
             }
             {
                 // This block always runs and overrides the label visibility set above: visible
-                // once the room has started and a bet exists, hidden for NOGAME.
+                // once the room has started and a bet exists, hidden for FOLD.
                 Utility.SetActiveNGUI(detailLabel, game.room.isStarted && tplayer.game.bet > 0);
                 if (tplayer.game.betType == Bet9Bet.BetType.FOLD)
                     Utility.SetActiveNGUI(detailLabel, false);

@@ -128,7 +128,7 @@ namespace Syribex
             if (_sound == null)
                 AudioController.Play("SE_Button");
 
-            // Tournament tables always get the normal menu, even for the host, so host options are
+            // ALL tables always get the normal menu, even for the host, so host options are
             // never offered there.
             if (Scene_Game.Get().pRoomInfo.game == dravira.Game.ALL)
             {

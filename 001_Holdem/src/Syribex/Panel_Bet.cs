@@ -409,7 +409,7 @@ namespace Syribex
                 return;
             }
 
-            // In tournaments or tables with other than two players, no action is taken pre-flop
+            // In ALL rooms or tables with other than two players, no action is taken pre-flop
             // before two bets exist, which covers the blinds.
             if (scene.pRoomInfo.game == dravira.Game.ALL || scene.room.gamePlayerCount != 2)
             {

@@ -689,7 +689,7 @@ namespace Syribex
                         {
                             GameManager.Get().DispatchEvent(new GameEvent(GameEventType.KICKOUT_FROM_GAMEROOM, null, null));
                         }
-                        // Leaving returns to the lobby for Betting1 rooms and to the private
+                        // Leaving returns to the lobby for ALL rooms and to the private
                         // lounge otherwise.
                         if(pRoomInfo.game == Game.ALL)
                         {
@@ -1590,7 +1590,7 @@ namespace Syribex
                         }
                     }
                     
-                    // In a non-Betting1 room with two players, the bet panel is re-enabled even
+                    // In a non-ALL room with two players, the bet panel is re-enabled even
                     // after my all-in effect has played. Otherwise an all-in blocks the panel for
                     // the last bet.
                     if(pRoomInfo.game != Game.ALL && room.gamePlayerCount == 2)
