@@ -243,7 +243,12 @@ public class GameClient : EventPublisher
 
     void DoRead( IAsyncResult ar )
     {
-        // a read of a connection closed since (by Close, or by a new Connect) ends here
+        if (state.Client == null)
+        {
+            Close();
+            return;
+        }
+        // a read of an earlier connection (closed, then a new Connect) ends here
         if (state.Client != ar.AsyncState)
         {
             return;
