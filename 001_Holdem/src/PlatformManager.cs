@@ -1,3 +1,4 @@
+// Stand-in for the platform and its store (push token, wifi, battery, purchases), which are not here: a purchase answers cancelled unless a test's own call sets nextPurchasePaid. See README.
 using UnityEngine;
 using dravira;
 
