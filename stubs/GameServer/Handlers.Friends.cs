@@ -155,7 +155,8 @@ namespace GameServer
         }
 
         // a guest's account signed in with Facebook from now on ("FB_" and the Facebook id), unless that
-        // Facebook user already has one; the client reads no answer
+        // Facebook user already has one; the client reads no answer (its loading popup unlocks the screen after
+        // 10 seconds, and the main menu then shows the Facebook user)
         [Handles(Packet.Type.ConnectFacebook)]
         private void ConnectFacebook(Session session, ConnectFacebook request)
         {
