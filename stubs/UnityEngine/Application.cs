@@ -11,9 +11,6 @@ namespace UnityEngine
         public static string loadedLevelName { get; internal set; } = "";
         public static bool isPlaying { get { return true; } }
 
-        // Raised by Quit: the host decides what quitting means.
-        public static event Action quitting;
-
         public static void LoadLevel(string name) { Player.LoadLevel(name); }
 
         public static void OpenURL(string url) { Console.WriteLine("OpenURL: " + url); }
@@ -21,7 +18,6 @@ namespace UnityEngine
         public static void Quit()
         {
             Console.Error.WriteLine("Application.Quit");
-            if (quitting != null) quitting();
         }
     }
 
@@ -31,12 +27,11 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; } = 1f / 30f;
         public static float time { get; private set; }
         public static int frameCount { get; private set; }
-        public static float timeScale { get; set; } = 1f;
 
         internal static void Advance(float dt)
         {
             unscaledDeltaTime = dt;
-            deltaTime = dt * timeScale;
+            deltaTime = dt;
             time += deltaTime;
             frameCount++;
         }
@@ -46,7 +41,6 @@ namespace UnityEngine
             deltaTime = unscaledDeltaTime = 1f / 30f;
             time = 0f;
             frameCount = 0;
-            timeScale = 1f;
         }
     }
 
