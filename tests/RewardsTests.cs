@@ -63,6 +63,7 @@ public class RewardsTests : HostTest
         Do("call Cell_Video_Ad OnVideoAD");
         shell.Wait(1);
         Assert.Equal(10500, Me.@base.gameMoney);
+        Assert.Equal(Constants.AdColony_Android_AdZone, AdColony.Shown.Last());
         string shown = Show();
         Assert.Contains("Scene_Main/walletLabel  \"10,500\"", shown);
         Assert.Contains("Popup_Save_Money(Clone)/cell_ad/sendTime  \"2P00252\"", shown);

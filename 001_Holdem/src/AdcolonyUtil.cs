@@ -4,7 +4,6 @@ using UnityEngine;
 public static class AdcolonyUtil
 {
     static bool bInit = false;
-    static Action<bool> onAdFinished = null;
 
     public static bool isInit()
     {
@@ -13,7 +12,7 @@ public static class AdcolonyUtil
 
     public static void Init(Action<bool> callback)
     {
-        onAdFinished = callback;
+        AdColony.OnVideoFinished = new AdColony.VideoFinishedDelegate(callback);
         bInit = true;
     }
 
@@ -26,10 +25,6 @@ public static class AdcolonyUtil
         }
 
         AudioListener.pause = true;
-        if (onAdFinished != null)
-        {
-            onAdFinished(true);
-        }
-        return true;
+        return AdColony.ShowVideoAd(Constants.AdColony_Android_AdZone);
     }
 }
