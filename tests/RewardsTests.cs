@@ -157,6 +157,7 @@ public class RewardsTests : HostTest
         Assert.Contains("Scene_Main/walletLabel  \"1,050,000\"", shown);
         Assert.DoesNotContain("_labelItem  \"50,000\"", shown);
         Assert.Single(P.Mails);
+        Until(() => Show().Contains("Scene_Main/mailboxBadge/_New_Message_Box(Clone)/label_count  \"1\""), 3);
 
         // the same gift again
         Do("call Scene_Main RequestReward_delegate MailBoxReward 1");

@@ -73,6 +73,10 @@ public class Popup_Mailbox : Popup_Base
                     player.@base.gameMoney = result.gameMoney;
                     player.@base.jewel = result.jewel;
                     GameManager.Get().DispatchEvent(new GameEvent(GameEventType.MY_PLAYER_UPDATED));
+                    Packet request = new Packet();
+                    request.type = Packet.Type.LoadMailBox;
+                    Utility.AppendValue(request, new LoadMailBox());
+                    GameClient.Get().SendPacket(request);
                 }
                 else
                 {
