@@ -125,6 +125,7 @@ public class RewardsTests : HostTest
         Assert.Contains("Scene_Main/Check_New_Msg/_New_Message_Box(Clone)/label_count  \"1\"", Show());
         Do("call Scene_Main OnClickDailyMission");
         shell.Wait(1);
+        Assert.Contains("cellPrefab(Clone)/_labelMissionName  \"DAILY_MISSION_1\"", Show());
 
         // the rows: the two ads, then the missions
         Do("call Cell_MissionBar#3 OnRequest");

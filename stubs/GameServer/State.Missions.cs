@@ -32,8 +32,8 @@ namespace GameServer
         {
             return new List<TEventMission>
             {
-                new TEventMission { id = 1, mission_count = 3, reward = 50000, rewardItem = Constants.CHIPS },
-                new TEventMission { id = 999, mission_count = 10, reward = 5, rewardItem = Constants.DIAMOND },
+                new TEventMission { id = 1, localize_key = "DAILY_MISSION_1", mission_count = 3, reward = 50000, rewardItem = Constants.CHIPS },
+                new TEventMission { id = 999, localize_key = "DAILY_MISSION_2", mission_count = 10, reward = 5, rewardItem = Constants.DIAMOND },
             };
         }
 
