@@ -199,6 +199,10 @@ public class RewardsTests : HostTest
         Do("call ChestBoxManager OnClick");
         shell.Wait(1);
         Assert.Contains("Scene_Main/walletLabel  \"1,150,000\"", Show());
+
+        // the next box: the wallet as the reply tells it
+        OpenBox("BRONZE", 3);
+        Assert.Contains("Scene_Main/walletLabel  \"1,300,000\"", Show());
     }
 
     [Fact]

@@ -263,12 +263,12 @@ public class Popup_Chest : Popup_Base
 						GameManager.Get ().SetDiamond (openBoxResult.jewel);
 					}
 
-					// The price is subtracted locally from the cached balances rather than read
+					// The keys are subtracted locally from the cached count; the chips are read
 					// from the reply. Find returns null for an item type missing from boxinfo, and
 					// the next line would then throw.
 					TBoxInfo info = boxinfo.Find( obj => obj.itemType == openBoxResult.itemType);
 					mykeys -= info.keys;
-					mychips -= info.chips;
+					mychips = openBoxResult.money;
 
 					GameManager.Get ().SetWalletLabel (mychips);
 					GameManager.Get().myPlayer.tplayer.@base.key = (int)mykeys;
