@@ -201,6 +201,24 @@ public class ShopTests : HostTest
         }
     }
 
+    // the hot start pack for 30 diamonds gives what its row shows
+    [Fact]
+    public void TheHotStartPackGivesWhatItsRowShows()
+    {
+        LoginGuest();
+        Have(1000000, 30);
+        Do("call Scene_Main OnClickShop");
+        shell.Wait(1);
+        string shown = Show();
+        Assert.Contains("HotItems[0]/label_chips  \"2,000,000\"", shown);
+        Assert.Contains("HotItems[0]/label_dia  \"0\"", shown);
+        Assert.Contains("HotItems[0]/label_text1  \"0\"", shown);
+        Do("call Cell_Hot_ShopItem#1 BuyItem");
+        shell.Wait(1);
+        Assert.Equal(3000000, Me.@base.gameMoney);
+        Assert.Equal(0, Me.@base.jewel);
+    }
+
     [Fact]
     public void ABrokePlayerIsOfferedThePackageThroughTheStore()
     {

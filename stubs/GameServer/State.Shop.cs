@@ -66,7 +66,7 @@ namespace GameServer
 
             // hot items (type 12), their displayData as Cell_Hot_ShopItem reads it: the start pack for diamonds
             // (chips:daily chips:diamonds:days), the clubs for money (chips:daily chips:keys:days:bonus chips:keys)
-            HotItems.Add(new TShopHotItem { id = "hot_start_pack", type = 12, displayData = "2000000:100000:5:7", money = "30", priceUnit = 1, isSale = true });
+            HotItems.Add(new TShopHotItem { id = "hot_start_pack", type = 12, displayData = "2000000:0:0:0", money = "30", priceUnit = 1, isSale = true });
             HotItems.Add(new TShopHotItem { id = "hot_bronz_club", type = 12, displayData = "3000000:200000:1:20:1000000:1", money = "99", priceUnit = 2 });
             HotItems.Add(new TShopHotItem { id = "hot_silver_club", type = 12, displayData = "6000000:400000:2:20:2000000:2", money = "199", priceUnit = 2 });
             HotItems.Add(new TShopHotItem { id = "hot_gold_club", type = 12, displayData = "15000000:1000000:3:20:5000000:3", money = "399", priceUnit = 2 });
