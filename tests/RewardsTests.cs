@@ -63,6 +63,7 @@ public class RewardsTests : HostTest
         Do("call Cell_Video_Ad OnVideoAD");
         shell.Wait(1);
         Assert.Equal(10500, Me.@base.gameMoney);
+        Assert.Equal(Constants.AdColony_Android_AdZone, AdColony.Shown.Last());
         string shown = Show();
         Assert.Contains("Scene_Main/walletLabel  \"10,500\"", shown);
         Assert.Contains("Popup_Save_Money(Clone)/cell_ad/sendTime  \"2P00252\"", shown);
@@ -124,6 +125,7 @@ public class RewardsTests : HostTest
         Assert.Contains("Scene_Main/Check_New_Msg/_New_Message_Box(Clone)/label_count  \"1\"", Show());
         Do("call Scene_Main OnClickDailyMission");
         shell.Wait(1);
+        Assert.Contains("cellPrefab(Clone)/_labelMissionName  \"DAILY_MISSION_1\"", Show());
 
         // the rows: the two ads, then the missions
         Do("call Cell_MissionBar#3 OnRequest");
@@ -156,6 +158,7 @@ public class RewardsTests : HostTest
         Assert.Contains("Scene_Main/walletLabel  \"1,050,000\"", shown);
         Assert.DoesNotContain("_labelItem  \"50,000\"", shown);
         Assert.Single(P.Mails);
+        Until(() => Show().Contains("Scene_Main/mailboxBadge/_New_Message_Box(Clone)/label_count  \"1\""), 3);
 
         // the same gift again
         Do("call Scene_Main RequestReward_delegate MailBoxReward 1");
@@ -196,6 +199,10 @@ public class RewardsTests : HostTest
         Do("call ChestBoxManager OnClick");
         shell.Wait(1);
         Assert.Contains("Scene_Main/walletLabel  \"1,150,000\"", Show());
+
+        // the next box: the wallet as the reply tells it
+        OpenBox("BRONZE", 3);
+        Assert.Contains("Scene_Main/walletLabel  \"1,300,000\"", Show());
     }
 
     [Fact]
