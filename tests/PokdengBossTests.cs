@@ -147,6 +147,24 @@ public class PokdengBossTests : HostTest
     }
 
     [Fact]
+    public void HandsTipLightsMyRowAndTheRoundGoesOnToTheReservedExit()
+    {
+        PD_Boss.Scene_Game scene = Bet(PlayersWinOnHit, "OnPlus20");
+        Do("call jokboTip OnClick");
+        Do("call PD_Boss.DropDown_GameMenu Click_ExitGame");
+        shell.Wait(0.5f);
+        Do("call Popup_Alert_Default OnOK");
+        Until(() => scene.room.state == PDBossRoom.State.PLAYER_HIT_OR_STAY, 6);
+        // every seat's hand named
+        Until(() => scene.decks.Where(d => d.visible && d.bIngame).All(d => d.cellCards.jokboLabel.text == d.HandsName), 3);
+        Cell_HandsName lit = scene.handsTip.GetComponentsInChildren<Cell_HandsName>().Single(r => r.name.color == Color.yellow);
+        Assert.Equal(scene.myDeck.HandsName, lit.name.text);
+        Do("call PD_Boss.Panel_HitStay OnStay");
+        Until(() => Application.loadedLevelName == "Scene_Lobby_pdBoss", 25);
+        Assert.Null(Me.Table);
+    }
+
+    [Fact]
     public void LeaveGoesBackToTheBossLobby()
     {
         Join(PlayersWinOnHit);

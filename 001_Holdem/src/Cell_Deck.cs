@@ -8,7 +8,7 @@ using dravira;
 /// rows, the bet chips and the dealer mark. The hand (pok, tong, 3 lueang, straight, points) is
 /// worked out from the player's cards.
 /// </summary>
-public class Cell_Deck : MonoBehaviour
+public class Cell_Deck : MonoBehaviour, IJokboDeck
 {
 	public UILabel nameLabel;
 	public UILabel moneyLabel;

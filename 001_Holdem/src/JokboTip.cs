@@ -51,7 +51,7 @@ public class jokboTip : MonoBehaviour {
 
 			// Only refresh once the room is past the card-distribution state, so a hand exists to
 			// highlight.
-			if(Scene_Game.Get().room.state >= (int)Room.State.DISTRIBUTE_CARDS + 1)
+			if((Scene_Game.Get() != null ? Scene_Game.Get().room.state : PD_Boss.Scene_Game.Get().room.state) >= (int)Room.State.DISTRIBUTE_CARDS + 1)
 			{
 				ReFresh();
 			}
@@ -97,7 +97,7 @@ public class jokboTip : MonoBehaviour {
 	
 	public void OnUpdateItem(int index, GameObject go)
 	{
-		Cell_Deck myDeck = Scene_Game.Get().myDeck;
+		IJokboDeck myDeck = Scene_Game.Get() != null ? (IJokboDeck)Scene_Game.Get().myDeck : PD_Boss.Scene_Game.Get().myDeck;
 		
 		Cell_HandsName item = go.GetComponent<Cell_HandsName>();
 		item.name.text = HandsStrings[index];
@@ -105,15 +105,15 @@ public class jokboTip : MonoBehaviour {
 		bool result = false;
 		
 		// Rows keep their text but skip colouring when there is no local deck yet.
-		if(Scene_Game.Get().myDeck == null)
+		if(myDeck == null)
 			return;
 		
-		if(!Scene_Game.Get().room.myTPlayer.game.inGame) {
+		if(!(Scene_Game.Get() != null ? Scene_Game.Get().room.myTPlayer : PD_Boss.Scene_Game.Get().room.myTPlayer).game.inGame) {
 			item.name.color = Color.gray;
 			return;
 		}
 		
-		if(myDeck.tplayer.game.inGame) {
+		if(myDeck.bIngame) {
 			// A special hand hides the point-value rows, so only one row can light up.
 			bool specialJokbo = myDeck.isPok || myDeck.isTong || myDeck.is3Lueang || myDeck.isStraight ? true: false;
 			
@@ -159,4 +159,16 @@ public class jokboTip : MonoBehaviour {
 	void Update () {
 	
 	}
+}
+
+/// <summary>
+/// The seat whose hand the tip lights: a Cell_Deck of the Pokdeng table or of the boss table.
+/// </summary>
+public interface IJokboDeck {
+	bool bIngame { get; }
+	bool isPok { get; }
+	bool isTong { get; }
+	bool is3Lueang { get; }
+	bool isStraight { get; }
+	int cardValue { get; }
 }

@@ -11,7 +11,7 @@ namespace PD_Boss
     /// rows, the bet chips, the dealer mark and, on the dealer's seat, the boss with its speech
     /// bubble. The hand (pok, tong, 3 lueang, straight, points) is worked out from the player's cards.
     /// </summary>
-    public class Cell_Deck : MonoBehaviour
+    public class Cell_Deck : MonoBehaviour, IJokboDeck
     {
         public UILabel nameLabel;
         public UILabel moneyLabel;
