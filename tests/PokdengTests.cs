@@ -127,9 +127,10 @@ public class PokdengTests : HostTest
 
         Cell_Deck opened = scene.decks.First(d => d.selectable);
         Do("call Cell_Deck#" + (Array.IndexOf(scene.decks, opened) + 1) + " OnClick");
-        Until(() => opened.showingDeck && opened.tplayer.game.showDeck, 3);
-        shell.Wait(0.5f);
-        AssertCardsShown(Show(), opened);
+        Until(() => opened.showingDeck && opened.resultLabel.gameObject.activeSelf, 3);
+        string shown = Show();
+        AssertCardsShown(shown, opened);
+        Assert.Contains("Scene_Game/decks[" + Array.IndexOf(scene.decks, opened) + "]/resultLabel  \"" + Result(opened.tplayer.game.gotMoney, opened.tplayer.game.resultDeng) + "\"", shown);
         Cell_Deck closed = scene.decks.Single(d => d.visible && d != opened && d != scene.myDeck);
         Assert.False(closed.showingDeck);
 

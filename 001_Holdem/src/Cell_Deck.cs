@@ -158,6 +158,7 @@ public class Cell_Deck : MonoBehaviour, IJokboDeck
 			this.cellCards.RefreshCards( this.tplayer );
 			this.cellCards.Show( true );
 			this.HandleEvent( new GameEvent( GameEventType.SHOW_DECK, null, null ) );
+			scene.centerDockPanel.AddShowDeckActionQueue( this, this.finalMatchResult );
 		} else if ( type == Room.Event.POK ) {
 			scene.ShowEffect( this, Scene_Game.EffectType.POK_DECLARE, this.gameObject );
 		} else if ( type == Room.Event.THROW_ICON ) {
