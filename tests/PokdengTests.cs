@@ -147,16 +147,19 @@ public class PokdengTests : HostTest
     }
 
     [Fact]
-    public void LeaveNowGoesBackToTheLobby()
+    public void LeaveNowGoesBackToTheLobbyAndLosesTheBet()
     {
-        Join("Pokdeng 10000", PlainDeal);
+        Scene_Game scene = Join("Pokdeng 10000", PlainDeal);
+        Until(() => scene.room.state == Room.State.BET);
+        Do("call Panel_Bet OnPlus20");
+        Until(() => Me.T.game.bet > 0, 1);
         Do("call Scene_Game OnBack");
         shell.Wait(1);
 
         Assert.Equal("Scene_Lobby", Application.loadedLevelName);
         Assert.Null(Me.Table);
         Assert.Empty(server.State.PokdengTables);
-        Assert.Contains("Scene_Lobby/walletLabel  \"1,000,000\"", Show());
+        Assert.Contains("Scene_Lobby/walletLabel  \"980,000\"", Show());
     }
 
     [Fact]

@@ -61,6 +61,12 @@ namespace GameServer
 
         public void Leave(Player p)
         {
+            // a bet not yet settled is lost to the dealer
+            if (p != Dealer && !p.T.game.showDeck)
+            {
+                Pay(p, -p.T.game.bet);
+                Pay(Dealer, p.T.game.bet);
+            }
             Unseat(p);
             // without its dealer the round stops and the richest left deals the next
             if (p == Dealer)
