@@ -229,6 +229,26 @@ public class PokdengTests : HostTest
     }
 
     [Fact]
+    public void ChannelGuideRewardLeadsToTheFinalReward()
+    {
+        Lobby();
+        Do("call Cell_OneChannel#2 QuickJoin");
+        shell.Wait(0.5f);
+        // the other three guides done
+        GameManager.Get().newbieGuide.AddRange(new[] { "GUIDE_POKDENG", "GUIDE_KAOKAY", "GUIDE_HOLDEM" });
+        Do("call Popup_NewbieGuide_Main OnGuideChannel");
+        shell.Wait(0.5f);
+        Do("set Popup_NewbieGuide_Channel scrollview.panel.clipOffset 0,-1200");
+        Do("call Popup_NewbieGuide_Channel CheckBottom");
+        Do("call Popup_NewbieGuide_Channel RequestReward");
+        Until(() => GameManager.Get().newbieGuide.Count == 4, 3);
+        Assert.Equal(State.StartJewel + State.NewbieGuideJewels, Me.T.@base.jewel);
+        Do("call Popup_NewbieGuide_Channel OnOK");
+        Popup_NewbieGuide_Main main = (Popup_NewbieGuide_Main)shell.Find("Popup_NewbieGuide_Main");
+        Until(() => main.obj_final_reward.activeSelf, 3);
+    }
+
+    [Fact]
     public void LobbyShowsTheJackpotAndFollowsIt()
     {
         Lobby();
