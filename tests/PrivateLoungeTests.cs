@@ -351,6 +351,9 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Assert.Equal("PS0000", Got<LeaveRoomResult>(Packet.Type.LeaveRoomResult).status);
         Assert.DoesNotContain(friendPlayer.id, Private(101).Members);
         Assert.Equal(3, Private(101).Members.Count);
+        shell.Wait(0.5f);
+        // the friend's place is empty: no seat keeps his name
+        Assert.DoesNotContain("/nameLabel  \"" + friendPlayer.@base.name + "\"", Show());
     }
 
     [Fact]

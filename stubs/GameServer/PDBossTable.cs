@@ -25,7 +25,7 @@ namespace GameServer
         public TPDBossRoom BossSnapshot()
         {
             TPDBossRoom room = new TPDBossRoom { id = ID, name = Channel.name, state = State, dealerPlayerID = Dealer == null ? -1 : Dealer.T.id };
-            room.players.AddRange(Seats.Select(p => p.T));
+            room.players.AddRange(Places);
             while (room.players.Count < Size)
             {
                 room.players.Add(new TPlayer { id = -1 });

@@ -45,7 +45,7 @@ namespace GameServer
         public TRoom Snapshot()
         {
             TRoom room = new TRoom { id = ID, name = Channel.name, state = State, dealerPlayerID = Dealer == null ? -1 : Dealer.T.id, privateRoom = Private };
-            room.players.AddRange(Seats.Select(p => p.T));
+            room.players.AddRange(Places);
             return room;
         }
 

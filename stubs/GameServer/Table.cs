@@ -27,6 +27,9 @@ namespace GameServer
         protected readonly Server server;
         public readonly long ID;
         public readonly List<Player> Seats = new List<Player>();
+        // the row of places the client reads: a player keeps his place, and the place one left stays empty
+        // (a negative id) until another sits there
+        protected readonly List<TPlayer> Places = new List<TPlayer>();
         public Player Dealer;
         public int State;
         // set when the last person has left: the pending step does nothing
@@ -50,6 +53,15 @@ namespace GameServer
             p.Table = this;
             p.T.game = new TPlayerGame { tableMoney = p.T.@base.gameMoney };
             Seats.Add(p);
+            int place = Places.FindIndex(t => t.id < 0);
+            if (place < 0)
+            {
+                Places.Add(p.T);
+            }
+            else
+            {
+                Places[place] = p.T;
+            }
         }
 
         public Player SeatStandIn(long money)
@@ -66,6 +78,7 @@ namespace GameServer
         public void Unseat(Player p)
         {
             Seats.Remove(p);
+            Places[Places.IndexOf(p.T)] = new TPlayer { id = -1 };
             p.Table = null;
             p.T.game = new TPlayerGame();
             Closed = !People.Any();
