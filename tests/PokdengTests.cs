@@ -127,9 +127,10 @@ public class PokdengTests : HostTest
 
         Cell_Deck opened = scene.decks.First(d => d.selectable);
         Do("call Cell_Deck#" + (Array.IndexOf(scene.decks, opened) + 1) + " OnClick");
-        Until(() => opened.showingDeck && opened.tplayer.game.showDeck, 3);
-        shell.Wait(0.5f);
-        AssertCardsShown(Show(), opened);
+        Until(() => opened.showingDeck && opened.resultLabel.gameObject.activeSelf, 3);
+        string shown = Show();
+        AssertCardsShown(shown, opened);
+        Assert.Contains("Scene_Game/decks[" + Array.IndexOf(scene.decks, opened) + "]/resultLabel  \"" + Result(opened.tplayer.game.gotMoney, opened.tplayer.game.resultDeng) + "\"", shown);
         Cell_Deck closed = scene.decks.Single(d => d.visible && d != opened && d != scene.myDeck);
         Assert.False(closed.showingDeck);
 
@@ -146,16 +147,19 @@ public class PokdengTests : HostTest
     }
 
     [Fact]
-    public void LeaveNowGoesBackToTheLobby()
+    public void LeaveNowGoesBackToTheLobbyAndLosesTheBet()
     {
-        Join("Pokdeng 10000", PlainDeal);
+        Scene_Game scene = Join("Pokdeng 10000", PlainDeal);
+        Until(() => scene.room.state == Room.State.BET);
+        Do("call Panel_Bet OnPlus20");
+        Until(() => Me.T.game.bet > 0, 1);
         Do("call Scene_Game OnBack");
         shell.Wait(1);
 
         Assert.Equal("Scene_Lobby", Application.loadedLevelName);
         Assert.Null(Me.Table);
         Assert.Empty(server.State.PokdengTables);
-        Assert.Contains("Scene_Lobby/walletLabel  \"1,000,000\"", Show());
+        Assert.Contains("Scene_Lobby/walletLabel  \"980,000\"", Show());
     }
 
     [Fact]
@@ -222,6 +226,26 @@ public class PokdengTests : HostTest
             GameManager.Get().newbieGuide.Clear();
         }
         Assert.Contains("Scene_Lobby/Popup_Alert_Gray(Clone)/label  \"PS0058\"", Show());
+    }
+
+    [Fact]
+    public void ChannelGuideRewardLeadsToTheFinalReward()
+    {
+        Lobby();
+        Do("call Cell_OneChannel#2 QuickJoin");
+        shell.Wait(0.5f);
+        // the other three guides done
+        GameManager.Get().newbieGuide.AddRange(new[] { "GUIDE_POKDENG", "GUIDE_KAOKAY", "GUIDE_HOLDEM" });
+        Do("call Popup_NewbieGuide_Main OnGuideChannel");
+        shell.Wait(0.5f);
+        Do("set Popup_NewbieGuide_Channel scrollview.panel.clipOffset 0,-1200");
+        Do("call Popup_NewbieGuide_Channel CheckBottom");
+        Do("call Popup_NewbieGuide_Channel RequestReward");
+        Until(() => GameManager.Get().newbieGuide.Count == 4, 3);
+        Assert.Equal(State.StartJewel + State.NewbieGuideJewels, Me.T.@base.jewel);
+        Do("call Popup_NewbieGuide_Channel OnOK");
+        Popup_NewbieGuide_Main main = (Popup_NewbieGuide_Main)shell.Find("Popup_NewbieGuide_Main");
+        Until(() => main.obj_final_reward.activeSelf, 3);
     }
 
     [Fact]

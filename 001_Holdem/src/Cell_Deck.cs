@@ -8,7 +8,7 @@ using dravira;
 /// rows, the bet chips and the dealer mark. The hand (pok, tong, 3 lueang, straight, points) is
 /// worked out from the player's cards.
 /// </summary>
-public class Cell_Deck : MonoBehaviour
+public class Cell_Deck : MonoBehaviour, IJokboDeck
 {
 	public UILabel nameLabel;
 	public UILabel moneyLabel;
@@ -158,6 +158,7 @@ public class Cell_Deck : MonoBehaviour
 			this.cellCards.RefreshCards( this.tplayer );
 			this.cellCards.Show( true );
 			this.HandleEvent( new GameEvent( GameEventType.SHOW_DECK, null, null ) );
+			scene.centerDockPanel.AddShowDeckActionQueue( this, this.finalMatchResult );
 		} else if ( type == Room.Event.POK ) {
 			scene.ShowEffect( this, Scene_Game.EffectType.POK_DECLARE, this.gameObject );
 		} else if ( type == Room.Event.THROW_ICON ) {

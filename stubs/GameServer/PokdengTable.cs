@@ -45,7 +45,7 @@ namespace GameServer
         public TRoom Snapshot()
         {
             TRoom room = new TRoom { id = ID, name = Channel.name, state = State, dealerPlayerID = Dealer == null ? -1 : Dealer.T.id, privateRoom = Private };
-            room.players.AddRange(Seats.Select(p => p.T));
+            room.players.AddRange(Places);
             return room;
         }
 
@@ -61,6 +61,12 @@ namespace GameServer
 
         public void Leave(Player p)
         {
+            // a bet not yet settled is lost to the dealer
+            if (p != Dealer && !p.T.game.showDeck)
+            {
+                Pay(p, -p.T.game.bet);
+                Pay(Dealer, p.T.game.bet);
+            }
             Unseat(p);
             // without its dealer the round stops and the richest left deals the next
             if (p == Dealer)
