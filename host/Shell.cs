@@ -28,8 +28,8 @@ namespace Host
         public const float Step = 1f / 30f;
         public const string Usage = "commands: call <Type>[#n] <Method> [args...] | set <Type>[#n] <member.path> <value> | touch <Type>[#n] <member.path> <x,y> | wait <seconds> | show | quit";
 
-        // scene name -> root class (then the scene objects that no field of it holds), as the game's GoScene
-        // calls name them
+        // scene name -> root class (then the scene objects that no field of it holds, and field:class for a class on
+        // the object a field of it holds), as the game's GoScene calls name them
         public static readonly string[,] Scenes =
         {
             { "Scene_Login", "Scene_Login" },
@@ -43,7 +43,7 @@ namespace Host
             { "Scene_Lobby_pdBoss", "PB_Boss.Scene_Lobby" },
             { "Scene_Game_pdBoss", "PD_Boss.Scene_Game PD_Boss.DropDown_GameMenu Check_New_Msg" },
             { "Scene_Lobby_Baccara", "Baccara.Scene_Lobby" },
-            { "Scene_Game_Baccara", "Baccara.Scene_Game Baccara.DropDown_GameMenu" },
+            { "Scene_Game_Baccara", "Baccara.Scene_Game Baccara.DropDown_GameMenu obj_baccaratInfo:Baccarat_Info" },
             { "Scene_Private_Lounge", "Scene_Private_Lounge Popup_PrivateRoom_InviteCard" },
         };
 
@@ -75,10 +75,11 @@ namespace Host
         {
             for (int i = 0; i < Scenes.GetLength(0); i++)
             {
-                Type[] types = Scenes[i, 1].Split(' ').Select(n => typeof(Utility).Assembly.GetType(n)).ToArray();
+                string[] objects = Scenes[i, 1].Split(' ');
+                Type[] types = objects.Select(n => typeof(Utility).Assembly.GetType(n.Substring(n.IndexOf(':') + 1))).ToArray();
                 if (types[0] != null)
                 {
-                    Player.RegisterScene(Scenes[i, 0], types[0], types.Skip(1).ToArray());
+                    Player.RegisterScene(Scenes[i, 0], types[0], objects.Skip(1).Select((n, j) => new KeyValuePair<string, Type>(n.Contains(':') ? n.Remove(n.IndexOf(':')) : types[j + 1].Name, types[j + 1])).ToArray());
                 }
             }
             for (int i = 0; i < Prefabs.GetLength(0); i++)

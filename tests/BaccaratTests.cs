@@ -211,23 +211,25 @@ public class BaccaratTests : HostTest
     {
         LoginToLobby();
         JoinTable();
-        // the panel waits off the screen, with its tabs, as the scene has it
         GameObject info = scene.obj_baccaratInfo;
-        info.transform.localPosition = new Vector3(-1500, 0, 0);
-        Baccarat_Info tabs = info.GetComponent<Baccarat_Info>();
         // the score board covers the table until the betting time
         WaitForState(BacTable.Betting);
         shell.Wait(1);
 
+        // the scene's panel, with its tabs
         Assert.Equal("", Do("call Baccara.Scene_Game OnShowBaccaratInfo"));
         shell.Wait(1.2f);
-        Assert.Equal(0, info.transform.localPosition.x);
-        Do("call Baccarat_Info ClickBtn BET");
+        Assert.Equal("", Do("call Baccarat_Info ClickBtn BET"));
+        Baccarat_Info tabs = info.GetComponent<Baccarat_Info>();
         Assert.True(tabs.obj_betRule.activeSelf);
         Assert.False(tabs.obj_gameRule.activeSelf);
-        Do("call Baccarat_Info CloseBaccaratInfo");
+        Assert.Equal("", Do("call Baccarat_Info CloseBaccaratInfo"));
         shell.Wait(1.2f);
         Assert.Equal(-1500, info.transform.localPosition.x);
+        // and in again from there
+        Do("call Baccara.Scene_Game OnShowBaccaratInfo");
+        shell.Wait(1.2f);
+        Assert.Equal(0, info.transform.localPosition.x);
     }
 
     [Fact]

@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine (Unity engine API): the part of the engine that runs the scripts, the Player.
 // Not Unity API: the host's handle. A frame loop (Awake, Start, Update, coroutines, Invoke, LateUpdate,
 // destroys at frame end, level loads), messages by name, Instantiate, and the scene data stand-in:
-// scenes are names mapped to a root component class (and the scene objects no field of it holds), scene
+// scenes are names mapped to a root component class (and the classes of its other objects, a field's or not), scene
 // and prefab fields are filled with blank placeholder objects (or the values the host registers). Not the
 // engine; see README.
 using System;
@@ -20,7 +20,7 @@ namespace UnityEngine
         static readonly List<InvokeEntry> s_invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_destroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, Type> s_scenes = new Dictionary<string, Type>();
-        static readonly Dictionary<string, Type[]> s_sceneObjects = new Dictionary<string, Type[]>();
+        static readonly Dictionary<string, KeyValuePair<string, Type>[]> s_sceneObjects = new Dictionary<string, KeyValuePair<string, Type>[]>();
         static readonly Dictionary<string, Type> s_prefabs = new Dictionary<string, Type>();
         static readonly Dictionary<Tuple<Type, string>, string> s_values = new Dictionary<Tuple<Type, string>, string>();
         static string s_pendingLevel;
@@ -40,8 +40,9 @@ namespace UnityEngine
 
         class InvokeEntry { public MonoBehaviour mb; public string method; public float at, rate; }
 
-        // a scene: its root class, and the scene objects that no field of the root holds (each made beside it)
-        public static void RegisterScene(string name, Type rootComponent, params Type[] sceneObjects)
+        // a scene: its root class, and its other objects' classes by the object's name (the one a field of the root
+        // holds, or one made beside it)
+        public static void RegisterScene(string name, Type rootComponent, params KeyValuePair<string, Type>[] sceneObjects)
         {
             s_scenes[name] = rootComponent;
             s_sceneObjects[name] = sceneObjects;
@@ -322,7 +323,7 @@ namespace UnityEngine
             try
             {
                 AddFilled(scene, root);
-                foreach (Type t in s_sceneObjects[name]) AddFilled(NewChild(scene, t.Name), t);
+                foreach (KeyValuePair<string, Type> o in s_sceneObjects[name]) AddFilled(scene.m_transform.Find(o.Key).m_gameObject, o.Value);
             }
             finally { s_filling--; }
             WakeLater();
