@@ -168,6 +168,11 @@ public class BaccaratTests : HostTest
         {
             Assert.Equal(new[] { BetType.PLAYER, BetType.TIE }, table.Bets[me].Select(b => b.betType).OrderBy(t => t));
         }
+
+        // my profile shows the money I have now
+        Do("call Baccara.Scene_Game OnProfile");
+        shell.Wait(0.5f);
+        Assert.Contains("Popup_Profile(Clone)/moneyLabel  \"" + Utility.CommaNumber(before - 2000) + "\"", Show());
     }
 
     [Fact]

@@ -93,6 +93,7 @@ public class BacRoom
             if (p.id == GameManager.Get().myPlayer.id)
             {
                 this.myTPlayer = p;
+                GameManager.Get().myPlayer.tplayer.@base.gameMoney = p.@base.gameMoney;
             }
         }
     }
