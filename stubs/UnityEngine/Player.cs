@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine (Unity engine API): the part of the engine that runs the scripts, the Player.
 // Not Unity API: the host's handle. A frame loop (Awake, Start, Update, coroutines, Invoke, LateUpdate,
 // destroys at frame end, level loads), messages by name, Instantiate, and the scene data stand-in:
-// scenes are names mapped to a root component class (and the classes of its other objects, a field's or not), scene
+// scenes are names mapped to a root component class (and their other objects' classes), scene
 // and prefab fields are filled with blank placeholder objects (or the values the host registers). Not the
 // engine; see README.
 using System;
