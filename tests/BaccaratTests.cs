@@ -28,7 +28,7 @@ public class BaccaratTests : HostTest
     {
         Start(new Settings { BacBetSeconds = 3 });
         Do("call Scene_Login OnLoginGuest");
-        shell.Wait(2);
+        UntilMain();
         Assert.Equal("", Do("call Scene_Main OnClickBaccarat"));
         shell.Wait(0.5f);
         me = server.State.Players.Values.Single();

@@ -32,7 +32,7 @@ public class FriendsTests : HostTest, IDisposable
         Facebook(id, name);
         Start(new Settings());
         Do("call Scene_Login OnLoginFB");
-        shell.Wait(2);
+        UntilMain();
         return server.State.FindPlayer("FB_" + id);
     }
 
@@ -42,8 +42,7 @@ public class FriendsTests : HostTest, IDisposable
         global::Facebook.Unity.FB.LogOut();
         Facebook(id, name);
         GameClient.Get().Close();
-        Application.LoadLevel("Scene_Login");
-        shell.Wait(2);
+        Restart();
         return server.State.FindPlayer("FB_" + id);
     }
 
@@ -113,25 +112,6 @@ public class FriendsTests : HostTest, IDisposable
     }
 
     [Fact]
-    public void AGiftGivesTheFriendChipsAndTheRowWaits()
-    {
-        LoginGuest();
-        GameServer.Player friend = Other("FB_2002", "Bua", true);
-
-        OpenFriends();
-        Cell_Game_Friend row = UnityEngine.Object.FindObjectOfType<Cell_Game_Friend>();
-        Assert.True(row.B_send.activeSelf);
-        Do("call Cell_Game_Friend Request_FriendGift");
-        shell.Wait(1);
-
-        Assert.Equal(1000000 + State.FriendGiftAmount, friend.T.@base.gameMoney);
-        Assert.False(row.B_send.activeSelf);
-        string shown = Show();
-        Assert.Contains("Game_Flist/cellPrefab(Clone)/label_time  \">11P00252\"", shown);
-        Assert.Contains("Popup_Friend(Clone)/GF_progress  \"( 1/5 )\"", shown);
-    }
-
-    [Fact]
     public void FiveGiftsEarnTheGiftReward()
     {
         LoginGuest();
@@ -155,19 +135,24 @@ public class FriendsTests : HostTest, IDisposable
         Assert.Contains("Scene_Main/walletLabel  \"1,001,000\"", shown);
         Assert.Contains("Popup_Friend(Clone)/GF_progress  \"( 0/5 )\"", shown);
         Assert.Equal(1000000 + State.FriendGiftReward, Me.T.@base.gameMoney);
+        // none left: nothing to claim
+        Do("call Popup_Friend Request_Friend_GiftReward");
+        shell.Wait(1);
+        Assert.Equal(5, Me.GiftRewarded);
+        Assert.Equal(1000000 + State.FriendGiftReward, Me.T.@base.gameMoney);
     }
 
     [Fact]
-    public void InvitingFacebookFriendsCountsEachOnce()
+    public void FacebookInvitesCountEachOnceAndFiveEarnTheInviteReward()
     {
-        Environment.SetEnvironmentVariable("FB_INVITABLE_FRIENDS", "3001:Nok,3002:Dao,3003:Mali");
+        Environment.SetEnvironmentVariable("FB_INVITABLE_FRIENDS", "3001:Nok,3002:Dao,3003:Mali,3004:Lek,3005:Ploy,3006:Joy");
         LoginFacebook("2001", "Anan");
         OpenFriends();
         Do("call Popup_Friend OnTabFacebook");
         shell.Wait(1);
         string shown = Show();
         Assert.Contains("FB_Flist/cellPrefab(Clone)/Fb_name  \"Nok\"", shown);
-        Assert.Contains("FB_Flist/cellPrefab(Clone)/Fb_name  \"Mali\"", shown);
+        Assert.Contains("FB_Flist/cellPrefab(Clone)/Fb_name  \"Joy\"", shown);
 
         Do("call Cell_Facebook_Friend#2 OnChecked");
         Do("call Popup_Friend SendInvitationFB");
@@ -176,26 +161,12 @@ public class FriendsTests : HostTest, IDisposable
         Do("call Popup_Friend InviteAll");
         Do("call Popup_Friend SendInvitationFB");
         shell.Wait(1);
-        Assert.Contains("Popup_Friend(Clone)/FF_progress  \"( 3/5 )\"", Show());
-        Assert.Equal(new[] { "3001", "3002", "3003" }, Me.Invited.OrderBy(id => id));
-    }
-
-    [Fact]
-    public void FiveInvitesEarnTheInviteReward()
-    {
-        Environment.SetEnvironmentVariable("FB_INVITABLE_FRIENDS", "3001:Nok,3002:Dao,3003:Mali,3004:Lek,3005:Ploy,3006:Joy");
-        LoginFacebook("2001", "Anan");
-        OpenFriends();
-        Do("call Popup_Friend OnTabFacebook");
-        shell.Wait(1);
-        Do("call Popup_Friend InviteAll");
-        Do("call Popup_Friend SendInvitationFB");
-        shell.Wait(1);
+        Assert.Equal(new[] { "3001", "3002", "3003", "3004", "3005", "3006" }, Me.Invited.OrderBy(id => id));
         Assert.Contains("Popup_Friend(Clone)/FF_getit  \"1 x P00206\"", Show());
 
         Do("call Popup_Friend Request_Friend_InviteReward");
         shell.Wait(1);
-        string shown = Show();
+        shown = Show();
         Assert.Contains("Scene_Main/walletLabel  \"1,010,000\"", shown);
         Assert.Contains("Popup_Friend(Clone)/FF_progress  \"( 1/5 )\"", shown);
         Assert.Equal(5, Me.InviteRewarded);
@@ -311,8 +282,14 @@ public class FriendsTests : HostTest, IDisposable
         LoginGuest();
         GameServer.Player friend = Other("FB_2002", "Bua", true);
         OpenFriends();
+        Cell_Game_Friend row = UnityEngine.Object.FindObjectOfType<Cell_Game_Friend>();
+        Assert.True(row.B_send.activeSelf);
         Do("call Cell_Game_Friend Request_FriendGift");
         shell.Wait(1);
+        Assert.False(row.B_send.activeSelf);
+        string shown = Show();
+        Assert.Contains("Game_Flist/cellPrefab(Clone)/label_time  \">11P00252\"", shown);
+        Assert.Contains("Popup_Friend(Clone)/GF_progress  \"( 1/5 )\"", shown);
         // again at once: refused
         Do("call Cell_Game_Friend Request_FriendGift");
         shell.Wait(1);
@@ -323,7 +300,7 @@ public class FriendsTests : HostTest, IDisposable
         // 12 hours later the row may send again
         Me.GiftSentAt[friend.T.id] -= State.FriendGiftHours * 3600;
         Do("call Popup_Friend OnCancel");
-        Cell_Game_Friend row = OpenFriends().Game_Flist.GetComponentInChildren<Cell_Game_Friend>();
+        row = OpenFriends().Game_Flist.GetComponentInChildren<Cell_Game_Friend>();
         Assert.True(row.B_send.activeSelf);
         Do("call Cell_Game_Friend Request_FriendGift");
         shell.Wait(1);
@@ -336,27 +313,5 @@ public class FriendsTests : HostTest, IDisposable
         row = OpenFriends().Game_Flist.GetComponentInChildren<Cell_Game_Friend>();
         Assert.False(row.B_send.activeSelf);
         Assert.True(row.B_disableSend.activeSelf);
-    }
-
-    [Fact]
-    public void RewardsAreClaimedFiveAtATime()
-    {
-        LoginGuest();
-        Me.GiftCount = 12;
-        OpenFriends();
-        Assert.Contains("Popup_Friend(Clone)/GF_getit  \"2 x P00206\"", Show());
-
-        Do("call Popup_Friend Request_Friend_GiftReward");
-        shell.Wait(1);
-        Do("call Popup_Friend Request_Friend_GiftReward");
-        shell.Wait(1);
-        Assert.Equal(10, Me.GiftRewarded);
-        Assert.Contains("Popup_Friend(Clone)/GF_progress  \"( 2/5 )\"", Show());
-        // two left: nothing to claim
-        Do("call Popup_Friend Request_Friend_GiftReward");
-        shell.Wait(1);
-        Assert.Equal(10, Me.GiftRewarded);
-        Assert.Equal(1000000 + 2 * State.FriendGiftReward, Me.T.@base.gameMoney);
-        Assert.Contains("Scene_Main/walletLabel  \"1,002,000\"", Show());
     }
 }

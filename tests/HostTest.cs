@@ -18,7 +18,7 @@ public abstract class HostTest : IDisposable
         settings.Port = 8300;
         server = new Server(settings).Start();
         shell.Start(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "GameInfo.json")));
-        shell.Wait(1);
+        Until(() => GameClient.Get().gameStatus != GameClient.GAME_STATUS.UNKNOWN);
     }
 
     // a new guest at the main menu
@@ -26,7 +26,22 @@ public abstract class HostTest : IDisposable
     {
         Start(new Settings());
         Do("call Scene_Login OnLoginGuest");
-        shell.Wait(2);
+        UntilMain();
+    }
+
+    // runs frames until the main menu is loaded, and a moment more for its first answers
+    protected void UntilMain()
+    {
+        shell.Wait(0.1f);
+        Until(() => Application.loadedLevelName == "Scene_Main");
+        shell.Wait(0.3f);
+    }
+
+    // a new start of the client, which logs in again with the saved USER_ID
+    protected void Restart()
+    {
+        Application.LoadLevel("Scene_Login");
+        UntilMain();
     }
 
     protected string Show()

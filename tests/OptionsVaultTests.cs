@@ -35,8 +35,7 @@ public class OptionsVaultTests : HostTest
 
         // the next start takes the saved language, not the server's (en)
         Localization.language = "English";
-        Application.LoadLevel("Scene_Login");
-        shell.Wait(2);
+        Restart();
         Assert.Equal("Thai", Localization.language);
         GameManager.Get().bgmVolume = GameManager.Get().voiceVolume = 1;
     }
@@ -47,7 +46,7 @@ public class OptionsVaultTests : HostTest
         Environment.SetEnvironmentVariable("FB_USER_ID", "12345");
         Start(new Settings());
         Do("call Scene_Login OnLoginFB");
-        shell.Wait(2);
+        UntilMain();
         // no Facebook user signs in again afterwards
         Environment.SetEnvironmentVariable("FB_USER_ID", null);
         Do("call Scene_Main OnClickOption");
@@ -151,8 +150,7 @@ public class OptionsVaultTests : HostTest
         {
             Me.@base.gameMoney = 15000000;
         }
-        Application.LoadLevel("Scene_Login");
-        shell.Wait(2);
+        Restart();
         Do("call Scene_Main OnClickVault");
         shell.Wait(0.5f);
         Do("call Popup_Vault Click_Vault_Button DEPOSIT");

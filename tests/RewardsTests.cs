@@ -33,8 +33,7 @@ public class RewardsTests : HostTest
         {
             Me.@base.gameMoney = money;
         }
-        Application.LoadLevel("Scene_Login");
-        shell.Wait(2);
+        Restart();
     }
 
     [Fact]
@@ -77,7 +76,7 @@ public class RewardsTests : HostTest
         {
             Start(new GameServer.Settings());
             Do("call Scene_Login OnLoginFB");
-            shell.Wait(2);
+            UntilMain();
         }
         finally
         {
@@ -122,7 +121,7 @@ public class RewardsTests : HostTest
             P.Missions[0].player_count = P.Missions[0].mission_count;
         }
         Have(1000000);
-        Assert.Contains("Scene_Main/Check_New_Msg/_New_Message_Box(Clone)/label_count  \"1\"", Show());
+        Until(() => Show().Contains("Scene_Main/Check_New_Msg/_New_Message_Box(Clone)/label_count  \"1\""), 2);
         Do("call Scene_Main OnClickDailyMission");
         shell.Wait(1);
         Assert.Contains("cellPrefab(Clone)/_labelMissionName  \"DAILY_MISSION_1\"", Show());
@@ -146,7 +145,7 @@ public class RewardsTests : HostTest
     public void AMailboxGiftIsCollectedOnce()
     {
         LoginGuest();
-        Assert.Contains("Scene_Main/mailboxBadge/_New_Message_Box(Clone)/label_count  \"2\"", Show());
+        Until(() => Show().Contains("Scene_Main/mailboxBadge/_New_Message_Box(Clone)/label_count  \"2\""), 2);
         Do("call Scene_Main OnClickMailbox");
         shell.Wait(1);
         Assert.Contains("_ItemList/cellPrefab(Clone)/_labelItem  \"50,000\"", Show());
@@ -206,7 +205,7 @@ public class RewardsTests : HostTest
     }
 
     [Fact]
-    public void APrizeTicketWonIsTakenOrTurnedIntoPPoints()
+    public void APrizeTicketWonIsTakenThroughTheContactFormOrTurnedIntoPPoints()
     {
         LoginGuest();
         OpenChest();
@@ -220,7 +219,23 @@ public class RewardsTests : HostTest
         Assert.Equal(1, ticket.issueStatus);
         Assert.Equal(50, ticket.ppcType);
         Assert.Null(P.PendingPPC);
-        Do("call Popup_Req_Info OnCancel");
+        // the contact form: an email and a phone number of five characters or more, then the ticket is issued
+        Do("set Popup_Req_Info input_email.value a@b");
+        Do("set Popup_Req_Info input_tel.value 0812345678");
+        Do("call Popup_Req_Info OnSave");
+        shell.Wait(0.5f);
+        Assert.Contains("Popup_Req_Info(Clone)/label_tip1  \"P00476\"", Show());
+        Assert.Equal("", P.AddInfo.phoneNumber);
+        Do("set Popup_Req_Info input_email.value me@mail.example");
+        Do("call Popup_Req_Info OnSave");
+        shell.Wait(1);
+        string shown = Show();
+        Assert.DoesNotContain("popup  Popup_Req_Info", shown);
+        Assert.Contains("popup  Popup_PPC_Tutorial#1", shown);
+        Assert.Equal("0812345678", P.AddInfo.phoneNumber);
+        Assert.Equal(2, ticket.issueStatus);
+        Assert.Matches("^\\d{4}-\\d{4}-\\d{4}$", ticket.serialCode);
+        Do("call Popup_PPC_Tutorial OnOK");
 
         OpenBox("BRONZE", 8);
         Do("call ChestBoxManager OnSelectPPointOrPPC get_ppoint");
@@ -391,15 +406,13 @@ public class RewardsTests : HostTest
         {
             server.State.RoundPlayed(P, Game.HOLDEM);
         }
-        Application.LoadLevel("Scene_Login");
-        shell.Wait(2);
+        Restart();
         Assert.Contains("popup  Popup_RateAlert#1", Show());
         Assert.Contains("OpenURL: " + GameServer.State.StoreUrl, Printed("call Popup_RateAlert OnOK"));
         shell.Wait(0.5f);
         Assert.Equal(1, P.RateResponse);
 
-        Application.LoadLevel("Scene_Login");
-        shell.Wait(2);
+        Restart();
         Assert.DoesNotContain("popup  Popup_RateAlert", Show());
     }
 
@@ -503,33 +516,5 @@ public class RewardsTests : HostTest
         Assert.Contains("Popup_Alert_Default(Clone)/label  \"P00466\"", Show());
         Assert.Equal(50000, Me.@base.gameMoney);
         Assert.Empty(server.State.PPCs);
-    }
-
-    // the prize ticket's contact form: email and phone of five characters or more, then the ticket is issued
-    [Fact]
-    public void TheTicketsFormNeedsAnEmailAndAPhoneNumber()
-    {
-        LoginGuest();
-        OpenChest();
-        OpenBox("BRONZE", 8);
-        Do("call ChestBoxManager OnSelectPPointOrPPC get_ppc");
-        shell.Wait(1);
-        Do("set Popup_Req_Info input_email.value a@b");
-        Do("set Popup_Req_Info input_tel.value 0812345678");
-        Do("call Popup_Req_Info OnSave");
-        shell.Wait(0.5f);
-        Assert.Contains("Popup_Req_Info(Clone)/label_tip1  \"P00476\"", Show());
-        Assert.Equal("", P.AddInfo.phoneNumber);
-
-        Do("set Popup_Req_Info input_email.value me@mail.example");
-        Do("call Popup_Req_Info OnSave");
-        shell.Wait(1);
-        string shown = Show();
-        Assert.DoesNotContain("popup  Popup_Req_Info", shown);
-        Assert.Contains("popup  Popup_PPC_Tutorial#1", shown);
-        Assert.Equal("0812345678", P.AddInfo.phoneNumber);
-        TPPCInfo ticket = server.State.PPCs.Single();
-        Assert.Equal(2, ticket.issueStatus);
-        Assert.Matches("^\\d{4}-\\d{4}-\\d{4}$", ticket.serialCode);
     }
 }

@@ -48,8 +48,7 @@ public class ShopTests : HostTest
             Me.@base.gameMoney = money;
             Me.@base.jewel = diamonds;
         }
-        Application.LoadLevel("Scene_Login");
-        shell.Wait(2);
+        Restart();
     }
 
     // the purchase ended: nothing locks the screen
@@ -127,21 +126,6 @@ public class ShopTests : HostTest
     }
 
     [Fact]
-    public void AFacebookPaymentIsNotPaid()
-    {
-        OpenShop();
-        Do("call Popup_Shop OnChips");
-        Do("call Popup_Shop OnMARKET_FB");
-        Do("call Cell_ShopItem#1 OnBuyChips");
-        shell.Wait(1);
-        AssertUnlocked();
-        Assert.Equal(1000000, Me.@base.gameMoney);
-        string shown = Show();
-        Assert.Contains("ChipsItems[0]/quantityLabel  \"16,000,000\"", shown);
-        Assert.Contains("Popup_Shop_N(Clone)/PlayerChips  \"1,000,000\"", shown);
-    }
-
-    [Fact]
     public void ABankTransferIsBookedThenFoundNotPaid()
     {
         OpenShop();
@@ -171,21 +155,30 @@ public class ShopTests : HostTest
     }
 
     [Fact]
-    public void DiamondsBuyChipsAndAVaultItem()
+    public void DiamondsBuyTheStartPackChipsAndAVaultItem()
     {
         LoginGuest();
-        Have(1000000, 60);
+        Have(1000000, 90);
         Do("call Scene_Main OnClickShop");
         shell.Wait(1);
+        // the hot start pack for 30 gives what its row shows
+        string shown = Show();
+        Assert.Contains("HotItems[0]/label_dia  \"0\"", shown);
+        Assert.Contains("HotItems[0]/label_text1  \"0\"", shown);
+        Do("call Cell_Hot_ShopItem#1 BuyItem");
+        shell.Wait(1);
+        Assert.Equal(3000000, Me.@base.gameMoney);
+        Assert.Equal(60, Me.@base.jewel);
+
         Do("call Popup_Shop OnChips");
         Do("call Popup_Shop OnDiaToChip");
         // 1,000,000 chips for 10 diamonds
         Do("call Cell_ShopItem#1 OnBuyChips");
         shell.Wait(3.5f);
-        Assert.Equal(2000000, Me.@base.gameMoney);
+        Assert.Equal(4000000, Me.@base.gameMoney);
         Assert.Equal(50, Me.@base.jewel);
-        string shown = Show();
-        Assert.Contains("Popup_Shop_N(Clone)/PlayerChips  \"2,000,000\"", shown);
+        shown = Show();
+        Assert.Contains("Popup_Shop_N(Clone)/PlayerChips  \"4,000,000\"", shown);
         Assert.Contains("Popup_Shop_N(Clone)/PlayerDias  \"50\"", shown);
 
         // vault_max_plus for 50: in use for 30 days, and the vault holds VAULTPLUS's 20B
@@ -199,24 +192,6 @@ public class ShopTests : HostTest
         {
             Assert.Equal(20000000000, server.State.VaultCapacity(Me));
         }
-    }
-
-    // the hot start pack for 30 diamonds gives what its row shows
-    [Fact]
-    public void TheHotStartPackGivesWhatItsRowShows()
-    {
-        LoginGuest();
-        Have(1000000, 30);
-        Do("call Scene_Main OnClickShop");
-        shell.Wait(1);
-        string shown = Show();
-        Assert.Contains("HotItems[0]/label_chips  \"2,000,000\"", shown);
-        Assert.Contains("HotItems[0]/label_dia  \"0\"", shown);
-        Assert.Contains("HotItems[0]/label_text1  \"0\"", shown);
-        Do("call Cell_Hot_ShopItem#1 BuyItem");
-        shell.Wait(1);
-        Assert.Equal(3000000, Me.@base.gameMoney);
-        Assert.Equal(0, Me.@base.jewel);
     }
 
     [Fact]

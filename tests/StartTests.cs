@@ -12,7 +12,7 @@ public class StartTests : HostTest
     {
         Start(new Settings());
         Assert.Equal("", Do("call Scene_Login OnLoginGuest"));
-        shell.Wait(2);
+        UntilMain();
 
         Assert.Equal("Scene_Main", Application.loadedLevelName);
         GameServer.Player player = server.State.Players.Values.Single();
@@ -23,8 +23,7 @@ public class StartTests : HostTest
         Assert.Contains("Scene_Main/label_diamond  \"10\"", shown);
 
         // a new start logs in by itself with the saved USER_ID, as the same player
-        Application.LoadLevel("Scene_Login");
-        shell.Wait(2);
+        Restart();
         Assert.Equal("Scene_Main", Application.loadedLevelName);
         Assert.Single(server.State.Players);
         Assert.Equal(player.T.id, GameManager.Get().myPlayer.tplayer.id);
@@ -47,12 +46,10 @@ public class StartTests : HostTest
     {
         Start(new Settings { LoginStatus = "PS0014" });
         Do("call Scene_Login OnLoginGuest");
-        shell.Wait(2);
+        Until(() => Show().Contains("\"PS0014\""));
 
         Assert.Equal("Scene_Login", Application.loadedLevelName);
-        string shown = Show();
-        Assert.Contains("popup  Popup_Alert_Gray#1", shown);
-        Assert.Contains("\"PS0014\"", shown);
+        Assert.Contains("popup  Popup_Alert_Gray#1", Show());
     }
 
     [Fact]
@@ -64,7 +61,7 @@ public class StartTests : HostTest
         {
             Start(new Settings());
             Do("call Scene_Login OnLoginFB");
-            shell.Wait(2);
+            UntilMain();
         }
         finally
         {
@@ -89,7 +86,7 @@ public class StartTests : HostTest
     {
         Start(new Settings());
         Do("call Scene_Login OnLoginGuest");
-        shell.Wait(2);
+        UntilMain();
 
         Do("call Scene_Main OnClickShop");
         shell.Wait(0.5f);
