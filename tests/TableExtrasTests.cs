@@ -121,6 +121,16 @@ public class TableExtrasTests : HostTest
         Assert.Contains("Popup_InGame_Shop(Clone)/label_chips  \"2,000,000\"", shown);
         Assert.Contains("Popup_InGame_Shop(Clone)/label_dia  \"0\"", shown);
         Assert.DoesNotContain("Popup_Loading", shown);
+
+        // a hand played (folded) and left: the chips bought stay in the wallet
+        Do("call Popup_InGame_Shop OnCancel");
+        Do("call Holdem.Scene_Game OnStartGame");
+        Until(() => Holdem.Scene_Game.Get().room.isMyTurn);
+        Do("call Holdem.DropDown_GameMenu Click_ExitGame");
+        Do("call Popup_Alert_Default OnOK");
+        Until(() => Me.HoldemTable == null, 60);
+        shell.Wait(0.5f);
+        Assert.Contains("Scene_Lobby_Holdem/walletLabel  \"2,000,000\"", Show());
     }
 
     [Fact]

@@ -325,10 +325,11 @@ namespace GameServer
             return true;
         }
 
-        // the money at the table is the player's own
+        // the player's wallet moves with his money at the table
         private void Sync(Bet9Player p, Betting.Seat s)
         {
-            p.@base.gameMoney = p.game.tableMoney = s.Stack;
+            p.@base.gameMoney += s.Stack - p.game.tableMoney;
+            p.game.tableMoney = s.Stack;
             p.game.bet = s.Round;
             p.game.totalBet = s.Total;
         }
@@ -435,8 +436,9 @@ namespace GameServer
             foreach (Bet9Player p in Room.players)
             {
                 bool standIn = !Humans.ContainsKey(p.id);
+                long before = p.game.tableMoney;
                 p.game = new Bet9PlayerGame { tableMoney = standIn && p.game.tableMoney < Options.bigBat ? Channel.entryMinMoney * 10 : p.game.tableMoney, isAi = standIn };
-                p.@base.gameMoney = p.game.tableMoney;
+                p.@base.gameMoney += p.game.tableMoney - before;
             }
             foreach (Player h in Humans.Values.ToList())
             {
