@@ -134,6 +134,16 @@ public class TableExtrasTests : HostTest
     }
 
     [Fact]
+    public void ChipsBoughtAtAPokdengTableReachTheSeatsMoney()
+    {
+        JoinPokdeng();
+        Do("call Scene_Game OnInGameShop");
+        Do("call Popup_InGame_Shop OnBuyChip product_1");
+        Until(() => Scene_Game.Get().room.state == Room.State.BET);
+        Assert.Contains("Scene_Game/decks[0]/moneyLabel  \"2M\"", Show());
+    }
+
+    [Fact]
     public void SoundOptionsDraggedAtTheTableAreSaved()
     {
         JoinPokdeng();

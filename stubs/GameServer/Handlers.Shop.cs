@@ -61,11 +61,12 @@ namespace GameServer
                 case 9:
                     // a VIP item: its chips, and the item held
                 case 14:
-                    // chips
+                    // chips, at a Pokdeng table into the seat's money too
                     result.status = PayDiamonds(b, item.money);
                     if (result.status == "PS0000")
                     {
                         b.gameMoney += item.chips;
+                        p.T.game.tableMoney += item.chips;
                         if (item.type == 9)
                         {
                             p.Items[item.id] = DateTime.MaxValue;
