@@ -156,6 +156,24 @@ public class HoldemTests : HostTest
     }
 
     [Fact]
+    public void ASliderBetSentWithTheBetButtonIsARaise()
+    {
+        Join();
+        Do("call Holdem.Scene_Game OnStartGame");
+        MyTurn();
+        // 5% of what is left after the call of 2,000
+        Do("set Holdem.Panel_Bet slider_pot.value 0.05");
+        Do("call Holdem.Panel_Bet OnSliderPot");
+        Bet("call Holdem.Panel_Bet OnApplyBet", HdBet.BetType.CALL);
+        Assert.Equal(49900, Game(Me).totalBet);
+
+        // the stand-ins call it: the pot alike at the table and the server
+        Until(() => Scene.room.state == HoldemRoom.State.DISTRIBUTE_CARDS_FLOP);
+        Assert.Equal(3 * 49900, Scene.total_beting_money);
+        Assert.Equal(3 * 49900, Room.players.Sum(p => p.game.totalBet));
+    }
+
+    [Fact]
     public void AReservedCallOrFoldIsSentOnMyTurnAndTheNextCardsClearIt()
     {
         Join();

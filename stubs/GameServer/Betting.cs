@@ -115,8 +115,8 @@ namespace GameServer
         }
 
         // the turn seat's action; what it put in, or -1 when the action is not open to it (a check
-        // while it owes). A raise puts in the amount asked, at least what it owes; more than the
-        // highest bet makes the others bet again.
+        // while it owes). A raise, or a call of more than it owes, puts in the amount asked, at least
+        // what it owes; more than the highest bet makes the others bet again.
         public long Act(Action action, long amount)
         {
             Seat s = TurnSeat;
@@ -129,11 +129,11 @@ namespace GameServer
             {
                 s.Folded = true;
             }
-            else if (action == Action.Call)
+            else if (action == Action.Call && amount <= owed)
             {
                 put = Put(s, owed);
             }
-            else if (action == Action.Raise)
+            else if (action == Action.Raise || action == Action.Call)
             {
                 long high = High;
                 put = Put(s, Math.Max(amount, owed));
