@@ -133,7 +133,9 @@ public class HoldemTests : HostTest
 
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
         Assert.Equal(2000, Game(Me).totalBet);
-        // the flop: nothing to call
+        // the flop: the others' hands are not shown, and nothing to call
+        MyTurn();
+        Assert.All(Room.players.Skip(1), p => Assert.Contains(Scene.GetDeckByID(p.id).name + "/cellCards/jokboLabel  \"\"", Show()));
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CHECK);
         Assert.Equal(2000, Game(Me).totalBet);
         // the turn: half the pot of 6,000
