@@ -232,6 +232,25 @@ public class HoldemTests : HostTest
     }
 
     [Fact]
+    public void APlayerShortOfTheBigBlindAfterTheHandIsSentToTheLobby()
+    {
+        Join();
+        GameServer.Player me = server.State.Players.Values.Single();
+        lock (server.State)
+        {
+            me.T.@base.gameMoney = Room.players[0].game.tableMoney = 2500;
+        }
+        Do("call Holdem.Scene_Game OnStartGame");
+        Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
+        Bet("call Holdem.Panel_Bet OnFold", HdBet.BetType.FOLD);
+
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem", 20);
+        shell.Wait(0.5f);
+        Assert.Null(me.HoldemTable);
+        Assert.Contains("Scene_Lobby_Holdem/walletLabel  \"500\"", Show());
+    }
+
+    [Fact]
     public void TheTipMarksMyHandAndTheWinnersBigHandIsShownByName()
     {
         // this shuffle gives me four sevens on the river

@@ -392,8 +392,8 @@ namespace GameServer
             Later(ResultTime, Waiting);
         }
 
-        // between hands: those leaving go, stand-ins short of the big blind get their money back, the
-        // dealer button moves on
+        // between hands: those leaving go, players short of the big blind are sent off, stand-ins short of
+        // it get their money back, the dealer button moves on
         private void Waiting()
         {
             Betting = null;
@@ -412,6 +412,11 @@ namespace GameServer
             foreach (Player gone in Humans.Values.Where(h => leaving.Contains(h.T.id) || server.SessionOf(h) == null).ToList())
             {
                 Remove(gone);
+            }
+            foreach (HdPlayer p in Room.players.Where(p => Humans.ContainsKey(p.id) && p.game.tableMoney < Options.bigBat))
+            {
+                // one who cannot pay the big blind is sent back to the lobby (his client then leaves)
+                Event(HoldemRoom.Event.KICK_OUT, p);
             }
             if (Humans.Count > 0)
             {
