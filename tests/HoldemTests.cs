@@ -273,6 +273,9 @@ public class HoldemTests : HostTest
         Assert.Equal(name, marked.Single().name.text);
 
         Until(() => Room.state == HoldemRoom.State.END_ROUND);
+        // what I won less my stake, which the client adds to my chips: the pot of 6,000 less my 2,000
+        Until(() => Scene.myDeck.tplayer.game.gotMoney != 0);
+        Assert.Equal(4000, Scene.myDeck.tplayer.game.gotMoney);
         shell.Wait(2);
         Assert.Contains("showCards/typingTxt/label_text  \"" + name + "\"", Show());
         Assert.True(Room.players[0].game.gotMoney > 0);

@@ -377,7 +377,7 @@ namespace GameServer
             foreach (Betting.Seat s in Betting.Seats)
             {
                 HdPlayer p = Seat(s.Id);
-                p.game.gotMoney = won[s];
+                p.game.gotMoney = won[s] - s.Total;
                 Sync(p, s);
                 Player h;
                 if (Humans.TryGetValue(s.Id, out h))
