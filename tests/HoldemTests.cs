@@ -133,7 +133,9 @@ public class HoldemTests : HostTest
 
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
         Assert.Equal(2000, Game(Me).totalBet);
-        // the flop: nothing to call
+        // the flop: the others' hands are not shown, and nothing to call
+        MyTurn();
+        Assert.All(Room.players.Skip(1), p => Assert.Contains(Scene.GetDeckByID(p.id).name + "/cellCards/jokboLabel  \"\"", Show()));
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CHECK);
         Assert.Equal(2000, Game(Me).totalBet);
         // the turn: half the pot of 6,000
@@ -153,6 +155,24 @@ public class HoldemTests : HostTest
         }
         Assert.Equal(995000, server.State.Players.Values.Single().T.@base.gameMoney);
         Assert.Contains("decks[0]/label_money  \"995K\"", shown);
+    }
+
+    [Fact]
+    public void ASliderBetSentWithTheBetButtonIsARaise()
+    {
+        Join();
+        Do("call Holdem.Scene_Game OnStartGame");
+        MyTurn();
+        // 5% of what is left after the call of 2,000
+        Do("set Holdem.Panel_Bet slider_pot.value 0.05");
+        Do("call Holdem.Panel_Bet OnSliderPot");
+        Bet("call Holdem.Panel_Bet OnApplyBet", HdBet.BetType.CALL);
+        Assert.Equal(49900, Game(Me).totalBet);
+
+        // the stand-ins call it: the pot alike at the table and the server
+        Until(() => Scene.room.state == HoldemRoom.State.DISTRIBUTE_CARDS_FLOP);
+        Assert.Equal(3 * 49900, Scene.total_beting_money);
+        Assert.Equal(3 * 49900, Room.players.Sum(p => p.game.totalBet));
     }
 
     [Fact]
@@ -212,6 +232,25 @@ public class HoldemTests : HostTest
     }
 
     [Fact]
+    public void APlayerShortOfTheBigBlindAfterTheHandIsSentToTheLobby()
+    {
+        Join();
+        GameServer.Player me = server.State.Players.Values.Single();
+        lock (server.State)
+        {
+            me.T.@base.gameMoney = Room.players[0].game.tableMoney = 2500;
+        }
+        Do("call Holdem.Scene_Game OnStartGame");
+        Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
+        Bet("call Holdem.Panel_Bet OnFold", HdBet.BetType.FOLD);
+
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem", 20);
+        shell.Wait(0.5f);
+        Assert.Null(me.HoldemTable);
+        Assert.Contains("Scene_Lobby_Holdem/walletLabel  \"500\"", Show());
+    }
+
+    [Fact]
     public void TheTipMarksMyHandAndTheWinnersBigHandIsShownByName()
     {
         // this shuffle gives me four sevens on the river
@@ -234,6 +273,9 @@ public class HoldemTests : HostTest
         Assert.Equal(name, marked.Single().name.text);
 
         Until(() => Room.state == HoldemRoom.State.END_ROUND);
+        // what I won less my stake, which the client adds to my chips: the pot of 6,000 less my 2,000
+        Until(() => Scene.myDeck.tplayer.game.gotMoney != 0);
+        Assert.Equal(4000, Scene.myDeck.tplayer.game.gotMoney);
         shell.Wait(2);
         Assert.Contains("showCards/typingTxt/label_text  \"" + name + "\"", Show());
         Assert.True(Room.players[0].game.gotMoney > 0);
