@@ -133,9 +133,7 @@ public class HoldemTests : HostTest
 
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
         Assert.Equal(2000, Game(Me).totalBet);
-        // the flop: the others' hands are not shown, and nothing to call
-        MyTurn();
-        Assert.All(Room.players.Skip(1), p => Assert.Contains(Scene.GetDeckByID(p.id).name + "/cellCards/jokboLabel  \"\"", Show()));
+        // the flop: nothing to call
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CHECK);
         Assert.Equal(2000, Game(Me).totalBet);
         // the turn: half the pot of 6,000

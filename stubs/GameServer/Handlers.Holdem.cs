@@ -34,7 +34,7 @@ namespace GameServer
             table.Join(p);
             p.LastGame = Game.HOLDEM;
             result.status = "PS0000";
-            result.room = table.RoomFor(p.T.id);
+            result.room = table.Room;
             result.options = table.Options;
             result.shopIds.AddRange(state.InGameShopIds());
             session.Send(Packet.Type.HdJoinRoomResult, result);

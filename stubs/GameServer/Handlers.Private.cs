@@ -113,7 +113,7 @@ namespace GameServer
                     room.Holdem.Room.privateRoom = room.T;
                 }
                 room.Holdem.Join(p);
-                session.Send(Packet.Type.HdJoinRoomResult, new HdJoinRoomResult { status = status, room = room.Holdem.RoomFor(p.T.id), options = room.Holdem.Options });
+                session.Send(Packet.Type.HdJoinRoomResult, new HdJoinRoomResult { status = status, room = room.Holdem.Room, options = room.Holdem.Options });
             }
         }
 
@@ -228,7 +228,7 @@ namespace GameServer
                 }
                 else
                 {
-                    s.Send(Packet.Type.HdUpdatedDecks, new HdUpdatedDecks { room = room.Holdem.RoomFor(s.Player.T.id) });
+                    s.Send(Packet.Type.HdUpdatedDecks, new HdUpdatedDecks { room = room.Holdem.Room });
                 }
             }
         }

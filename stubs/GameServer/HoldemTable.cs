@@ -2,8 +2,8 @@
 // stand-in players (seats with no session, who call or check) and a hand through the HoldemRoom states,
 // one timed step after another: the deal, the blinds and the pre-flop bets, the flop, turn and river
 // with their bets, the open cards, the result; then the dealer button moves on. Every player at the
-// table is sent the room, as the client reads it (HdRoomStateChanged, HdFireRoomEvent, HdUpdatedDecks),
-// the other seats' hands once they are shown.
+// table is sent the whole room, as the client reads it (HdRoomStateChanged, HdFireRoomEvent,
+// HdUpdatedDecks).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,7 +23,6 @@ namespace GameServer
 
         private static long nextID = 1;
         private static long nextStandIn = 900001;
-        private static readonly tprojectSerializer model = new tprojectSerializer();
 
         private readonly Server server;
         public readonly HdChannel Channel;
@@ -78,7 +77,7 @@ namespace GameServer
             }
             else if (Room.players.Remove(Seat(id)))
             {
-                Send(Packet.Type.HdUpdatedDecks, room => new HdUpdatedDecks { room = room });
+                Send(Packet.Type.HdUpdatedDecks, new HdUpdatedDecks { room = Room });
             }
         }
 
@@ -103,7 +102,7 @@ namespace GameServer
                     }
                 }
             }
-            Send(Packet.Type.HdUpdatedDecks, room => new HdUpdatedDecks { room = room }, player.T.id);
+            Send(Packet.Type.HdUpdatedDecks, new HdUpdatedDecks { room = Room }, player.T.id);
         }
 
         // the player leaves now, or at the hand's end when he is in it (folding on his turn)
@@ -144,41 +143,24 @@ namespace GameServer
                 server.State.HoldemTables.Remove(this);
                 return;
             }
-            Send(Packet.Type.HdUpdatedDecks, room => new HdUpdatedDecks { room = room });
+            Send(Packet.Type.HdUpdatedDecks, new HdUpdatedDecks { room = Room });
         }
 
-        // the room as that player is shown it: another seat's hand name and hand cards only once his cards
-        // are shown, at the open or when the betting is over
-        public HdRoom RoomFor(long id)
+        // to each player at the table who is connected and staying, but the one named
+        private void Send<T>(Packet.Type type, T message, long but = 0)
         {
-            HdRoom room = (HdRoom)model.DeepClone(Room);
-            foreach (HdPlayer p in room.players.Where(p => p.id != id && !p.game.showDeck && Betting != null && !Betting.Over))
-            {
-                p.game.jokboName = "";
-                p.game.jokboDecks.Clear();
-            }
-            return room;
-        }
-
-        // to each player at the table who is connected and staying, but the one named, made of the room as
-        // he is shown it
-        private void Send<T>(Packet.Type type, Func<HdRoom, T> message, long but = 0)
-        {
-            foreach (Player h in Humans.Values.Where(h => h.T.id != but && !leaving.Contains(h.T.id)).ToList())
-            {
-                Table.Send(server, new[] { h }, type, message(RoomFor(h.T.id)));
-            }
+            Table.Send(server, Humans.Values.Where(h => h.T.id != but && !leaving.Contains(h.T.id)), type, message);
         }
 
         private void StateTo(int state)
         {
             Room.state = state;
-            Send(Packet.Type.HdRoomStateChanged, room => new HdRoomStateChanged { room = room });
+            Send(Packet.Type.HdRoomStateChanged, new HdRoomStateChanged { room = Room });
         }
 
         private void Event(int type, HdPlayer player, long param1 = 0)
         {
-            Send(Packet.Type.HdFireRoomEvent, room => new HdFireRoomEvent { type = type, playerID = player == null ? -1 : player.id, param1 = param1, room = room, player = player == null ? null : room.players.Find(p => p.id == player.id) });
+            Send(Packet.Type.HdFireRoomEvent, new HdFireRoomEvent { type = type, playerID = player == null ? -1 : player.id, param1 = param1, room = Room, player = player });
         }
 
         // the next step after that many seconds, in place of any step still waiting
@@ -344,10 +326,6 @@ namespace GameServer
                     p.game.showDeck = true;
                 }
                 StateTo(HoldemRoom.State.PLAYER_OPEN_CARDS);
-                foreach (HdPlayer p in Room.players.Where(p => p.game.showDeck))
-                {
-                    Event(HoldemRoom.Event.SHOW_DECK, p);
-                }
                 Later(OpenTime, Result);
                 return;
             }
