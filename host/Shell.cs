@@ -3,7 +3,7 @@
 //   set <Type>[#n] <member.path> <value>  sets a field or property, e.g. set UIInput#2 value hello
 //   touch <Type>[#n] <member.path> <x,y>  presses the object at that member of the component, at x,y of its own space
 //   wait <seconds>                        runs frames (1/30 s each, paced in real time)
-//   show                                  the scene, the open popups, active labels, buttons and popup lists,
+//   show                                  the scene, the open popups, seen labels, active buttons and popup lists,
 //                                         seen sprites
 //   quit
 // n counts from 1 over the live components of the type in creation order (show prints it); an argument
@@ -185,7 +185,7 @@ namespace Host
                 {
                     output.WriteLine("popup  " + name(c) + "  " + PathOf(c.transform));
                 }
-                else if (c is UILabel)
+                else if (c is UILabel && Seen(c.transform))
                 {
                     output.WriteLine("label  " + name(c) + "  " + PathOf(c.transform) + "  \"" + ((UILabel)c).text + "\"");
                 }

@@ -133,7 +133,9 @@ public class HoldemTests : HostTest
 
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
         Assert.Equal(2000, Game(Me).totalBet);
-        // the flop: nothing to call
+        // the flop: no other hand's name shows, and nothing to call
+        MyTurn();
+        Assert.Single(Show().Split('\n'), l => l.Contains("/cellCards/jokboLabel"));
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CHECK);
         Assert.Equal(2000, Game(Me).totalBet);
         // the turn: half the pot of 6,000

@@ -146,7 +146,9 @@ public class KaokayTests : HostTest
         Assert.Equal(1000, Game(Room.players[1].id).totalBet);
         Assert.Equal(2000, Game(Room.players[2].id).totalBet);
         Assert.Equal(Game(Me).decks.OrderBy(c => c), Cards(Scene.myDeck.cellCards));
+        // my hand's name, and no other's before the open
         Assert.Contains("decks[0]/cellCards/jokboLabel  \"" + Scene.myDeck.HandsName + "\"", Show());
+        Assert.Single(Show().Split('\n'), l => l.Contains("/cellCards/jokboLabel"));
         Assert.Equal(2000, Scene.betPanel.callMoney);
 
         Bet("call Syribex.Panel_Bet OnFold", Bet9Bet.BetType.FOLD, Bet9Room.State.BET);
