@@ -60,6 +60,15 @@ namespace Host
             { "Check_New_Msg", "key", "Mission" },
             // the top of the gift's slider
             { "Popup_OtherProfile", "maxMoney", "100000" },
+            // the colours of the lounge's room rows (a game each) and of their seat signs
+            { "Scene_Private_Lounge", "ROOM_NUMBER_COLOR", "1 1 1 1;1 1 1 1;1 1 1 1" },
+            { "Scene_Private_Lounge", "ROOM_PLAYER_COLOR", "1 1 1 1;1 1 1 1;1 1 1 1" },
+            { "Scene_Private_Lounge", "ROOM_TITLE_COLOR", "1 1 1 1;1 1 1 1;1 1 1 1" },
+            { "Scene_Private_Lounge", "ROOM_MINBET_COLOR", "1 1 1 1;1 1 1 1;1 1 1 1" },
+            { "Scene_Private_Lounge", "ROOM_MINENTRY_COLOR", "1 1 1 1;1 1 1 1;1 1 1 1" },
+            { "Scene_Private_Lounge", "ROOM_HOSTNAME_COLOR", "1 1 1 1;1 1 1 1;1 1 1 1" },
+            { "Scene_Private_Lounge", "INDICATE_ENABLE_COLOR", "1 1 1 1" },
+            { "Scene_Private_Lounge", "INDICATE_DISABLE_COLOR", "0.5 0.5 0.5 1" },
         };
 
         // array fields whose scene data holds another number of elements than Player.BlankArrayLength

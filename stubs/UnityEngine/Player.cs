@@ -8,6 +8,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -573,6 +574,24 @@ namespace UnityEngine
 
         static bool IsList(Type t) { return t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>); }
 
+        // a registered value: a colour as "r g b a", an array's elements parted by ';', else as the field's type reads it
+        static object ValueOf(string text, Type type)
+        {
+            if (type.IsArray)
+            {
+                string[] parts = text.Split(';');
+                Array array = Array.CreateInstance(type.GetElementType(), parts.Length);
+                for (int i = 0; i < parts.Length; i++) array.SetValue(ValueOf(parts[i], type.GetElementType()), i);
+                return array;
+            }
+            if (type == typeof(Color))
+            {
+                float[] x = text.Split(' ').Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                return new Color(x[0], x[1], x[2], x[3]);
+            }
+            return Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         static IEnumerable<FieldInfo> SerializedFields(Type t)
         {
             foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -588,7 +607,7 @@ namespace UnityEngine
             foreach (KeyValuePair<Tuple<Type, string>, string> v in s_values)
             {
                 FieldInfo f = v.Key.Item1.IsInstanceOfType(c) ? v.Key.Item1.GetField(v.Key.Item2) : null;
-                if (f != null) f.SetValue(c, Convert.ChangeType(v.Value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                if (f != null) f.SetValue(c, ValueOf(v.Value, f.FieldType));
             }
             s_fillChain.Add(c.GetType());
             try
