@@ -13,6 +13,16 @@ public class BaccaratTests : HostTest
     private BacTable table;
     private GameServer.Player me;
 
+    public BaccaratTests()
+    {
+        BacTable.ShuffleTime = BacTable.ReadyTime = BacTable.ClosedTime = 0.5;
+        BacTable.BurnTime = 1;
+        BacTable.DealTime = 7;
+        BacTable.ThirdTime = 3.5;
+        BacTable.ResultTime = 6.5;
+        BacTable.FinishTime = 1;
+    }
+
     private Baccara.Scene_Game scene
     {
         get { return Baccara.Scene_Game.Get(); }

@@ -24,6 +24,8 @@ namespace GameServer
         public const string Refused = "PS0010";
         // cards left in the shoe where the indicator card lies
         const int IndicatorFromEnd = 16;
+        // seconds: the shuffle, the burn, ready, bets closed, the deal, a third card, the result, the round's end, the shoe's end
+        public static double ShuffleTime = 1, BurnTime = 2, ReadyTime = 1, ClosedTime = 1, DealTime = 10, ThirdTime = 4, ResultTime = 7, FinishTime = 2, ShoeEndTime = 3;
 
         private readonly Server server;
         public readonly BacChannel Channel;
@@ -130,7 +132,7 @@ namespace GameServer
             shoes++;
             Room.disPlayShu = shoes.ToString();
             indicated = false;
-            SetState(Shuffle, 1, BurnCards);
+            SetState(Shuffle, ShuffleTime, BurnCards);
         }
 
         // the first card is shown, and as many as its value (tens and pictures 10) are burnt
@@ -142,7 +144,7 @@ namespace GameServer
             {
                 burn.discardCard.Add(Draw());
             }
-            SetState(Burn, 2, NewRound);
+            SetState(Burn, BurnTime, NewRound);
             Send(Packet.Type.BacBurnCard, burn);
         }
 
@@ -169,12 +171,12 @@ namespace GameServer
             {
                 s.Send(Packet.Type.Alert, new Alert { text = Refused });
             }
-            SetState(Ready, 1, OpenBetting);
+            SetState(Ready, ReadyTime, OpenBetting);
         }
 
         private void OpenBetting()
         {
-            SetState(Betting, server.Settings.BacBetSeconds + 1, () => SetState(BetsClosed, 1, DealCards));
+            SetState(Betting, server.Settings.BacBetSeconds + 1, () => SetState(BetsClosed, ClosedTime, DealCards));
             Send(Packet.Type.BacFireRoomEvent, new BacFireRoomEvent { type = EventBetTime, param1 = server.Settings.BacBetSeconds * 1000L });
         }
 
@@ -187,7 +189,7 @@ namespace GameServer
             }
             double wait = Indicate();
             Send(Packet.Type.BacUpdatedDecks, new BacUpdatedDecks { room = Room });
-            SetState(Deal, 10 + wait, PlayerDraws);
+            SetState(Deal, DealTime + wait, PlayerDraws);
         }
 
         // a natural (8 or 9 in either hand) ends the deal; else the player draws on 0-5
@@ -228,7 +230,7 @@ namespace GameServer
             hand.Add(Draw());
             double wait = Indicate();
             Send(Packet.Type.BacUpdatedDecks, new BacUpdatedDecks { room = Room });
-            SetState(state, 4 + wait, next);
+            SetState(state, ThirdTime + wait, next);
         }
 
         // the winner and the pairs; each bet paid by its type; the scoreboard's entry: hundreds the winner (1 player,
@@ -268,7 +270,7 @@ namespace GameServer
                 }
             }
             Bets.Clear();
-            SetState(Result, 7, () => SetState(Finish, 2, indicated ? EndShoe : NewRound));
+            SetState(Result, ResultTime, () => SetState(Finish, FinishTime, indicated ? EndShoe : NewRound));
         }
 
         // what a bet brings back, its stake with the win: player 1:1, banker 0.95:1, tie 8:1, pairs 11:1; on a tie
@@ -290,7 +292,7 @@ namespace GameServer
         private void EndShoe()
         {
             Room.scoreBoards.Clear();
-            SetState(ShoeEnd, 3, StartShoe);
+            SetState(ShoeEnd, ShoeEndTime, StartShoe);
         }
 
         // the indicator card came out with this deal: BacFireRoomEvent 6, and 3 seconds more for the dealer's show of it
