@@ -48,19 +48,15 @@ public class BaccaratTests : HostTest
     private void JoinTable()
     {
         Assert.Equal("", Do("call Cell_OneChannel#3 QuickJoin"));
-        shell.Wait(1);
-        Assert.Equal("Scene_Game_Baccara", Application.loadedLevelName);
+        Until(() => Application.loadedLevelName == "Scene_Game_Baccara");
+        shell.Wait(0.1f);
         table = me.BacTable;
     }
 
     // runs frames until the client's room is in that state
     private void WaitForState(int state)
     {
-        for (int i = 0; i < 450 && scene.room.state != state; i++)
-        {
-            shell.Wait(0.1f);
-        }
-        Assert.Equal(state, scene.room.state);
+        Until(() => scene.room.state == state, 30);
     }
 
     private long Money
@@ -91,9 +87,8 @@ public class BaccaratTests : HostTest
 
         // the first row, "Baccarat 100", takes up to 100,000; the guest has 1,000,000
         Do("call Cell_OneChannel#2 QuickJoin");
-        shell.Wait(1);
+        Until(() => Show().Contains("popup  Popup_Alert_Channel_Join#1"));
         Assert.Equal("Scene_Lobby_Baccara", Application.loadedLevelName);
-        Assert.Contains("popup  Popup_Alert_Channel_Join#1", Show());
         Assert.Null(me.BacTable);
 
         JoinTable();
@@ -131,9 +126,8 @@ public class BaccaratTests : HostTest
         Assert.Equal(banker > player ? BetType.BANKER : banker == player ? BetType.TIE : BetType.PLAYER, scene.room.troom.winBetTypes[0]);
 
         // the wallet counts to the new money after the result's show
-        shell.Wait(6);
+        Until(() => Show().Contains("myDeck/label_money  \"" + Utility.CommaNumber(expected) + "\""));
         string shown = Show();
-        Assert.Contains("myDeck/label_money  \"" + Utility.CommaNumber(expected) + "\"", shown);
         Assert.Contains("label_round  \"1\"", shown);
         Assert.Contains("label_bankerWin  \"" + (banker > player ? 1 : 0) + "\"", shown);
     }
@@ -194,9 +188,8 @@ public class BaccaratTests : HostTest
         int score = scene.room.troom.scoreBoards.Single().score;
 
         Assert.Equal("", Do("call Baccara.Scene_Game ShowScoreBoard"));
-        shell.Wait(1);
         Baccara.Baccara_Score_Card board = scene.scoreBoard;
-        Assert.Equal(Vector3.zero, board.transform.localPosition);
+        Until(() => board.transform.localPosition == Vector3.zero);
         string shown = Show();
         Assert.Contains("scoreBoard/label_round  \"1\"", shown);
         Assert.Contains("scoreBoard/label_banker  \"" + (score / 100 == 2 ? 1 : 0) + "\"", shown);
@@ -217,8 +210,7 @@ public class BaccaratTests : HostTest
         shell.Wait(0.1f);
         Assert.Contains("Chinese", board.obj_beadRoad.GetComponentsInChildren<UISprite>().Single().spriteName);
         Do("call Baccara.Baccara_Score_Card ClickClose");
-        shell.Wait(1);
-        Assert.Equal(700, board.transform.localPosition.y);
+        Until(() => board.transform.localPosition.y == 700);
     }
 
     [Fact]
@@ -229,22 +221,20 @@ public class BaccaratTests : HostTest
         GameObject info = scene.obj_baccaratInfo;
         // the score board covers the table until the betting time
         WaitForState(BacTable.Betting);
-        shell.Wait(1);
+        Until(() => scene.scoreBoard.transform.localPosition.y == 700);
 
         // the scene's panel, with its tabs
         Assert.Equal("", Do("call Baccara.Scene_Game OnShowBaccaratInfo"));
-        shell.Wait(1.2f);
+        Until(() => info.transform.localPosition.x == 0);
         Assert.Equal("", Do("call Baccarat_Info ClickBtn BET"));
         Baccarat_Info tabs = info.GetComponent<Baccarat_Info>();
         Assert.True(tabs.obj_betRule.activeSelf);
         Assert.False(tabs.obj_gameRule.activeSelf);
         Assert.Equal("", Do("call Baccarat_Info CloseBaccaratInfo"));
-        shell.Wait(1.2f);
-        Assert.Equal(-1500, info.transform.localPosition.x);
+        Until(() => info.transform.localPosition.x == -1500);
         // and in again from there
         Do("call Baccara.Scene_Game OnShowBaccaratInfo");
-        shell.Wait(1.2f);
-        Assert.Equal(0, info.transform.localPosition.x);
+        Until(() => info.transform.localPosition.x == 0);
     }
 
     [Fact]
@@ -258,15 +248,10 @@ public class BaccaratTests : HostTest
             me.T.@base.gameMoney = 500;
         }
         WaitForState(BacTable.Ready);
-        shell.Wait(0.5f);
-        string shown = Show();
-        Assert.Contains("popup  Popup_Alert_Gray#1", shown);
-        Assert.Contains("\"PS0010\"", shown);
+        Until(() => Show().Contains("popup  Popup_Alert_Gray#1"));
+        Assert.Contains("\"PS0010\"", Show());
         Assert.Equal("", Do("call Popup_Alert_Gray OnOK"));
-        shell.Wait(1);
-        Assert.Equal("Scene_Lobby_Baccara", Application.loadedLevelName);
-        Assert.Contains("Scene_Lobby_Baccara/walletLabel  \"500\"", Show());
-        Assert.Empty(table.Room.players);
+        Until(() => Show().Contains("Scene_Lobby_Baccara/walletLabel  \"500\"") && table.Room.players.Count == 0);
 
         lock (server.State)
         {
@@ -275,7 +260,7 @@ public class BaccaratTests : HostTest
         JoinTable();
         // in the betting time (the score board closed), leaving asks first; "no" stays
         WaitForState(BacTable.Betting);
-        shell.Wait(1);
+        Until(() => scene.scoreBoard.transform.localPosition.y == 700);
         Assert.Equal("", Do("call Baccara.Scene_Game OnBack"));
         Assert.Contains("popup  Popup_Alert_Default#1", Show());
         Do("call Popup_Alert_Default OnCancel");
@@ -283,10 +268,7 @@ public class BaccaratTests : HostTest
         Assert.Equal("Scene_Game_Baccara", Application.loadedLevelName);
         Do("call Baccara.Scene_Game OnBack");
         Do("call Popup_Alert_Default OnOK");
-        shell.Wait(1);
-        Assert.Equal("Scene_Lobby_Baccara", Application.loadedLevelName);
-        Assert.Contains("Scene_Lobby_Baccara/walletLabel  \"1,000,000\"", Show());
-        Assert.Empty(table.Room.players);
+        Until(() => Show().Contains("Scene_Lobby_Baccara/walletLabel  \"1,000,000\"") && table.Room.players.Count == 0);
         Assert.Null(me.BacTable);
     }
 
