@@ -173,10 +173,12 @@ public class BaccaratTests : HostTest
             Assert.Equal(new[] { BetType.PLAYER, BetType.TIE }, table.Bets[me].Select(b => b.betType).OrderBy(t => t));
         }
 
-        // my profile shows the money I have now
+        // my profile shows the money I have now, and my record once the server answers
         Do("call Baccara.Scene_Game OnProfile");
-        shell.Wait(0.5f);
-        Assert.Contains("Popup_Profile(Clone)/moneyLabel  \"" + Utility.CommaNumber(before - 2000) + "\"", Show());
+        Until(() => !Show().Contains("popup  Popup_Loading"));
+        string shown = Show();
+        Assert.Contains("Popup_Profile(Clone)/moneyLabel  \"" + Utility.CommaNumber(before - 2000) + "\"", shown);
+        Assert.Contains("Popup_Profile(Clone)/maxGotMoneyLabel  \"0 chips\"", shown);
     }
 
     [Fact]
@@ -270,19 +272,6 @@ public class BaccaratTests : HostTest
         Do("call Popup_Alert_Default OnOK");
         Until(() => Show().Contains("Scene_Lobby_Baccara/walletLabel  \"1,000,000\"") && table.Room.players.Count == 0);
         Assert.Null(me.BacTable);
-    }
-
-    [Fact]
-    public void OwnProfileOpensAtTheTable()
-    {
-        LoginToLobby();
-        JoinTable();
-        Do("call Baccara.Baccara_Score_Card ClickClose");
-        shell.Wait(1);
-
-        Assert.Equal("", Do("call Baccara.Scene_Game OnProfile"));
-        shell.Wait(0.5f);
-        Assert.Contains("popup  Popup_Profile#1", Show());
     }
 
     // a shoe's scoreboard as the server keeps it: ties, a dragon tail past the sixth row, and the big eye
