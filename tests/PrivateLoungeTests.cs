@@ -114,16 +114,9 @@ public class PrivateLoungeTests : HostTest, IDisposable
     // what the friend was sent (the host's frames run meanwhile)
     T Got<T>(Packet.Type type, Func<T, bool> test = null, float seconds = 5) where T : class
     {
-        for (float t = 0; t < seconds; t += 0.1f)
-        {
-            T body = friend.Take(type, test ?? (x => true));
-            if (body != null)
-            {
-                return body;
-            }
-            shell.Wait(0.1f);
-        }
-        throw new TimeoutException("no " + type);
+        T body = null;
+        Until(() => (body = friend.Take(type, test ?? (x => true))) != null, seconds);
+        return body;
     }
 
     // the friend makes a room of that game and sits at its table (its host); its number
