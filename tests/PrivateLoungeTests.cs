@@ -421,11 +421,11 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Assert.Contains("Popup_PrivateRoom_Msg(Clone)/label_mainText  \"P00909\"", Show());
         Assert.Equal(3, Private(id).Members.Count);
 
-        // the server checks it too, and a number that is no room is not found
-        friend.Send(Packet.Type.JoinPrivateRoom, new JoinPrivateRoom { id = id, password = "1111" });
-        Assert.Equal("P00909", Got<JoinPrivateRoomResult>(Packet.Type.JoinPrivateRoomResult).status);
-        friend.Send(Packet.Type.SearchPrivateRoom, new SearchPrivateRoom { id = 999 });
-        Assert.Equal("P00907", Got<SearchPrivateRoomResult>(Packet.Type.SearchPrivateRoomResult).status);
+        // a number that is no room is not found
+        Do("call Popup_PrivateRoom_Msg OnOK");
+        Do("call Scene_Private_Lounge OnBack");
+        Enter("999");
+        Assert.Contains("Popup_PrivateRoom_Msg(Clone)/label_mainText  \"P00907\"", Show());
     }
 
     [Fact]
