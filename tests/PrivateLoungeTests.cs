@@ -100,7 +100,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
     {
         LoginGuest();
         Do("call Scene_Main OnClickPrivateLounge");
-        shell.Wait(1);
+        Until(() => UnityEngine.Application.loadedLevelName == "Scene_Private_Lounge");
     }
 
     // the friend logs in as a new guest
@@ -143,15 +143,16 @@ public class PrivateLoungeTests : HostTest, IDisposable
         }
         Do("set Popup_PrivateLounge_ManageRoom label_password_value.text " + password);
         Do("call Popup_PrivateLounge_ManageRoom Click_Create_Game");
-        shell.Wait(2);
+        // at the room's table, or refused
+        Until(() => Show().Contains("Scene_Game/nameLabel  \"NO.") || Show().Contains("Popup_PrivateRoom_Msg(Clone)"));
     }
 
-    // the lounge's input: a room's number, then its password
+    // the lounge's input: a room's number, then its password; until the server's answer
     void Enter(string text)
     {
         Do("set Scene_Private_Lounge label_input_value.text " + text);
         Do("call Scene_Private_Lounge Click_Entry");
-        shell.Wait(1.5f);
+        Until(() => !Show().Contains("popup  Popup_Loading"));
     }
 
     // the friend joins my room
@@ -202,9 +203,8 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Assert.Contains("Scene_Private_Lounge/label_input  \"P00906\"", Show());
 
         Enter("7788");
+        Until(() => Show().Contains("Scene_Game/nameLabel  \"NO." + id + "\""));
         string shown = Show();
-        Assert.Contains("scene: Scene_Game", shown);
-        Assert.Contains("Scene_Game/nameLabel  \"NO." + id + "\"", shown);
         Assert.Contains("nameLabel  \"" + friendPlayer.@base.name + "\"", shown);
         // the friend is the host: my start button stays hidden
         Assert.Equal(friendPlayer.id, Scene_Game.Get().pRoomInfo.hostPlayer);
@@ -219,10 +219,9 @@ public class PrivateLoungeTests : HostTest, IDisposable
         FriendLogsIn();
         int id = FriendsRoom(Game.SYRIBEX);
         Do("call Scene_Private_Lounge Click_Room_List KAOKAY");
-        shell.Wait(1);
-        string shown = Show();
         string row = "Scene_Private_Lounge/room_listview/cellPrefab(Clone)/";
-        Assert.Contains(row + "label_room_no  \"" + id + "\"", shown);
+        Until(() => Show().Contains(row + "label_room_no  \"" + id + "\""));
+        string shown = Show();
         Assert.Contains(row + "label_players  \"3/7\"", shown);
         Assert.Contains(row + "label_room_title  \"Friends\"", shown);
         Assert.Contains(row + "label_min_bet  \"1K/2K\"", shown);
@@ -233,10 +232,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Assert.Equal(new[] { false, true, false }, new[] { cell.back_pokdeng.activeSelf, cell.back_kaokay.activeSelf, cell.back_holdem.activeSelf });
 
         Do("call Cell_OnePrivate_Room Click_JoinRoom");
-        shell.Wait(2);
-        shown = Show();
-        Assert.Contains("scene: Scene_Game_Syribex", shown);
-        Assert.Contains("Scene_Game_Syribex/nameLabel  \"NO." + id + "\"", shown);
+        Until(() => Show().Contains("Scene_Game_Syribex/nameLabel  \"NO." + id + "\""));
         Assert.Equal(4, Private(id).Members.Count);
     }
 
@@ -257,8 +253,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
 
         Assert.True(Scene_Game.Get().startGameButton.activeSelf);
         Do("call Scene_Game OnStartGame");
-        shell.Wait(1);
-        Assert.Contains("Scene_Game/centerLabelMessage  \"P00268\"", Show());
+        Until(() => Show().Contains("Scene_Game/centerLabelMessage  \"P00268\""));
         Assert.NotEqual(Room.State.WAITING, Private(101).Pokdeng.State);
     }
 
@@ -280,7 +275,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Do("set Popup_PrivateLounge_ManageRoom label_password_value.text 99");
         Do("set Popup_PrivateLounge_ManageRoom MinChip_popup.value 100,000");
         Do("call Popup_PrivateLounge_ManageRoom Click_Create_Game");
-        shell.Wait(1);
+        Until(() => Scene_Game.Get().pRoomInfo.title == "Friday");
         TPrivateRoom room = Private(101).T;
         Assert.Equal(new object[] { "Friday", "99", 100000L }, new object[] { room.title, room.password, room.entryMinMoney });
         TPrivateRoom mine = Scene_Game.Get().pRoomInfo;
@@ -296,16 +291,15 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Create("P00376", "");
         Do("call DropDown_GameMenu OpenMenu");
         Do("call DropDown_GameMenu Click_Invite");
-        shell.Wait(1);
         string row = "Popup_PrivateLounge_Invite(Clone)/list_LobbyPlayer/clist_view/cellPrefab(Clone)/";
-        Assert.Contains(row + "label_name  \"" + friendPlayer.@base.name + "\"", Show());
+        Until(() => Show().Contains(row + "label_name  \"" + friendPlayer.@base.name + "\""));
 
         Do("call Cell_GameInvite_Friend Click_Invitation");
         InvitePrivateRoomResult invitation = Got<InvitePrivateRoomResult>(Packet.Type.InvitePrivateRoomResult);
         Assert.Equal("PS0000", invitation.status);
         Assert.Equal(101, invitation.privateRoom.id);
         Assert.Equal(GameManager.Get().myPlayer.tplayer.@base.name, invitation.privateRoom.hostName);
-        Assert.Matches(System.Text.RegularExpressions.Regex.Escape(row) + "label_state  \"(30|29)\"", Show());
+        Until(() => System.Text.RegularExpressions.Regex.IsMatch(Show(), System.Text.RegularExpressions.Regex.Escape(row) + "label_state  \"(30|29)\""));
     }
 
     [Fact]
@@ -315,17 +309,13 @@ public class PrivateLoungeTests : HostTest, IDisposable
         FriendLogsIn();
         int id = FriendsRoom(Game.HOLDEM);
         friend.Send(Packet.Type.InvitePrivateRoom, new InvitePrivateRoom { id = id, playerID = GameManager.Get().myPlayer.id });
-        shell.Wait(1);
+        Until(() => System.Text.RegularExpressions.Regex.IsMatch(Show(), "Scene_Main/Popup_PrivateRoom_InviteCard/label_counter  \"(30|29)\""));
         string shown = Show();
         Assert.Contains("Scene_Main/Popup_PrivateRoom_InviteCard/label_title  \"P00971\"", shown);
         Assert.Contains("Scene_Main/Popup_PrivateRoom_InviteCard/label_hostName  \"" + friendPlayer.@base.name + "\"", shown);
-        Assert.Matches("Scene_Main/Popup_PrivateRoom_InviteCard/label_counter  \"(30|29)\"", shown);
 
         Do("call Popup_PrivateRoom_InviteCard JoinToPrivateRoom");
-        shell.Wait(2);
-        shown = Show();
-        Assert.Contains("scene: Scene_Game_Holdem", shown);
-        Assert.Contains("Scene_Game_Holdem/nameLabel  \"NO." + id + "\"", shown);
+        Until(() => Show().Contains("Scene_Game_Holdem/nameLabel  \"NO." + id + "\""));
         Assert.Contains(GameManager.Get().myPlayer.id, Private(id).Members);
     }
 
@@ -362,8 +352,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Do("call " + FriendsRow() + " Click_Chcked");
         Do("call Popup_PrivateRoom_InGame OnOK");
         Got<RoomStateChanged>(Packet.Type.UpdatedDecks, r => r.room.privateRoom.hostPlayer == friendPlayer.id);
-        shell.Wait(1);
-        Assert.Contains("scene: Scene_Private_Lounge", Show());
+        Until(() => UnityEngine.Application.loadedLevelName == "Scene_Private_Lounge");
         Assert.Equal(friendPlayer.id, Private(101).T.hostPlayer);
         Assert.DoesNotContain(GameManager.Get().myPlayer.id, Private(101).Members);
     }
@@ -388,8 +377,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
         Assert.Equal(GameManager.Get().myPlayer.id, Private(101).T.hostPlayer);
 
         Got<RoomStateChanged>(Packet.Type.UpdatedDecks, r => r.room.privateRoom.hostPlayer == friendPlayer.id, 20);
-        shell.Wait(1);
-        Assert.Contains("scene: Scene_Private_Lounge", Show());
+        Until(() => UnityEngine.Application.loadedLevelName == "Scene_Private_Lounge");
         Assert.DoesNotContain(GameManager.Get().myPlayer.id, Private(101).Members);
     }
 
@@ -411,8 +399,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
 
         // from the list: the locked row asks for the password
         Do("call Scene_Private_Lounge Click_Room_List POKDENG");
-        shell.Wait(1);
-        Assert.Contains("cellPrefab(Clone)/sprite_lock  \"icon_lock\"", Show());
+        Until(() => Show().Contains("cellPrefab(Clone)/sprite_lock  \"icon_lock\""));
         Do("call Cell_OnePrivate_Room Click_JoinRoom");
         shell.Wait(0.5f);
         Do("set Popup_PrivateRoom_InGame input_password.value 1111");
@@ -452,7 +439,7 @@ public class PrivateLoungeTests : HostTest, IDisposable
 
         // joining needs the room's entry minimum: the list's row, and the server for a join by number
         Do("call Scene_Private_Lounge Click_Room_List POKDENG");
-        shell.Wait(1);
+        Until(() => !Show().Contains("popup  Popup_Loading"));
         Do("call Cell_OnePrivate_Room Click_JoinRoom");
         shell.Wait(0.5f);
         Assert.Contains("Popup_PrivateRoom_Msg(Clone)/label_mainText  \"P00911\"", Show());
