@@ -10,6 +10,11 @@ using Xunit;
 // made in the server's state, or logged in by a second start of the client.
 public class FriendsTests : HostTest, IDisposable
 {
+    public FriendsTests()
+    {
+        ShortenPokdeng();
+    }
+
     void IDisposable.Dispose()
     {
         foreach (string setting in new[] { "FB_USER_ID", "FB_USER_NAME", "FB_FRIENDS", "FB_INVITABLE_FRIENDS" })
@@ -79,12 +84,12 @@ public class FriendsTests : HostTest, IDisposable
         Do("call Scene_Main OnClickPokdeng");
         shell.Wait(1);
         Do("call " + Row("Pokdeng 10000") + " QuickJoin");
-        shell.Wait(2);
+        Until(() => Scene_Game.Get() != null);
         lock (server.State)
         {
             ((PokdengTable)Me.Table).Join(other);
         }
-        shell.Wait(1);
+        Until(() => Scene_Game.Get().decks.Any(d => d.tplayer != null && d.tplayer.id == other.T.id), 3);
         Cell_Deck seat = Scene_Game.Get().decks.First(d => d.tplayer != null && d.tplayer.id == other.T.id);
         Do("call Cell_Deck#" + (Array.IndexOf(Scene_Game.Get().decks, seat) + 1) + " OnClick");
         shell.Wait(1);

@@ -11,6 +11,18 @@ public abstract class HostTest : IDisposable
     protected Server server;
     protected Shell shell = new Shell();
     string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
+    // the Pokdeng tables' times and the boss's start as the stand-in sets them, back after each test
+    static readonly double[] pokdengTimes = { PokdengTable.TurnTime, PokdengTable.DealTime, PokdengTable.StartTime, PokdengTable.OpenTime, PokdengTable.ResultTime, PDBossTable.BossStartTime };
+
+    // the Pokdeng and boss tables at a test's pace (the open as long as the client's: the dealer's cards, then each seat's)
+    protected static void ShortenPokdeng()
+    {
+        PokdengTable.TurnTime = 3;
+        PokdengTable.DealTime = 2;
+        PokdengTable.StartTime = 1;
+        PokdengTable.ResultTime = 3;
+        PDBossTable.BossStartTime = 3;
+    }
 
     protected void Start(Settings settings)
     {
@@ -126,5 +138,11 @@ public abstract class HostTest : IDisposable
         Facebook.Unity.FB.LogOut();
         server.Stop();
         File.Delete(prefs);
+        PokdengTable.TurnTime = pokdengTimes[0];
+        PokdengTable.DealTime = pokdengTimes[1];
+        PokdengTable.StartTime = pokdengTimes[2];
+        PokdengTable.OpenTime = pokdengTimes[3];
+        PokdengTable.ResultTime = pokdengTimes[4];
+        PDBossTable.BossStartTime = pokdengTimes[5];
     }
 }

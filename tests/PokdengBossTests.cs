@@ -8,6 +8,11 @@ using Xunit;
 // (join, start, bet, hit or stay and the pay, leaving), and the boss's look at the round's result.
 public class PokdengBossTests : HostTest
 {
+    public PokdengBossTests()
+    {
+        ShortenPokdeng();
+    }
+
     // no pok in the first two cards of any seat; when I hit, I and both stand-ins beat the boss
     const int PlayersWinOnHit = 42;
     // no pok; when I stay, I and both stand-ins beat the boss, and in the next round the boss beats us all
@@ -96,39 +101,30 @@ public class PokdengBossTests : HostTest
     }
 
     [Fact]
-    public void StartBeginsTheBettingBeforeTheBossWould()
+    public void StartBetAndHitAndTheRoundPaysTheHandsIntoTheWallet()
     {
         PD_Boss.Scene_Game scene = Join(PlayersWinOnHit);
-        shell.Wait(1);
+        // I start the betting before the boss would
         Assert.Equal(PDBossRoom.State.WAITING, scene.room.state);
         Do("call PD_Boss.Scene_Game OnStartGame");
         Until(() => scene.room.state == PDBossRoom.State.BET, 1);
         string shown = Show();
         Assert.Contains("Scene_Game_pdBoss/centerLabelMessage  \"P00268\"", shown);
         Assert.Contains("Scene_Game_pdBoss/betPanel/betButton  enabled", shown);
-    }
 
-    [Fact]
-    public void BetPutsMyChipsOnMySeat()
-    {
-        PD_Boss.Scene_Game scene = Bet(PlayersWinOnHit, "OnPlus20");
+        Do("call PD_Boss.Panel_Bet OnPlus20");
         shell.Wait(0.5f);
         // twice the minimum: two chips of 1K on my seat, and none on the boss's
-        string shown = Show();
+        shown = Show();
         Assert.Equal(2, shown.Split('\n').Count(l => l.Contains(Seat(scene.myDeck) + "cellBet/baseChipSprite(Clone)  \"chip_n1000\"")));
         Assert.DoesNotContain(Seat(scene.dealerDeck) + "cellBet/baseChipSprite", shown);
         Assert.Contains("Scene_Game_pdBoss/betPanel/betButton  disabled", shown);
         Assert.Equal(2000, Me.T.game.bet);
-    }
 
-    [Fact]
-    public void HitDrawsAThirdCardAndTheRoundPaysTheHandsIntoTheWallet()
-    {
-        PD_Boss.Scene_Game scene = Bet(PlayersWinOnHit, "OnPlus20");
         Until(() => scene.room.state == PDBossRoom.State.PLAYER_HIT_OR_STAY, 6);
         PD_Boss.Cell_Deck me = scene.myDeck;
         Until(() => me.cellCards.jokboLabel.text == me.HandsName, 3);
-        string shown = Show();
+        shown = Show();
         Assert.Contains("Scene_Game_pdBoss/hitStayPanel/hitButton  enabled", shown);
         AssertCardsShown(shown, me);
         Do("call PD_Boss.Panel_HitStay OnHit");

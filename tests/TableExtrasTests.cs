@@ -9,6 +9,11 @@ using Xunit;
 // gift's rules.
 public class TableExtrasTests : HostTest
 {
+    public TableExtrasTests()
+    {
+        ShortenPokdeng();
+    }
+
     GameServer.Player Me
     {
         get { return server.State.Players.Values.Single(); }
