@@ -83,15 +83,9 @@ public class PrivateLoungeTests : HostTest, IDisposable
 
     Friend friend;
     TPlayer friendPlayer;
-    readonly double[] pokdengTimes = { PokdengTable.TurnTime, PokdengTable.DealTime, PokdengTable.OpenTime, PokdengTable.ResultTime };
-
     void IDisposable.Dispose()
     {
         friend?.Dispose();
-        PokdengTable.TurnTime = pokdengTimes[0];
-        PokdengTable.DealTime = pokdengTimes[1];
-        PokdengTable.OpenTime = pokdengTimes[2];
-        PokdengTable.ResultTime = pokdengTimes[3];
         Dispose();
     }
 
