@@ -7,8 +7,7 @@ using UnityEngine;
 using Xunit;
 
 // Kaokay: join a channel from Scene_Lobby_Syribex, start, bet through a round against the stand-in
-// players, change a card, leave (or be sent off), the hand tip; then the seat's hand rules and the bet
-// panel's amounts.
+// players, change a card, leave (or be sent off), the hand tip; then the bet panel's amounts.
 public class KaokayTests : HostTest
 {
     public KaokayTests()
@@ -285,40 +284,6 @@ public class KaokayTests : HostTest
     }
 
     [Fact]
-    public void HandRulesNameTheBestOfTheThreeCards()
-    {
-        Join();
-        Syribex.Cell_Deck deck = Scene.decks[1];
-        // card ids: rank * 1000 + suit; 11 the ace, 12 to 14 the jack, queen and king
-        Func<int[], string> name = cards =>
-        {
-            deck.tplayer = new Bet9Player { game = new Bet9PlayerGame() };
-            deck.tplayer.game.decks.AddRange(cards);
-            return deck.HandsName;
-        };
-        Assert.Equal("P00127", name(new[] { 7001, 7002, 7003 }));
-        Assert.Equal("P00127", name(new[] { 13001, 13002, 13004 }));
-        Assert.Equal("P00128", name(new[] { 4002, 5002, 6002 }));
-        Assert.Equal("P00128", name(new[] { 12003, 13003, 14003 }));
-        Assert.Equal("P00130", name(new[] { 12001, 14002, 12004 }));
-        // jack, queen and king of two suits are three pictures and a straight
-        Assert.Equal("P00130", name(new[] { 12001, 13002, 14001 }));
-        Assert.True(deck.isStraight);
-        // the ace below the two and above the king, not both at once
-        Assert.Equal("P00129", name(new[] { 11001, 2002, 3003 }));
-        Assert.Equal("P00129", name(new[] { 13001, 14002, 11003 }));
-        Assert.Equal("3 P00112", name(new[] { 14001, 11002, 2003 }));
-        Assert.Equal("P00131", name(new[] { 2004, 9004, 11004 }));
-        // points: the ace 1, ten and pictures 0, modulo 10
-        Assert.Equal("1 P00112", name(new[] { 11001, 10002, 13003 }));
-        Assert.Equal("3 P00112", name(new[] { 9001, 7002, 7003 }));
-        Assert.Equal("0 P00112", name(new[] { 10001, 12002, 14003 }));
-        // two cards have no hand but their points
-        Assert.Equal("5 P00112", name(new[] { 2001, 3001 }));
-        Assert.False(deck.isFlush);
-    }
-
-    [Fact]
     public void BetPanelAmountsAndReservations()
     {
         Join();
@@ -417,5 +382,42 @@ public class KaokayTests : HostTest
         panel.OnRasie();
         Assert.False(panel.isEnable_raise);
         Assert.Equal(0, sent());
+    }
+}
+
+// Syribex.Cell_Deck's hand rules, which the hands tip and the seats' hand names show
+public class KaokayHandTests
+{
+    [Fact]
+    public void HandRulesNameTheBestOfTheThreeCards()
+    {
+        Syribex.Cell_Deck deck = (Syribex.Cell_Deck)Resources.Load("Cell_Deck", typeof(Syribex.Cell_Deck));
+        // card ids: rank * 1000 + suit; 11 the ace, 12 to 14 the jack, queen and king
+        Func<int[], string> name = cards =>
+        {
+            deck.tplayer = new Bet9Player { game = new Bet9PlayerGame() };
+            deck.tplayer.game.decks.AddRange(cards);
+            return deck.HandsName;
+        };
+        Assert.Equal("P00127", name(new[] { 7001, 7002, 7003 }));
+        Assert.Equal("P00127", name(new[] { 13001, 13002, 13004 }));
+        Assert.Equal("P00128", name(new[] { 4002, 5002, 6002 }));
+        Assert.Equal("P00128", name(new[] { 12003, 13003, 14003 }));
+        Assert.Equal("P00130", name(new[] { 12001, 14002, 12004 }));
+        // jack, queen and king of two suits are three pictures and a straight
+        Assert.Equal("P00130", name(new[] { 12001, 13002, 14001 }));
+        Assert.True(deck.isStraight);
+        // the ace below the two and above the king, not both at once
+        Assert.Equal("P00129", name(new[] { 11001, 2002, 3003 }));
+        Assert.Equal("P00129", name(new[] { 13001, 14002, 11003 }));
+        Assert.Equal("3 P00112", name(new[] { 14001, 11002, 2003 }));
+        Assert.Equal("P00131", name(new[] { 2004, 9004, 11004 }));
+        // points: the ace 1, ten and pictures 0, modulo 10
+        Assert.Equal("1 P00112", name(new[] { 11001, 10002, 13003 }));
+        Assert.Equal("3 P00112", name(new[] { 9001, 7002, 7003 }));
+        Assert.Equal("0 P00112", name(new[] { 10001, 12002, 14003 }));
+        // two cards have no hand but their points
+        Assert.Equal("5 P00112", name(new[] { 2001, 3001 }));
+        Assert.False(deck.isFlush);
     }
 }
