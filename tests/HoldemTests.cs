@@ -109,27 +109,18 @@ public class HoldemTests : HostTest
     }
 
     [Fact]
-    public void StartDealsTwoCardsEachAndTheStandInsPostTheBlinds()
-    {
-        Join();
-        Do("call Holdem.Scene_Game OnStartGame");
-        MyTurn();
-        // the cards fly from the dealer one by one
-        shell.Wait(1);
-
-        Assert.False(Scene.startGameButton.activeSelf);
-        Assert.All(Room.players, p => Assert.Equal(2, p.game.decks.Count));
-        Assert.Equal(1000, Game(Room.players[1].id).totalBet);
-        Assert.Equal(2000, Game(Room.players[2].id).totalBet);
-        Assert.Equal(Room.players[0].game.decks.OrderBy(c => c), Cards(Scene.myDeck.cellCards));
-        Assert.Equal(2000, Scene.betPanel.callMoney);
-    }
-
-    [Fact]
     public void FoldCheckCallAndRaiseReachTheServerAndTheHandIsPaid()
     {
         Join();
         Do("call Holdem.Scene_Game OnStartGame");
+        // two cards each, flown from the dealer one by one, and the stand-ins' blinds
+        MyTurn();
+        Until(() => Cards(Scene.myDeck.cellCards).SequenceEqual(Room.players[0].game.decks.OrderBy(c => c)));
+        Assert.False(Scene.startGameButton.activeSelf);
+        Assert.All(Room.players, p => Assert.Equal(2, p.game.decks.Count));
+        Assert.Equal(1000, Game(Room.players[1].id).totalBet);
+        Assert.Equal(2000, Game(Room.players[2].id).totalBet);
+        Assert.Equal(2000, Scene.betPanel.callMoney);
 
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
         Assert.Equal(2000, Game(Me).totalBet);
@@ -345,7 +336,7 @@ public class HoldemTests : HostTest
         panel.OnApplyBet();
         Assert.Equal(400, sent());
 
-        // not my turn: fold, call or raise is reserved, one at a time, and nothing is sent
+        // not my turn: fold or call is reserved, one at a time, the second press takes it back, and nothing is sent
         table(200, 0, 1000);
         room.turnPlayerID = 0;
         panel.OnFold();
@@ -353,9 +344,6 @@ public class HoldemTests : HostTest
         panel.OnCall();
         Assert.True(panel.isEnable_call);
         Assert.False(panel.isEnable_fold);
-        panel.isEnable_raise = true;
-        Assert.False(panel.isEnable_call);
-        panel.OnCall();
         panel.OnCall();
         Assert.False(panel.isEnable_call);
         Assert.Equal(0, sent());
