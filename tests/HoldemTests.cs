@@ -47,9 +47,9 @@ public class HoldemTests : HostTest
     {
         LoginGuest();
         Do("call Scene_Main OnClickHoldem");
-        shell.Wait(1);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem");
         Do("call Cell_OneChannel#4 QuickJoin");
-        shell.Wait(1);
+        Until(() => Scene != null && Scene.startGameButton.activeSelf);
     }
 
     // until the server and the client both give me the turn in a betting state
@@ -85,17 +85,16 @@ public class HoldemTests : HostTest
     {
         LoginGuest();
         Do("call Scene_Main OnClickHoldem");
-        shell.Wait(1);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem");
 
         // 1,000,000 is over the 100 channel's maximum
         Do("call Cell_OneChannel#3 QuickJoin");
-        shell.Wait(1);
+        Until(() => Show().Contains("popup  Popup_Alert_Channel_Join#1"));
         Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
-        Assert.Contains("popup  Popup_Alert_Channel_Join#1", Show());
         Assert.Empty(server.State.HoldemTables);
 
         Do("call Cell_OneChannel#4 QuickJoin");
-        shell.Wait(1);
+        Until(() => Scene != null && Scene.startGameButton.activeSelf);
         Assert.Equal("Scene_Game_Holdem", Application.loadedLevelName);
         Assert.Equal(3, Room.players.Count);
         Assert.Equal(Me, Room.dealerPlayerID);
@@ -105,7 +104,6 @@ public class HoldemTests : HostTest
         Assert.Contains("decks[0]/label_money  \"1M\"", shown);
         Assert.Contains("decks[1]/label_name  \"" + Room.players[1].@base.name + "\"", shown);
         Assert.Contains("decks[2]/label_name  \"" + Room.players[2].@base.name + "\"", shown);
-        Assert.True(Scene.startGameButton.activeSelf);
     }
 
     [Fact]
@@ -134,8 +132,8 @@ public class HoldemTests : HostTest
         Assert.Equal(5000, Game(Me).totalBet);
         Bet("call Holdem.Panel_Bet OnFold", HdBet.BetType.FOLD);
 
-        Until(() => Room.state == HoldemRoom.State.END_ROUND);
-        shell.Wait(1);
+        // every hand opened
+        Until(() => Room.state == HoldemRoom.State.END_ROUND && Scene.isShowDownDisplaied);
         string shown = Show();
         Assert.Equal(Room.communityDecks.OrderBy(c => c), Cards(Scene.CommCards));
         HdPlayer[] standIns = { Room.players[1], Room.players[2] };
@@ -194,11 +192,10 @@ public class HoldemTests : HostTest
     {
         Join();
         Do("call Holdem.Scene_Game OnBack");
-        shell.Wait(1);
+        Until(() => server.State.Players.Values.Single().HoldemTable == null, 1);
 
         Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
         Assert.Empty(server.State.HoldemTables);
-        Assert.Null(server.State.Players.Values.Single().HoldemTable);
     }
 
     [Fact]
@@ -209,17 +206,15 @@ public class HoldemTests : HostTest
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
         Do("call Holdem.DropDown_GameMenu Click_ExitGame");
         Do("call Popup_Alert_Default OnOK");
-        shell.Wait(0.5f);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem");
 
-        Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
         GameServer.Player me = server.State.Players.Values.Single();
         Assert.NotNull(me.HoldemTable);
         Until(() => Game(me.T.id).betType == HdBet.BetType.FOLD);
         Until(() => me.HoldemTable == null);
-        shell.Wait(0.5f);
+        Until(() => Show().Contains("Scene_Lobby_Holdem/walletLabel  \"998,000\""));
         Assert.Empty(server.State.HoldemTables);
         Assert.Equal(998000, me.T.@base.gameMoney);
-        Assert.Contains("Scene_Lobby_Holdem/walletLabel  \"998,000\"", Show());
     }
 
     [Fact]
@@ -236,21 +231,16 @@ public class HoldemTests : HostTest
         Bet("call Holdem.Panel_Bet OnFold", HdBet.BetType.FOLD);
 
         Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem", 20);
-        shell.Wait(0.5f);
+        Until(() => Show().Contains("Scene_Lobby_Holdem/walletLabel  \"500\""));
         Assert.Null(me.HoldemTable);
-        Assert.Contains("Scene_Lobby_Holdem/walletLabel  \"500\"", Show());
     }
 
     [Fact]
     public void TheTipMarksMyHandAndTheWinnersBigHandIsShownByName()
     {
+        Join();
         // this shuffle gives me four sevens on the river
-        LoginGuest();
         server.State.HoldemRandom = new System.Random(18);
-        Do("call Scene_Main OnClickHoldem");
-        shell.Wait(1);
-        Do("call Cell_OneChannel#4 QuickJoin");
-        shell.Wait(1);
         Do("call Holdem.Scene_Game OnStartGame");
         Do("call Holdem.Holdem_JokboTip OnClick");
         for (int round = 0; round < 4; round++)
@@ -267,8 +257,7 @@ public class HoldemTests : HostTest
         // what I won less my stake, which the client adds to my chips: the pot of 6,000 less my 2,000
         Until(() => Scene.myDeck.tplayer.game.gotMoney != 0);
         Assert.Equal(4000, Scene.myDeck.tplayer.game.gotMoney);
-        shell.Wait(2);
-        Assert.Contains("showCards/typingTxt/label_text  \"" + name + "\"", Show());
+        Until(() => Show().Contains("showCards/typingTxt/label_text  \"" + name + "\""));
         Assert.True(Room.players[0].game.gotMoney > 0);
     }
 

@@ -58,9 +58,9 @@ public class KaokayTests : HostTest
     {
         LoginGuest();
         Do("call Scene_Main OnClickKaokay");
-        shell.Wait(1);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Syribex");
         Do("call " + Row(1000) + " QuickJoin");
-        shell.Wait(1);
+        Until(() => Scene != null && Scene.startGameButton.activeSelf);
     }
 
     // until the server and the client both give me the turn in that betting state
@@ -110,17 +110,16 @@ public class KaokayTests : HostTest
     {
         LoginGuest();
         Do("call Scene_Main OnClickKaokay");
-        shell.Wait(1);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Syribex");
 
         // 1,000,000 is over the 100 channel's maximum
         Do("call " + Row(100) + " QuickJoin");
-        shell.Wait(1);
+        Until(() => Show().Contains("popup  Popup_Alert_Channel_Join#1"));
         Assert.Equal("Scene_Lobby_Syribex", Application.loadedLevelName);
-        Assert.Contains("popup  Popup_Alert_Channel_Join#1", Show());
         Assert.Empty(server.State.KaokayTables);
 
         Do("call " + Row(1000) + " QuickJoin");
-        shell.Wait(1);
+        Until(() => Scene != null && Scene.startGameButton.activeSelf);
         Assert.Equal("Scene_Game_Syribex", Application.loadedLevelName);
         Assert.Equal(3, Room.players.Count);
         Assert.Equal(Me, Room.dealerPlayerID);
@@ -130,7 +129,6 @@ public class KaokayTests : HostTest
         Assert.Contains("decks[0]/label_money  \"1M\"", shown);
         Assert.Contains("decks[1]/label_name  \"" + Room.players[1].@base.name + "\"", shown);
         Assert.Contains("decks[2]/label_name  \"" + Room.players[2].@base.name + "\"", shown);
-        Assert.True(Scene.startGameButton.activeSelf);
     }
 
     [Fact]
@@ -170,8 +168,7 @@ public class KaokayTests : HostTest
         Bet("call Syribex.Panel_Bet OnDirectRaise Half", Bet9Bet.BetType.RAISE, Bet9Room.State.SECOND_BET);
         Assert.Equal(5000, Game(Me).totalBet);
 
-        Until(() => Room.state == Bet9Room.State.END_ROUND, 15);
-        shell.Wait(1);
+        Until(() => Scene.room.state == Bet9Room.State.END_ROUND, 15);
         // every hand is shown; the best by the tip's rows takes the pot of 15,000, shared when tied
         List<Syribex.Cell_Deck> seats = Scene.decks.Take(3).ToList();
         Assert.All(seats, d => Assert.Equal(d.tplayer.game.decks.OrderBy(c => c), Cards(d.cellCards)));
@@ -207,8 +204,7 @@ public class KaokayTests : HostTest
         Assert.DoesNotContain(after[2], before);
         Until(() => Cards(Scene.myDeck.cellCards).SequenceEqual(after.OrderBy(c => c)));
         Assert.Equal(new[] { before[1] }, Cards(Scene.myDeck.cellCards.changed_card.transform));
-        shell.Wait(0.5f);
-        Assert.Contains("decks[0]/cellCards/jokboLabel  \"" + Scene.myDeck.HandsName + "\"", Show());
+        Until(() => Show().Contains("decks[0]/cellCards/jokboLabel  \"" + Scene.myDeck.HandsName + "\""));
 
         // the second bets: nothing owed, the call button checks
         Bet("call Syribex.Panel_Bet OnCall", Bet9Bet.BetType.CHECK, Bet9Room.State.SECOND_BET);
@@ -220,11 +216,10 @@ public class KaokayTests : HostTest
     {
         Join();
         Do("call Syribex.Scene_Game OnBack");
-        shell.Wait(1);
+        Until(() => server.State.Players.Values.Single().KaokayTable == null, 1);
 
         Assert.Equal("Scene_Lobby_Syribex", Application.loadedLevelName);
         Assert.Empty(server.State.KaokayTables);
-        Assert.Null(server.State.Players.Values.Single().KaokayTable);
     }
 
     [Fact]
@@ -235,17 +230,15 @@ public class KaokayTests : HostTest
         Bet("call Syribex.Panel_Bet OnCall", Bet9Bet.BetType.CALL, Bet9Room.State.BET);
         Do("call Syribex.DropDown_GameMenu Click_ExitGame");
         Do("call Popup_Alert_Default OnOK");
-        shell.Wait(0.5f);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Syribex");
 
-        Assert.Equal("Scene_Lobby_Syribex", Application.loadedLevelName);
         GameServer.Player me = server.State.Players.Values.Single();
         Assert.NotNull(me.KaokayTable);
         Until(() => Game(me.T.id).betType == Bet9Bet.BetType.FOLD, 15);
         Until(() => me.KaokayTable == null, 10);
-        shell.Wait(0.5f);
+        Until(() => Show().Contains("Scene_Lobby_Syribex/walletLabel  \"998,000\""));
         Assert.Empty(server.State.KaokayTables);
         Assert.Equal(998000, me.T.@base.gameMoney);
-        Assert.Contains("Scene_Lobby_Syribex/walletLabel  \"998,000\"", Show());
     }
 
     [Fact]
@@ -263,9 +256,8 @@ public class KaokayTests : HostTest
         Bet("call Syribex.Panel_Bet OnFold", Bet9Bet.BetType.FOLD, Bet9Room.State.SECOND_BET);
 
         Until(() => Application.loadedLevelName == "Scene_Lobby_Syribex", 15);
-        shell.Wait(0.5f);
+        Until(() => Show().Contains("Scene_Lobby_Syribex/walletLabel  \"500\""));
         Assert.Null(me.KaokayTable);
-        Assert.Contains("Scene_Lobby_Syribex/walletLabel  \"500\"", Show());
     }
 
     [Fact]
