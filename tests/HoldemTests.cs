@@ -122,8 +122,9 @@ public class HoldemTests : HostTest
 
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
         Assert.Equal(2000, Game(Me).totalBet);
-        // the flop: no other hand's name shows, and nothing to call
+        // the flop: my hand's name shows, no other, and nothing to call
         MyTurn();
+        Until(() => Show().Contains("decks[0]/cellCards/jokboLabel"));
         Assert.Single(Show().Split('\n'), l => l.Contains("/cellCards/jokboLabel"));
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CHECK);
         Assert.Equal(2000, Game(Me).totalBet);
@@ -247,11 +248,12 @@ public class HoldemTests : HostTest
         {
             Bet("call Holdem.Panel_Bet OnCall", round == 0 ? HdBet.BetType.CALL : HdBet.BetType.CHECK);
         }
-        shell.Wait(0.5f);
         string name = Game(Me).jokboName;
         Assert.Equal("PS0209", name);
-        List<Cell_HandsName> marked = UnityEngine.Object.FindObjectsOfType<Cell_HandsName>().Where(h => h.name.color == Color.yellow).ToList();
-        Assert.Equal(name, marked.Single().name.text);
+        // the tip marks it once the river's card has landed, and only it
+        Func<List<Cell_HandsName>> marked = () => UnityEngine.Object.FindObjectsOfType<Cell_HandsName>().Where(h => h.name.color == Color.yellow).ToList();
+        Until(() => marked().Any(h => h.name.text == name));
+        Assert.Single(marked());
 
         Until(() => Room.state == HoldemRoom.State.END_ROUND);
         // what I won less my stake, which the client adds to my chips: the pot of 6,000 less my 2,000
