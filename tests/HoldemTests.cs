@@ -12,10 +12,10 @@ public class HoldemTests : HostTest
 {
     public HoldemTests()
     {
-        HoldemTable.DealTime = 1;
-        HoldemTable.ThinkTime = 0.4;
+        HoldemTable.DealTime = 0.5;
+        HoldemTable.ThinkTime = 0.2;
         HoldemTable.StreetTime = 0.6;
-        HoldemTable.OpenTime = 1;
+        HoldemTable.OpenTime = 0.5;
         HoldemTable.ResultTime = 3;
     }
 
@@ -168,6 +168,8 @@ public class HoldemTests : HostTest
     [Fact]
     public void AReservedCallOrFoldIsSentOnMyTurnAndTheNextCardsClearIt()
     {
+        // time to reserve while the stand-ins bet
+        HoldemTable.ThinkTime = 0.4;
         Join();
         Do("call Holdem.Scene_Game OnStartGame");
         Until(() => Scene.room.state == HoldemRoom.State.BET_PRE_FLOP);

@@ -12,10 +12,11 @@ public class KaokayTests : HostTest
 {
     public KaokayTests()
     {
-        KaokayTable.ThinkTime = 0.4;
-        KaokayTable.ExchangeTime = 2;
+        KaokayTable.DealTime = 1.9;
+        KaokayTable.ThinkTime = 0.2;
+        KaokayTable.ExchangeTime = 1;
         KaokayTable.OpenTime = 1;
-        KaokayTable.ResultTime = 3;
+        KaokayTable.ResultTime = 1.5;
     }
 
     Syribex.Scene_Game Scene
