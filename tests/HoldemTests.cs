@@ -252,10 +252,8 @@ public class HoldemTests : HostTest
         }
         string name = Game(Me).jokboName;
         Assert.Equal("PS0209", name);
-        // the tip marks it once the river's card has landed, and only it
-        Func<List<Cell_HandsName>> marked = () => UnityEngine.Object.FindObjectsOfType<Cell_HandsName>().Where(h => h.name.color == Color.yellow).ToList();
-        Until(() => marked().Any(h => h.name.text == name));
-        Assert.Single(marked());
+        // the tip marks it, and only it, once the river's card has landed
+        Until(() => UnityEngine.Object.FindObjectsOfType<Cell_HandsName>().Where(h => h.name.color == Color.yellow).Select(h => h.name.text).SequenceEqual(new[] { name }));
 
         Until(() => Room.state == HoldemRoom.State.END_ROUND);
         // what I won less my stake, which the client adds to my chips: the pot of 6,000 less my 2,000
