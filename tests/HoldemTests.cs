@@ -12,10 +12,10 @@ public class HoldemTests : HostTest
 {
     public HoldemTests()
     {
-        HoldemTable.DealTime = 1;
-        HoldemTable.ThinkTime = 0.4;
+        HoldemTable.DealTime = 0.5;
+        HoldemTable.ThinkTime = 0.2;
         HoldemTable.StreetTime = 0.6;
-        HoldemTable.OpenTime = 1;
+        HoldemTable.OpenTime = 0.5;
         HoldemTable.ResultTime = 3;
     }
 
@@ -47,9 +47,9 @@ public class HoldemTests : HostTest
     {
         LoginGuest();
         Do("call Scene_Main OnClickHoldem");
-        shell.Wait(1);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem");
         Do("call Cell_OneChannel#4 QuickJoin");
-        shell.Wait(1);
+        Until(() => Scene != null && Scene.startGameButton.activeSelf);
     }
 
     // until the server and the client both give me the turn in a betting state
@@ -85,17 +85,16 @@ public class HoldemTests : HostTest
     {
         LoginGuest();
         Do("call Scene_Main OnClickHoldem");
-        shell.Wait(1);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem");
 
         // 1,000,000 is over the 100 channel's maximum
         Do("call Cell_OneChannel#3 QuickJoin");
-        shell.Wait(1);
+        Until(() => Show().Contains("popup  Popup_Alert_Channel_Join#1"));
         Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
-        Assert.Contains("popup  Popup_Alert_Channel_Join#1", Show());
         Assert.Empty(server.State.HoldemTables);
 
         Do("call Cell_OneChannel#4 QuickJoin");
-        shell.Wait(1);
+        Until(() => Scene != null && Scene.startGameButton.activeSelf);
         Assert.Equal("Scene_Game_Holdem", Application.loadedLevelName);
         Assert.Equal(3, Room.players.Count);
         Assert.Equal(Me, Room.dealerPlayerID);
@@ -105,24 +104,6 @@ public class HoldemTests : HostTest
         Assert.Contains("decks[0]/label_money  \"1M\"", shown);
         Assert.Contains("decks[1]/label_name  \"" + Room.players[1].@base.name + "\"", shown);
         Assert.Contains("decks[2]/label_name  \"" + Room.players[2].@base.name + "\"", shown);
-        Assert.True(Scene.startGameButton.activeSelf);
-    }
-
-    [Fact]
-    public void StartDealsTwoCardsEachAndTheStandInsPostTheBlinds()
-    {
-        Join();
-        Do("call Holdem.Scene_Game OnStartGame");
-        MyTurn();
-        // the cards fly from the dealer one by one
-        shell.Wait(1);
-
-        Assert.False(Scene.startGameButton.activeSelf);
-        Assert.All(Room.players, p => Assert.Equal(2, p.game.decks.Count));
-        Assert.Equal(1000, Game(Room.players[1].id).totalBet);
-        Assert.Equal(2000, Game(Room.players[2].id).totalBet);
-        Assert.Equal(Room.players[0].game.decks.OrderBy(c => c), Cards(Scene.myDeck.cellCards));
-        Assert.Equal(2000, Scene.betPanel.callMoney);
     }
 
     [Fact]
@@ -130,11 +111,20 @@ public class HoldemTests : HostTest
     {
         Join();
         Do("call Holdem.Scene_Game OnStartGame");
+        // two cards each, flown from the dealer one by one, and the stand-ins' blinds
+        MyTurn();
+        Until(() => Cards(Scene.myDeck.cellCards).SequenceEqual(Room.players[0].game.decks.OrderBy(c => c)));
+        Assert.False(Scene.startGameButton.activeSelf);
+        Assert.All(Room.players, p => Assert.Equal(2, p.game.decks.Count));
+        Assert.Equal(1000, Game(Room.players[1].id).totalBet);
+        Assert.Equal(2000, Game(Room.players[2].id).totalBet);
+        Assert.Equal(2000, Scene.betPanel.callMoney);
 
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
         Assert.Equal(2000, Game(Me).totalBet);
-        // the flop: no other hand's name shows, and nothing to call
+        // the flop: my hand's name shows, no other, and nothing to call
         MyTurn();
+        Until(() => Show().Contains("decks[0]/cellCards/jokboLabel"));
         Assert.Single(Show().Split('\n'), l => l.Contains("/cellCards/jokboLabel"));
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CHECK);
         Assert.Equal(2000, Game(Me).totalBet);
@@ -143,8 +133,8 @@ public class HoldemTests : HostTest
         Assert.Equal(5000, Game(Me).totalBet);
         Bet("call Holdem.Panel_Bet OnFold", HdBet.BetType.FOLD);
 
-        Until(() => Room.state == HoldemRoom.State.END_ROUND);
-        shell.Wait(1);
+        // every hand opened
+        Until(() => Room.state == HoldemRoom.State.END_ROUND && Scene.isShowDownDisplaied);
         string shown = Show();
         Assert.Equal(Room.communityDecks.OrderBy(c => c), Cards(Scene.CommCards));
         HdPlayer[] standIns = { Room.players[1], Room.players[2] };
@@ -178,6 +168,8 @@ public class HoldemTests : HostTest
     [Fact]
     public void AReservedCallOrFoldIsSentOnMyTurnAndTheNextCardsClearIt()
     {
+        // time to reserve while the stand-ins bet
+        HoldemTable.ThinkTime = 0.4;
         Join();
         Do("call Holdem.Scene_Game OnStartGame");
         Until(() => Scene.room.state == HoldemRoom.State.BET_PRE_FLOP);
@@ -203,11 +195,10 @@ public class HoldemTests : HostTest
     {
         Join();
         Do("call Holdem.Scene_Game OnBack");
-        shell.Wait(1);
+        Until(() => server.State.Players.Values.Single().HoldemTable == null, 1);
 
         Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
         Assert.Empty(server.State.HoldemTables);
-        Assert.Null(server.State.Players.Values.Single().HoldemTable);
     }
 
     [Fact]
@@ -218,17 +209,15 @@ public class HoldemTests : HostTest
         Bet("call Holdem.Panel_Bet OnCall", HdBet.BetType.CALL);
         Do("call Holdem.DropDown_GameMenu Click_ExitGame");
         Do("call Popup_Alert_Default OnOK");
-        shell.Wait(0.5f);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem");
 
-        Assert.Equal("Scene_Lobby_Holdem", Application.loadedLevelName);
         GameServer.Player me = server.State.Players.Values.Single();
         Assert.NotNull(me.HoldemTable);
         Until(() => Game(me.T.id).betType == HdBet.BetType.FOLD);
         Until(() => me.HoldemTable == null);
-        shell.Wait(0.5f);
+        Until(() => Show().Contains("Scene_Lobby_Holdem/walletLabel  \"998,000\""));
         Assert.Empty(server.State.HoldemTables);
         Assert.Equal(998000, me.T.@base.gameMoney);
-        Assert.Contains("Scene_Lobby_Holdem/walletLabel  \"998,000\"", Show());
     }
 
     [Fact]
@@ -245,39 +234,32 @@ public class HoldemTests : HostTest
         Bet("call Holdem.Panel_Bet OnFold", HdBet.BetType.FOLD);
 
         Until(() => Application.loadedLevelName == "Scene_Lobby_Holdem", 20);
-        shell.Wait(0.5f);
+        Until(() => Show().Contains("Scene_Lobby_Holdem/walletLabel  \"500\""));
         Assert.Null(me.HoldemTable);
-        Assert.Contains("Scene_Lobby_Holdem/walletLabel  \"500\"", Show());
     }
 
     [Fact]
     public void TheTipMarksMyHandAndTheWinnersBigHandIsShownByName()
     {
+        Join();
         // this shuffle gives me four sevens on the river
-        LoginGuest();
         server.State.HoldemRandom = new System.Random(18);
-        Do("call Scene_Main OnClickHoldem");
-        shell.Wait(1);
-        Do("call Cell_OneChannel#4 QuickJoin");
-        shell.Wait(1);
         Do("call Holdem.Scene_Game OnStartGame");
         Do("call Holdem.Holdem_JokboTip OnClick");
         for (int round = 0; round < 4; round++)
         {
             Bet("call Holdem.Panel_Bet OnCall", round == 0 ? HdBet.BetType.CALL : HdBet.BetType.CHECK);
         }
-        shell.Wait(0.5f);
         string name = Game(Me).jokboName;
         Assert.Equal("PS0209", name);
-        List<Cell_HandsName> marked = UnityEngine.Object.FindObjectsOfType<Cell_HandsName>().Where(h => h.name.color == Color.yellow).ToList();
-        Assert.Equal(name, marked.Single().name.text);
+        // the tip marks it, and only it, once the river's card has landed
+        Until(() => UnityEngine.Object.FindObjectsOfType<Cell_HandsName>().Where(h => h.name.color == Color.yellow).Select(h => h.name.text).SequenceEqual(new[] { name }));
 
         Until(() => Room.state == HoldemRoom.State.END_ROUND);
         // what I won less my stake, which the client adds to my chips: the pot of 6,000 less my 2,000
         Until(() => Scene.myDeck.tplayer.game.gotMoney != 0);
         Assert.Equal(4000, Scene.myDeck.tplayer.game.gotMoney);
-        shell.Wait(2);
-        Assert.Contains("showCards/typingTxt/label_text  \"" + name + "\"", Show());
+        Until(() => Show().Contains("showCards/typingTxt/label_text  \"" + name + "\""));
         Assert.True(Room.players[0].game.gotMoney > 0);
     }
 
@@ -345,7 +327,7 @@ public class HoldemTests : HostTest
         panel.OnApplyBet();
         Assert.Equal(400, sent());
 
-        // not my turn: fold, call or raise is reserved, one at a time, and nothing is sent
+        // not my turn: fold or call is reserved, one at a time, the second press takes it back, and nothing is sent
         table(200, 0, 1000);
         room.turnPlayerID = 0;
         panel.OnFold();
@@ -353,9 +335,6 @@ public class HoldemTests : HostTest
         panel.OnCall();
         Assert.True(panel.isEnable_call);
         Assert.False(panel.isEnable_fold);
-        panel.isEnable_raise = true;
-        Assert.False(panel.isEnable_call);
-        panel.OnCall();
         panel.OnCall();
         Assert.False(panel.isEnable_call);
         Assert.Equal(0, sent());

@@ -7,16 +7,16 @@ using UnityEngine;
 using Xunit;
 
 // Kaokay: join a channel from Scene_Lobby_Syribex, start, bet through a round against the stand-in
-// players, change a card, leave (or be sent off), the hand tip; then the seat's hand rules and the bet
-// panel's amounts.
+// players, change a card, leave (or be sent off), the hand tip; then the bet panel's amounts.
 public class KaokayTests : HostTest
 {
     public KaokayTests()
     {
-        KaokayTable.ThinkTime = 0.4;
-        KaokayTable.ExchangeTime = 2;
+        KaokayTable.DealTime = 1.9;
+        KaokayTable.ThinkTime = 0.2;
+        KaokayTable.ExchangeTime = 1;
         KaokayTable.OpenTime = 1;
-        KaokayTable.ResultTime = 3;
+        KaokayTable.ResultTime = 1.5;
     }
 
     Syribex.Scene_Game Scene
@@ -59,9 +59,9 @@ public class KaokayTests : HostTest
     {
         LoginGuest();
         Do("call Scene_Main OnClickKaokay");
-        shell.Wait(1);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Syribex");
         Do("call " + Row(1000) + " QuickJoin");
-        shell.Wait(1);
+        Until(() => Scene != null && Scene.startGameButton.activeSelf);
     }
 
     // until the server and the client both give me the turn in that betting state
@@ -111,17 +111,16 @@ public class KaokayTests : HostTest
     {
         LoginGuest();
         Do("call Scene_Main OnClickKaokay");
-        shell.Wait(1);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Syribex");
 
         // 1,000,000 is over the 100 channel's maximum
         Do("call " + Row(100) + " QuickJoin");
-        shell.Wait(1);
+        Until(() => Show().Contains("popup  Popup_Alert_Channel_Join#1"));
         Assert.Equal("Scene_Lobby_Syribex", Application.loadedLevelName);
-        Assert.Contains("popup  Popup_Alert_Channel_Join#1", Show());
         Assert.Empty(server.State.KaokayTables);
 
         Do("call " + Row(1000) + " QuickJoin");
-        shell.Wait(1);
+        Until(() => Scene != null && Scene.startGameButton.activeSelf);
         Assert.Equal("Scene_Game_Syribex", Application.loadedLevelName);
         Assert.Equal(3, Room.players.Count);
         Assert.Equal(Me, Room.dealerPlayerID);
@@ -131,7 +130,6 @@ public class KaokayTests : HostTest
         Assert.Contains("decks[0]/label_money  \"1M\"", shown);
         Assert.Contains("decks[1]/label_name  \"" + Room.players[1].@base.name + "\"", shown);
         Assert.Contains("decks[2]/label_name  \"" + Room.players[2].@base.name + "\"", shown);
-        Assert.True(Scene.startGameButton.activeSelf);
     }
 
     [Fact]
@@ -171,8 +169,7 @@ public class KaokayTests : HostTest
         Bet("call Syribex.Panel_Bet OnDirectRaise Half", Bet9Bet.BetType.RAISE, Bet9Room.State.SECOND_BET);
         Assert.Equal(5000, Game(Me).totalBet);
 
-        Until(() => Room.state == Bet9Room.State.END_ROUND, 15);
-        shell.Wait(1);
+        Until(() => Scene.room.state == Bet9Room.State.END_ROUND, 15);
         // every hand is shown; the best by the tip's rows takes the pot of 15,000, shared when tied
         List<Syribex.Cell_Deck> seats = Scene.decks.Take(3).ToList();
         Assert.All(seats, d => Assert.Equal(d.tplayer.game.decks.OrderBy(c => c), Cards(d.cellCards)));
@@ -208,8 +205,7 @@ public class KaokayTests : HostTest
         Assert.DoesNotContain(after[2], before);
         Until(() => Cards(Scene.myDeck.cellCards).SequenceEqual(after.OrderBy(c => c)));
         Assert.Equal(new[] { before[1] }, Cards(Scene.myDeck.cellCards.changed_card.transform));
-        shell.Wait(0.5f);
-        Assert.Contains("decks[0]/cellCards/jokboLabel  \"" + Scene.myDeck.HandsName + "\"", Show());
+        Until(() => Show().Contains("decks[0]/cellCards/jokboLabel  \"" + Scene.myDeck.HandsName + "\""));
 
         // the second bets: nothing owed, the call button checks
         Bet("call Syribex.Panel_Bet OnCall", Bet9Bet.BetType.CHECK, Bet9Room.State.SECOND_BET);
@@ -221,11 +217,10 @@ public class KaokayTests : HostTest
     {
         Join();
         Do("call Syribex.Scene_Game OnBack");
-        shell.Wait(1);
+        Until(() => server.State.Players.Values.Single().KaokayTable == null, 1);
 
         Assert.Equal("Scene_Lobby_Syribex", Application.loadedLevelName);
         Assert.Empty(server.State.KaokayTables);
-        Assert.Null(server.State.Players.Values.Single().KaokayTable);
     }
 
     [Fact]
@@ -236,17 +231,15 @@ public class KaokayTests : HostTest
         Bet("call Syribex.Panel_Bet OnCall", Bet9Bet.BetType.CALL, Bet9Room.State.BET);
         Do("call Syribex.DropDown_GameMenu Click_ExitGame");
         Do("call Popup_Alert_Default OnOK");
-        shell.Wait(0.5f);
+        Until(() => Application.loadedLevelName == "Scene_Lobby_Syribex");
 
-        Assert.Equal("Scene_Lobby_Syribex", Application.loadedLevelName);
         GameServer.Player me = server.State.Players.Values.Single();
         Assert.NotNull(me.KaokayTable);
         Until(() => Game(me.T.id).betType == Bet9Bet.BetType.FOLD, 15);
         Until(() => me.KaokayTable == null, 10);
-        shell.Wait(0.5f);
+        Until(() => Show().Contains("Scene_Lobby_Syribex/walletLabel  \"998,000\""));
         Assert.Empty(server.State.KaokayTables);
         Assert.Equal(998000, me.T.@base.gameMoney);
-        Assert.Contains("Scene_Lobby_Syribex/walletLabel  \"998,000\"", Show());
     }
 
     [Fact]
@@ -264,9 +257,8 @@ public class KaokayTests : HostTest
         Bet("call Syribex.Panel_Bet OnFold", Bet9Bet.BetType.FOLD, Bet9Room.State.SECOND_BET);
 
         Until(() => Application.loadedLevelName == "Scene_Lobby_Syribex", 15);
-        shell.Wait(0.5f);
+        Until(() => Show().Contains("Scene_Lobby_Syribex/walletLabel  \"500\""));
         Assert.Null(me.KaokayTable);
-        Assert.Contains("Scene_Lobby_Syribex/walletLabel  \"500\"", Show());
     }
 
     [Fact]
@@ -282,40 +274,6 @@ public class KaokayTests : HostTest
         List<Cell_HandsName> marked = UnityEngine.Object.FindObjectsOfType<Cell_HandsName>().Where(h => h.name.color == Color.yellow).ToList();
         Assert.Equal("P00128", marked.Single().name.text);
         Assert.Equal("P00128", Scene.myDeck.HandsName);
-    }
-
-    [Fact]
-    public void HandRulesNameTheBestOfTheThreeCards()
-    {
-        Join();
-        Syribex.Cell_Deck deck = Scene.decks[1];
-        // card ids: rank * 1000 + suit; 11 the ace, 12 to 14 the jack, queen and king
-        Func<int[], string> name = cards =>
-        {
-            deck.tplayer = new Bet9Player { game = new Bet9PlayerGame() };
-            deck.tplayer.game.decks.AddRange(cards);
-            return deck.HandsName;
-        };
-        Assert.Equal("P00127", name(new[] { 7001, 7002, 7003 }));
-        Assert.Equal("P00127", name(new[] { 13001, 13002, 13004 }));
-        Assert.Equal("P00128", name(new[] { 4002, 5002, 6002 }));
-        Assert.Equal("P00128", name(new[] { 12003, 13003, 14003 }));
-        Assert.Equal("P00130", name(new[] { 12001, 14002, 12004 }));
-        // jack, queen and king of two suits are three pictures and a straight
-        Assert.Equal("P00130", name(new[] { 12001, 13002, 14001 }));
-        Assert.True(deck.isStraight);
-        // the ace below the two and above the king, not both at once
-        Assert.Equal("P00129", name(new[] { 11001, 2002, 3003 }));
-        Assert.Equal("P00129", name(new[] { 13001, 14002, 11003 }));
-        Assert.Equal("3 P00112", name(new[] { 14001, 11002, 2003 }));
-        Assert.Equal("P00131", name(new[] { 2004, 9004, 11004 }));
-        // points: the ace 1, ten and pictures 0, modulo 10
-        Assert.Equal("1 P00112", name(new[] { 11001, 10002, 13003 }));
-        Assert.Equal("3 P00112", name(new[] { 9001, 7002, 7003 }));
-        Assert.Equal("0 P00112", name(new[] { 10001, 12002, 14003 }));
-        // two cards have no hand but their points
-        Assert.Equal("5 P00112", name(new[] { 2001, 3001 }));
-        Assert.False(deck.isFlush);
     }
 
     [Fact]
@@ -417,5 +375,42 @@ public class KaokayTests : HostTest
         panel.OnRasie();
         Assert.False(panel.isEnable_raise);
         Assert.Equal(0, sent());
+    }
+}
+
+// Syribex.Cell_Deck's hand rules, which the hands tip and the seats' hand names show
+public class KaokayHandTests
+{
+    [Fact]
+    public void HandRulesNameTheBestOfTheThreeCards()
+    {
+        Syribex.Cell_Deck deck = (Syribex.Cell_Deck)Resources.Load("Cell_Deck", typeof(Syribex.Cell_Deck));
+        // card ids: rank * 1000 + suit; 11 the ace, 12 to 14 the jack, queen and king
+        Func<int[], string> name = cards =>
+        {
+            deck.tplayer = new Bet9Player { game = new Bet9PlayerGame() };
+            deck.tplayer.game.decks.AddRange(cards);
+            return deck.HandsName;
+        };
+        Assert.Equal("P00127", name(new[] { 7001, 7002, 7003 }));
+        Assert.Equal("P00127", name(new[] { 13001, 13002, 13004 }));
+        Assert.Equal("P00128", name(new[] { 4002, 5002, 6002 }));
+        Assert.Equal("P00128", name(new[] { 12003, 13003, 14003 }));
+        Assert.Equal("P00130", name(new[] { 12001, 14002, 12004 }));
+        // jack, queen and king of two suits are three pictures and a straight
+        Assert.Equal("P00130", name(new[] { 12001, 13002, 14001 }));
+        Assert.True(deck.isStraight);
+        // the ace below the two and above the king, not both at once
+        Assert.Equal("P00129", name(new[] { 11001, 2002, 3003 }));
+        Assert.Equal("P00129", name(new[] { 13001, 14002, 11003 }));
+        Assert.Equal("3 P00112", name(new[] { 14001, 11002, 2003 }));
+        Assert.Equal("P00131", name(new[] { 2004, 9004, 11004 }));
+        // points: the ace 1, ten and pictures 0, modulo 10
+        Assert.Equal("1 P00112", name(new[] { 11001, 10002, 13003 }));
+        Assert.Equal("3 P00112", name(new[] { 9001, 7002, 7003 }));
+        Assert.Equal("0 P00112", name(new[] { 10001, 12002, 14003 }));
+        // two cards have no hand but their points
+        Assert.Equal("5 P00112", name(new[] { 2001, 3001 }));
+        Assert.False(deck.isFlush);
     }
 }
