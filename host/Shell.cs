@@ -162,6 +162,9 @@ namespace Host
             return true;
         }
 
+        // how many times faster than the clock the frames go (the server's steps as much)
+        public float Speed = 1;
+
         // frames for that much game time, at the pace of the clock so that socket replies come meanwhile
         public void Wait(float seconds)
         {
@@ -170,7 +173,7 @@ namespace Host
             for (int i = 1; i <= frames; i++)
             {
                 Player.Frame(Step);
-                int ahead = (int)(i * Step * 1000) - (int)clock.ElapsedMilliseconds;
+                int ahead = (int)(i * Step * 1000 / Speed) - (int)clock.ElapsedMilliseconds;
                 if (ahead > 0)
                 {
                     Thread.Sleep(ahead);

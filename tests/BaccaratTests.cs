@@ -13,16 +13,6 @@ public class BaccaratTests : HostTest
     private BacTable table;
     private GameServer.Player me;
 
-    public BaccaratTests()
-    {
-        BacTable.ShuffleTime = BacTable.ReadyTime = BacTable.ClosedTime = 0.5;
-        BacTable.BurnTime = 1;
-        BacTable.DealTime = 7;
-        BacTable.ThirdTime = 3.5;
-        BacTable.ResultTime = 6.5;
-        BacTable.FinishTime = 1;
-    }
-
     private Baccara.Scene_Game scene
     {
         get { return Baccara.Scene_Game.Get(); }
@@ -101,7 +91,7 @@ public class BaccaratTests : HostTest
     }
 
     [Fact]
-    public void BetOnBankerIsPaidByTheRound()
+    public void BetOnBankerIsPaidByTheRoundAndTheScoreBoardShowsIt()
     {
         LoginToLobby();
         JoinTable();
@@ -125,9 +115,36 @@ public class BaccaratTests : HostTest
         Assert.Equal(expected, Money);
         Assert.Equal(banker > player ? BetType.BANKER : banker == player ? BetType.TIE : BetType.PLAYER, scene.room.troom.winBetTypes[0]);
 
+        // the score board of the shoe's first round
+        int score = scene.room.troom.scoreBoards.Single().score;
+        Assert.Equal("", Do("call Baccara.Scene_Game ShowScoreBoard"));
+        Baccara.Baccara_Score_Card board = scene.scoreBoard;
+        Until(() => board.transform.localPosition == Vector3.zero);
+        string shown = Show();
+        Assert.Contains("scoreBoard/label_round  \"1\"", shown);
+        Assert.Contains("scoreBoard/label_banker  \"" + (score / 100 == 2 ? 1 : 0) + "\"", shown);
+        string side = score / 100 == 1 ? "player" : score / 100 == 2 ? "banker" : "tie";
+        Assert.StartsWith("beadroad_" + side, board.obj_beadRoad.GetComponentsInChildren<UISprite>().Single().spriteName);
+        // a tie opens no cell of the big road in the shoe's first round
+        string cell = Cell(board.obj_bigRoad, 0, 0);
+        if (score / 100 == 3)
+        {
+            Assert.Equal("", cell);
+        }
+        else
+        {
+            Assert.StartsWith(score / 100 == 1 ? "bigroad_play" : "bigroad_banker", cell);
+        }
+
+        Do("call Baccara.Baccara_Score_Card ChangeSymbol");
+        shell.Wait(0.1f);
+        Assert.Contains("Chinese", board.obj_beadRoad.GetComponentsInChildren<UISprite>().Single().spriteName);
+        Do("call Baccara.Baccara_Score_Card ClickClose");
+        Until(() => board.transform.localPosition.y == 700);
+
         // the wallet counts to the new money after the result's show
         Until(() => Show().Contains("myDeck/label_money  \"" + Utility.CommaNumber(expected) + "\""));
-        string shown = Show();
+        shown = Show();
         Assert.Contains("label_round  \"1\"", shown);
         Assert.Contains("label_bankerWin  \"" + (banker > player ? 1 : 0) + "\"", shown);
     }
@@ -179,40 +196,6 @@ public class BaccaratTests : HostTest
         string shown = Show();
         Assert.Contains("Popup_Profile(Clone)/moneyLabel  \"" + Utility.CommaNumber(before - 2000) + "\"", shown);
         Assert.Contains("Popup_Profile(Clone)/maxGotMoneyLabel  \"0 chips\"", shown);
-    }
-
-    [Fact]
-    public void ScoreBoardShowsTheRoundsOfTheShoe()
-    {
-        LoginToLobby();
-        JoinTable();
-        WaitForState(BacTable.Result);
-        int score = scene.room.troom.scoreBoards.Single().score;
-
-        Assert.Equal("", Do("call Baccara.Scene_Game ShowScoreBoard"));
-        Baccara.Baccara_Score_Card board = scene.scoreBoard;
-        Until(() => board.transform.localPosition == Vector3.zero);
-        string shown = Show();
-        Assert.Contains("scoreBoard/label_round  \"1\"", shown);
-        Assert.Contains("scoreBoard/label_banker  \"" + (score / 100 == 2 ? 1 : 0) + "\"", shown);
-        string side = score / 100 == 1 ? "player" : score / 100 == 2 ? "banker" : "tie";
-        Assert.StartsWith("beadroad_" + side, board.obj_beadRoad.GetComponentsInChildren<UISprite>().Single().spriteName);
-        // a tie opens no cell of the big road in the shoe's first round
-        string cell = Cell(board.obj_bigRoad, 0, 0);
-        if (score / 100 == 3)
-        {
-            Assert.Equal("", cell);
-        }
-        else
-        {
-            Assert.StartsWith(score / 100 == 1 ? "bigroad_play" : "bigroad_banker", cell);
-        }
-
-        Do("call Baccara.Baccara_Score_Card ChangeSymbol");
-        shell.Wait(0.1f);
-        Assert.Contains("Chinese", board.obj_beadRoad.GetComponentsInChildren<UISprite>().Single().spriteName);
-        Do("call Baccara.Baccara_Score_Card ClickClose");
-        Until(() => board.transform.localPosition.y == 700);
     }
 
     [Fact]

@@ -10,11 +10,6 @@ using Xunit;
 // made in the server's state, or logged in by a second start of the client.
 public class FriendsTests : HostTest, IDisposable
 {
-    public FriendsTests()
-    {
-        ShortenPokdeng();
-    }
-
     void IDisposable.Dispose()
     {
         foreach (string setting in new[] { "FB_USER_ID", "FB_USER_NAME", "FB_FRIENDS", "FB_INVITABLE_FRIENDS" })

@@ -10,15 +10,6 @@ using Xunit;
 // players, the hand tip and the winner's show, leave; then the bet panel's amounts and reservations.
 public class HoldemTests : HostTest
 {
-    public HoldemTests()
-    {
-        HoldemTable.DealTime = 0.5;
-        HoldemTable.ThinkTime = 0.2;
-        HoldemTable.StreetTime = 0.6;
-        HoldemTable.OpenTime = 0.5;
-        HoldemTable.ResultTime = 3;
-    }
-
     Holdem.Scene_Game Scene
     {
         get { return Holdem.Scene_Game.Get(); }

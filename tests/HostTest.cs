@@ -11,23 +11,36 @@ public abstract class HostTest : IDisposable
     protected Server server;
     protected Shell shell = new Shell();
     string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
-    // the Pokdeng tables' times and the boss's start as the stand-in sets them, back after each test
-    static readonly double[] pokdengTimes = { PokdengTable.TurnTime, PokdengTable.DealTime, PokdengTable.StartTime, PokdengTable.OpenTime, PokdengTable.ResultTime, PDBossTable.BossStartTime };
-
-    // the Pokdeng and boss tables at a test's pace (the open as long as the client's: the dealer's cards, then each seat's)
-    protected static void ShortenPokdeng()
+    // every table at a test's pace (a step no shorter than the client's show of it), set again before each test
+    protected HostTest()
     {
         PokdengTable.TurnTime = 3;
         PokdengTable.DealTime = 2;
         PokdengTable.StartTime = 1;
+        PokdengTable.OpenTime = 4;
         PokdengTable.ResultTime = 3;
         PDBossTable.BossStartTime = 3;
+        HoldemTable.DealTime = HoldemTable.OpenTime = 0.5;
+        HoldemTable.ThinkTime = 0.2;
+        HoldemTable.StreetTime = 0.6;
+        HoldemTable.ResultTime = 3;
+        KaokayTable.DealTime = 1.9;
+        KaokayTable.ThinkTime = 0.2;
+        KaokayTable.ExchangeTime = KaokayTable.OpenTime = 1;
+        KaokayTable.ResultTime = 1.5;
+        BacTable.ShuffleTime = BacTable.ReadyTime = BacTable.ClosedTime = 0.5;
+        BacTable.BurnTime = BacTable.FinishTime = 1;
+        BacTable.DealTime = 7;
+        BacTable.ThirdTime = 3.5;
+        BacTable.ResultTime = 6.5;
     }
 
     protected void Start(Settings settings)
     {
         Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
         settings.Port = 8300;
+        // the game twice as fast as the clock, the server's steps as the host's frames
+        settings.Speed = shell.Speed = 2;
         server = new Server(settings).Start();
         shell.Start(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "GameInfo.json")));
         Until(() => GameClient.Get().gameStatus != GameClient.GAME_STATUS.UNKNOWN);
@@ -138,11 +151,5 @@ public abstract class HostTest : IDisposable
         Facebook.Unity.FB.LogOut();
         server.Stop();
         File.Delete(prefs);
-        PokdengTable.TurnTime = pokdengTimes[0];
-        PokdengTable.DealTime = pokdengTimes[1];
-        PokdengTable.StartTime = pokdengTimes[2];
-        PokdengTable.OpenTime = pokdengTimes[3];
-        PokdengTable.ResultTime = pokdengTimes[4];
-        PDBossTable.BossStartTime = pokdengTimes[5];
     }
 }

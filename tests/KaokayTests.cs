@@ -10,15 +10,6 @@ using Xunit;
 // players, change a card, leave (or be sent off), the hand tip; then the bet panel's amounts.
 public class KaokayTests : HostTest
 {
-    public KaokayTests()
-    {
-        KaokayTable.DealTime = 1.9;
-        KaokayTable.ThinkTime = 0.2;
-        KaokayTable.ExchangeTime = 1;
-        KaokayTable.OpenTime = 1;
-        KaokayTable.ResultTime = 1.5;
-    }
-
     Syribex.Scene_Game Scene
     {
         get { return Syribex.Scene_Game.Get(); }

@@ -8,11 +8,6 @@ using Xunit;
 // (join, start, bet, hit or stay and the pay, leaving), and the boss's look at the round's result.
 public class PokdengBossTests : HostTest
 {
-    public PokdengBossTests()
-    {
-        ShortenPokdeng();
-    }
-
     // no pok in the first two cards of any seat; when I hit, I and both stand-ins beat the boss
     const int PlayersWinOnHit = 42;
     // no pok; when I stay, I and both stand-ins beat the boss, and in the next round the boss beats us all
@@ -37,16 +32,6 @@ public class PokdengBossTests : HostTest
         Do("call " + Within + " QuickJoin");
         Until(() => PD_Boss.Scene_Game.Get() != null, 3);
         return PD_Boss.Scene_Game.Get();
-    }
-
-    // the round started by me and my bet placed with that chip
-    private PD_Boss.Scene_Game Bet(int seed, string chip)
-    {
-        PD_Boss.Scene_Game scene = Join(seed);
-        Do("call PD_Boss.Scene_Game OnStartGame");
-        Until(() => scene.room.state == PDBossRoom.State.BET, 2);
-        Do("call PD_Boss.Panel_Bet " + chip);
-        return scene;
     }
 
     private GameServer.Player Me
@@ -145,7 +130,10 @@ public class PokdengBossTests : HostTest
     [Fact]
     public void HandsTipLightsMyRowAndTheRoundGoesOnToTheReservedExit()
     {
-        PD_Boss.Scene_Game scene = Bet(PlayersWinOnHit, "OnPlus20");
+        PD_Boss.Scene_Game scene = Join(PlayersWinOnHit);
+        Do("call PD_Boss.Scene_Game OnStartGame");
+        Until(() => scene.room.state == PDBossRoom.State.BET, 2);
+        Do("call PD_Boss.Panel_Bet OnPlus20");
         Do("call jokboTip OnClick");
         Do("call PD_Boss.DropDown_GameMenu Click_ExitGame");
         shell.Wait(0.5f);

@@ -9,11 +9,6 @@ using Xunit;
 // stand-in players (join, a round, the dealer's turn, leaving, the hands tip).
 public class PokdengTests : HostTest
 {
-    public PokdengTests()
-    {
-        ShortenPokdeng();
-    }
-
     // no pok in the first two cards of any seat; the seat that joins last hits to 6-7-8 (a straight)
     const int PlainDeal = 8;
 

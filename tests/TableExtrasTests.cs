@@ -9,11 +9,6 @@ using Xunit;
 // gift's rules.
 public class TableExtrasTests : HostTest
 {
-    public TableExtrasTests()
-    {
-        ShortenPokdeng();
-    }
-
     GameServer.Player Me
     {
         get { return server.State.Players.Values.Single(); }
@@ -88,10 +83,13 @@ public class TableExtrasTests : HostTest
     }
 
     [Fact]
-    public void GiftChipsInTheBettingStateMovesThemBetweenTheTwoSeats()
+    public void ChipsBoughtAtTheTableReachMySeatAndAGiftInTheBettingStateMovesThemToAnother()
     {
         JoinPokdeng();
+        Do("call Scene_Game OnInGameShop");
+        Do("call Popup_InGame_Shop OnBuyChip product_1");
         Until(() => Scene_Game.Get().room.state == Room.State.BET);
+        Assert.Contains("Scene_Game/decks[0]/moneyLabel  \"2M\"", Show());
         Cell_Deck target = Scene_Game.Get().decks.First(d => d != Scene_Game.Get().myDeck && d.tplayer != null);
         Do("call " + Named(target) + " OnClick");
         shell.Wait(0.3f);
@@ -102,10 +100,10 @@ public class TableExtrasTests : HostTest
         Do("call Popup_LobbyAlert OnOK");
         shell.Wait(1);
 
-        Assert.Equal(950000, Me.T.@base.gameMoney);
+        Assert.Equal(1950000, Me.T.@base.gameMoney);
         Assert.Equal(5050000, server.State.PokdengTables.Single().Seats.Single(s => s.T.id == target.tplayer.id).T.@base.gameMoney);
         string shown = Show();
-        Assert.Contains("Scene_Game/decks[0]/moneyLabel  \"950K\"", shown);
+        Assert.Contains("Scene_Game/decks[0]/moneyLabel  \"1.95M\"", shown);
         Assert.Contains("Scene_Game/" + target.name + "/moneyLabel  \"5.05M\"", shown);
         Assert.DoesNotContain("Popup_Loading", shown);
     }
@@ -136,16 +134,6 @@ public class TableExtrasTests : HostTest
         Until(() => Me.HoldemTable == null, 60);
         shell.Wait(0.5f);
         Assert.Contains("Scene_Lobby_Holdem/walletLabel  \"2,000,000\"", Show());
-    }
-
-    [Fact]
-    public void ChipsBoughtAtAPokdengTableReachTheSeatsMoney()
-    {
-        JoinPokdeng();
-        Do("call Scene_Game OnInGameShop");
-        Do("call Popup_InGame_Shop OnBuyChip product_1");
-        Until(() => Scene_Game.Get().room.state == Room.State.BET);
-        Assert.Contains("Scene_Game/decks[0]/moneyLabel  \"2M\"", Show());
     }
 
     [Fact]

@@ -103,7 +103,7 @@ namespace GameServer
             {
                 timers.Add(timer);
             }
-            timer.Change((long)(seconds * 1000), Timeout.Infinite);
+            timer.Change((long)(seconds * 1000 / Settings.Speed), Timeout.Infinite);
         }
 
         private void AcceptLoop()

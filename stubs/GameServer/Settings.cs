@@ -18,6 +18,8 @@ namespace GameServer
         // GAME_SERVER_BAC_BET_SECONDS: the betting time of a baccarat round; GAME_SERVER_BAC_DECKS: the decks in its shoe
         public int BacBetSeconds = 10;
         public int BacDecks = 8;
+        // how many times faster than the clock the tables' steps go: the tests run the game faster, as the host's frames
+        public double Speed = 1;
 
         public static Settings FromEnvironment(string[] args)
         {
