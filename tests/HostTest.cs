@@ -11,6 +11,7 @@ public abstract class HostTest : IDisposable
     protected Server server;
     protected Shell shell = new Shell();
     string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
+
     // every table at a test's pace (a step no shorter than the client's show of it), set again before each test
     protected HostTest()
     {
