@@ -465,7 +465,7 @@ namespace Holdem
 			if (_amount <= 0)
 				return;
 			
-			scene.ApplyBet(_amount, (int)HdBet.BetType.CALL);
+			scene.ApplyBet(Math.Min(_amount + callMoney, scene.room.myTPlayer.game.tableMoney), (int)HdBet.BetType.CALL);
 		}
 		
 		/// <summary>
