@@ -272,11 +272,14 @@ namespace GameServer
             {
                 Betting.Action action = type == HdBet.BetType.FOLD ? Betting.Action.Fold : type == HdBet.BetType.CHECK ? Betting.Action.Check
                     : type == HdBet.BetType.RAISE ? Betting.Action.Raise : Betting.Action.Call;
+                long owed = Betting.Owed(s);
                 put = Betting.Act(action, amount);
                 if (put < 0)
                 {
                     return false;
                 }
+                // a call of more than is owed is a raise, and is shown as one
+                type = type == HdBet.BetType.CALL && put > owed ? HdBet.BetType.RAISE : type;
             }
             step++;
             p.game.betType = type;

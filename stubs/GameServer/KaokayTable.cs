@@ -295,11 +295,14 @@ namespace GameServer
             {
                 Betting.Action action = type == dravira.Bet9Bet.BetType.FOLD ? Betting.Action.Fold : type == dravira.Bet9Bet.BetType.CHECK ? Betting.Action.Check
                     : type == dravira.Bet9Bet.BetType.RAISE ? Betting.Action.Raise : Betting.Action.Call;
+                long owed = Betting.Owed(s);
                 put = Betting.Act(action, amount);
                 if (put < 0)
                 {
                     return false;
                 }
+                // a call of more than is owed is a raise, and is shown as one
+                type = type == dravira.Bet9Bet.BetType.CALL && put > owed ? dravira.Bet9Bet.BetType.RAISE : type;
             }
             step++;
             p.game.betType = type;
