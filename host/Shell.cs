@@ -53,7 +53,8 @@ namespace Host
             { "Popup_Shop_N", "Popup_Shop" },
         };
 
-        // class, field, value: what the scenes and prefabs set beside their objects, where a job reads it
+        // class, field, value: what the scenes and prefabs set beside their objects, where a job reads it (an event of
+        // the object a field holds as "field.event", the method it calls)
         public static readonly string[,] Values =
         {
             // the badge of the daily missions' button, which keeps the missions for the daily missions and the table's mission box
@@ -69,6 +70,9 @@ namespace Host
             { "Scene_Private_Lounge", "ROOM_HOSTNAME_COLOR", "1 1 1 1;1 1 1 1;1 1 1 1" },
             { "Scene_Private_Lounge", "INDICATE_ENABLE_COLOR", "1 1 1 1" },
             { "Scene_Private_Lounge", "INDICATE_DISABLE_COLOR", "0.5 0.5 0.5 1" },
+            // the bet panels' slider: a drag sets the amount
+            { "Holdem.Panel_Bet", "slider_pot.onChange", "OnSliderPot" },
+            { "Syribex.Panel_Bet", "slider_pot.onChange", "OnSliderPot" },
         };
 
         // array fields whose scene data holds another number of elements than Player.BlankArrayLength

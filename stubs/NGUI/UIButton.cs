@@ -100,11 +100,19 @@ public class UIProgressBar : MonoBehaviour
 {
 	[SerializeField] protected float mValue = 1f;
 
+	/// <summary>Called when the value changes.</summary>
+	public List<EventDelegate> onChange = new List<EventDelegate>();
+
 	/// <summary>0..1.</summary>
 	public float value
 	{
 		get { return mValue; }
-		set { mValue = Mathf.Clamp01(value); }
+		set
+		{
+			if (mValue == Mathf.Clamp01(value)) return;
+			mValue = Mathf.Clamp01(value);
+			EventDelegate.Execute(onChange);
+		}
 	}
 }
 

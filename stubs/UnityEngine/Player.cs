@@ -636,6 +636,13 @@ namespace UnityEngine
                 }
             }
             finally { s_fillChain.RemoveAt(s_fillChain.Count - 1); }
+            // an event of the object a field holds, joined to this component's method ("field.event", the method's name)
+            foreach (KeyValuePair<Tuple<Type, string>, string> v in s_values)
+            {
+                string[] path = v.Key.Item2.Split('.');
+                object held = path.Length == 2 && v.Key.Item1.IsInstanceOfType(c) ? v.Key.Item1.GetField(path[0]).GetValue(c) : null;
+                if (held != null) EventDelegate.Add((List<EventDelegate>)held.GetType().GetField(path[1]).GetValue(held), new EventDelegate((MonoBehaviour)c, v.Value));
+            }
         }
 
         static Object Blank(Component owner, Type type, string name, int depth)
