@@ -144,16 +144,16 @@ public class HoldemTests : HostTest
         Join();
         Do("call Holdem.Scene_Game OnStartGame");
         MyTurn();
-        // 5% of what is left after the call of 2,000
+        // a drag to 5% of what is left after the call of 2,000: the call and that part, shown as a raise
         Do("set Holdem.Panel_Bet slider_pot.value 0.05");
-        Do("call Holdem.Panel_Bet OnSliderPot");
-        Bet("call Holdem.Panel_Bet OnApplyBet", HdBet.BetType.CALL);
-        Assert.Equal(49900, Game(Me).totalBet);
+        Bet("call Holdem.Panel_Bet OnApplyBet", HdBet.BetType.RAISE);
+        Assert.Equal(51900, Game(Me).totalBet);
+        Until(() => Show().Contains("decks[0]/bettingType/betType  \"P00124\""));
 
         // the stand-ins call it: the pot alike at the table and the server
         Until(() => Scene.room.state == HoldemRoom.State.DISTRIBUTE_CARDS_FLOP);
-        Assert.Equal(3 * 49900, Scene.total_beting_money);
-        Assert.Equal(3 * 49900, Room.players.Sum(p => p.game.totalBet));
+        Assert.Equal(3 * 51900, Scene.total_beting_money);
+        Assert.Equal(3 * 51900, Room.players.Sum(p => p.game.totalBet));
     }
 
     [Fact]
@@ -311,12 +311,21 @@ public class HoldemTests : HostTest
         Assert.Equal(200, sent());
         Assert.False(panel.isEnable_raise);
 
-        // the slider: a share of what is left after the call
+        // the bet button: the call and the amount chosen on top of it (the slider: a share of what is left after
+        // the call; Min: the big blind; Max: the rest of the stack)
         table(200, 0, 1000);
         panel.slider_pot.value = 0.5f;
         panel.OnSliderPot();
         panel.OnApplyBet();
-        Assert.Equal(400, sent());
+        Assert.Equal(600, sent());
+        table(200, 0, 100000);
+        panel.OnMin();
+        panel.OnApplyBet();
+        Assert.Equal(2000 + 200, sent());
+        table(200, 0, 100000);
+        panel.OnMax();
+        panel.OnApplyBet();
+        Assert.Equal(100000, sent());
 
         // not my turn: fold or call is reserved, one at a time, the second press takes it back, and nothing is sent
         table(200, 0, 1000);

@@ -156,17 +156,19 @@ public class KaokayTests : HostTest
         Bet("call Syribex.Panel_Bet OnCall", Bet9Bet.BetType.CALL, Bet9Room.State.BET);
         Assert.Equal(2000, Game(Me).totalBet);
         Change("call Syribex.Panel_Cutting pressPass");
-        // half the pot of 6,000, nothing to call
-        Bet("call Syribex.Panel_Bet OnDirectRaise Half", Bet9Bet.BetType.RAISE, Bet9Room.State.SECOND_BET);
-        Assert.Equal(5000, Game(Me).totalBet);
+        // nothing to call: the big blind by the bet button, a raise
+        MyTurn(Bet9Room.State.SECOND_BET);
+        Do("call Syribex.Panel_Bet OnMin");
+        Bet("call Syribex.Panel_Bet OnApplyBet", Bet9Bet.BetType.RAISE, Bet9Room.State.SECOND_BET);
+        Assert.Equal(4000, Game(Me).totalBet);
 
         Until(() => Scene.room.state == Bet9Room.State.END_ROUND, 15);
-        // every hand is shown; the best by the tip's rows takes the pot of 15,000, shared when tied
+        // every hand is shown; the best by the tip's rows takes the pot of 12,000, shared when tied
         List<Syribex.Cell_Deck> seats = Scene.decks.Take(3).ToList();
         Assert.All(seats, d => Assert.Equal(d.tplayer.game.decks.OrderBy(c => c), Cards(d.cellCards)));
         int best = seats.Max(Rank);
-        Assert.All(seats, d => Assert.True(Rank(d) == best ? d.tplayer.game.gotMoney >= 0 : d.tplayer.game.gotMoney == -5000));
-        Assert.Equal(15000 - 5000 * seats.Count(d => Rank(d) == best), seats.Where(d => Rank(d) == best).Sum(d => d.tplayer.game.gotMoney));
+        Assert.All(seats, d => Assert.True(Rank(d) == best ? d.tplayer.game.gotMoney >= 0 : d.tplayer.game.gotMoney == -4000));
+        Assert.Equal(12000 - 4000 * seats.Count(d => Rank(d) == best), seats.Where(d => Rank(d) == best).Sum(d => d.tplayer.game.gotMoney));
         long money = server.State.Players.Values.Single().T.@base.gameMoney;
         Assert.Equal(1000000 + Game(Me).gotMoney, money);
         Assert.Contains("decks[0]/label_money  \"" + Utility.BeautyMoney(money, true) + "\"", Show());
@@ -332,6 +334,11 @@ public class KaokayTests : HostTest
         panel.OnMin();
         panel.OnRasie();
         Assert.Equal(2000 + 200, sent());
+        // Max: the whole stack, by the bet button
+        table(200, 0, 100000);
+        panel.OnMax();
+        panel.OnApplyBet();
+        Assert.Equal(100000, sent());
 
         // the slider: a share of the stack, never under the call, sent by the bet button
         table(200, 0, 1000);
