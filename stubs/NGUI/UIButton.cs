@@ -109,8 +109,9 @@ public class UIProgressBar : MonoBehaviour
 		get { return mValue; }
 		set
 		{
-			if (mValue == Mathf.Clamp01(value)) return;
-			mValue = Mathf.Clamp01(value);
+			float val = Mathf.Clamp01(value);
+			if (mValue == val) return;
+			mValue = val;
 			EventDelegate.Execute(onChange);
 		}
 	}
