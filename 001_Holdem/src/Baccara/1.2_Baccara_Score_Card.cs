@@ -365,7 +365,7 @@ namespace Baccara {
 			}
 
 			// The newest 35 columns are drawn onto the fixed sprite grid.
-			int start = currentX - 35 > 0 ? currentX - 35 : 0;
+			int start = currentX - 34 > 0 ? currentX - 34 : 0;
 			string spriteName = string.Empty;
 
 			for (int i = 0; i < 35; i++) {
@@ -537,7 +537,7 @@ namespace Baccara {
 				}
 			}
 
-			int start = currentX - 35 > 0 ? currentX - 35 : 0;
+			int start = currentX - 34 > 0 ? currentX - 34 : 0;
 			string spriteName = string.Empty;
 
 			for (int i = 0; i < 35; i++) {
@@ -709,7 +709,7 @@ namespace Baccara {
 				}
 			}
 
-			int start = currentX - 35 > 0 ? currentX - 35 : 0;
+			int start = currentX - 34 > 0 ? currentX - 34 : 0;
 
 			for (int i = 0; i < 35; i++) {
 				for (int j = 0; j < 6; j++) {
@@ -1162,10 +1162,10 @@ namespace Baccara {
 
 			if (ScoreBoardLog.Count - 72 > 0) {
 				start = ScoreBoardLog.Count - 72;
-				// Once more than 72 rounds exist, the oldest entry is dropped so the indices line
-				// up with the shifted window.
+				// Once more than 72 rounds exist, the window shifts, so the drawn cells are
+				// cleared and redrawn from the new start.
 				if (BeadRoadList.Count > 0) {
-					BeadRoadList.RemoveAt(0);
+					ResetBeadRoad();
 				}
 			} else {
 				start = 0;
