@@ -188,7 +188,7 @@ namespace Baccara
 				float randomX = UnityEngine.Random.Range(-30f, 30f);
 				float randomY = UnityEngine.Random.Range(-20f, 20f);
 
-				chip.transform.parent = _target.transform;
+				chip.transform.parent = _target != null ? _target.transform : transform;
 
 				if (animated)
 				{
@@ -259,6 +259,7 @@ namespace Baccara
 				{				
 					Destroy(_chip.gameObject);
 				}
+				chips.RemoveAll((obj) => { return Array.IndexOf(_chips, obj) >= 0; });
 				
 			}, 0.4f);
 		}
