@@ -95,7 +95,7 @@ public class Bet9Room
     {
         foreach (dravira.Bet9Player tp in troom.players)
         {
-            if (tp.id == id)
+            if (tp != null && tp.id == id)
                 return tp;
         }
         return null;
@@ -276,14 +276,16 @@ public class Bet9Room
     }
 
     /// <summary>
-    /// Rebuilds players from the room's seats and re-finds the local player; every seat entry is
-    /// dereferenced, so a null seat throws here.
+    /// Rebuilds players from the room's seats and re-finds the local player; null seats are
+    /// skipped.
     /// </summary>
     void Refresh()
     {
         players.Clear();
         foreach (dravira.Bet9Player tp in troom.players)
         {
+            if (tp == null)
+                continue;
             // myTPlayer keeps its previous value if the local player is no longer seated.
             if (tp.id == GameManager.Get().myPlayer.id)
                 myTPlayer = tp;
