@@ -58,6 +58,9 @@ public class RewardsTests : HostTest
         LoginGuest();
         Have(500);
         Assert.Contains("Popup_Save_Money(Clone)/cell_ad/reward  \"10K\"", Show());
+        // the ad of a popup opened again reaches that popup's row
+        Do("call Popup_Save_Money OnCancel");
+        Have(500);
 
         Do("call Cell_Video_Ad OnVideoAD");
         shell.Wait(1);

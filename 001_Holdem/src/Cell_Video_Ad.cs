@@ -15,8 +15,8 @@ public class Cell_Video_Ad : MonoBehaviour {
 
 	void Awake()
 	{
-		// Only the first row to initialize registers its AdFinished as the ad callback, so
-		// completions are reported to that row's Ad_id.
+		// The first row to initialize registers its AdFinished as the ad callback; OnVideoAD
+		// registers the pressed row's own before its ad, so completions reach that row.
 		if(!AdcolonyUtil.isInit())
 		{
 			AdcolonyUtil.Init(AdFinished);
@@ -52,6 +52,7 @@ public class Cell_Video_Ad : MonoBehaviour {
 
 	public void OnVideoAD()
 	{
+		AdcolonyUtil.Init(AdFinished);
 		if(!AdcolonyUtil.ShowAds())
 		{
 			GameManager.Get().LockScreen();

@@ -80,6 +80,7 @@ public class Popup_Daily_Mission : Popup_Base
 	
 	private IEnumerator AdcolonyAD()
 	{
+		AdcolonyUtil.Init (AdFinished);
 		// Tries to show the ad about once a second. dtime adds only one frame's delta per loop, so
 		// the five-second cap counts frames, not wall time.
 		for (float dtime = 0; !AdcolonyUtil.ShowAds () && dtime < 5; dtime += Time.deltaTime) {
