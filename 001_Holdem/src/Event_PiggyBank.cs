@@ -37,8 +37,8 @@ public class Event_PiggyBank : MonoBehaviour
         if (tmpTimeSpan.TotalSeconds > 0)
         {
             Utility.SetActive(sprite_light, false);
-            // Hours are not shown, so 1:05:30 left displays as "05:30".
-            label_time.text = string.Format("{0:00}:{1:00}", tmpTimeSpan.Minutes, tmpTimeSpan.Seconds);
+            // The minutes include the hours, so 1:05:30 left displays as "65:30".
+            label_time.text = string.Format("{0:00}:{1:00}", (int)tmpTimeSpan.TotalMinutes, tmpTimeSpan.Seconds);
         }
         else
         {            

@@ -30,8 +30,8 @@ public class Popup_PiggyBank : Popup_Base
 		obj_filled.SetActive (diff_Time.TotalSeconds <= 0);
 
 		if (0 < diff_Time.TotalSeconds) {
-			// Minutes only, with hours dropped, so a wait of 1:05:30 shows as 05:30.
-			label_time.text = string.Format ("{0:00}:{1:00}", diff_Time.Minutes, diff_Time.Seconds);
+			// The minutes include the hours, so a wait of 1:05:30 shows as 65:30.
+			label_time.text = string.Format ("{0:00}:{1:00}", (int)diff_Time.TotalMinutes, diff_Time.Seconds);
 			label_desc.text = Localization.Get ("P00541");
 			isFinish = false;
 		} else {
