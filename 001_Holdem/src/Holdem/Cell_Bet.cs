@@ -116,7 +116,7 @@ namespace Holdem
             long money = tplayer.game.bet;
             if (deck != null) this.deck = deck;
             // 베팅중이긴.
-            Utility.SetActiveNGUI(this.detailLabel, game.room.isStarted && tplayer.game.inGame && deck.isBetting && !game.isDistributeState);
+            Utility.SetActiveNGUI(this.detailLabel, game.room.isStarted && tplayer.game.inGame && this.deck.isBetting && !game.isDistributeState);
             this.detailLabel.text = Utility.BeautyMoney(money, true);
 
             // On the first refresh of a started room, a shown winning deck gets bet + gotMoney
