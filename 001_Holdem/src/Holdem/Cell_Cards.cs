@@ -480,6 +480,10 @@ namespace Holdem
 								cell_Deck = item;
 								break;
 							}
+							if (cell_Deck.JokboCards[i] / 1000 > item.JokboCards[i] / 1000)
+							{
+								break;
+							}
 						}
 					}
 				}
