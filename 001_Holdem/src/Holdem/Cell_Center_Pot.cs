@@ -29,8 +29,8 @@ namespace Holdem
 		#endregion
 
 		/// <summary>
-		/// After adding the chips, tops up by the gap so the stack matches the total bets; the gap
-		/// is taken as an absolute value, so an excess also adds chips.
+		/// After adding the chips, tops up by the gap so the stack matches the total bets; on an
+		/// excess the stack is rebuilt at the total bets.
 		/// </summary>
 		public void AddTablePot(long money)
 		{
@@ -38,7 +38,12 @@ namespace Holdem
 
 			if (center_pot.chipValue != Scene_Game.Get().total_beting_money)
 			{
-				long money2 = Math.Abs(Scene_Game.Get().total_beting_money - center_pot.chipValue);
+				long money2 = Scene_Game.Get().total_beting_money - center_pot.chipValue;
+				if (money2 < 0)
+				{
+					center_pot.RemoveAllChips();
+					money2 = Scene_Game.Get().total_beting_money;
+				}
 				center_pot.MakeChip(money2, false);
 			}
 		}
