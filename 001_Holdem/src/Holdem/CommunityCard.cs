@@ -111,9 +111,9 @@ namespace Holdem
 			}
 			var cardWidth = CommunityCard.CARD_WIDTH;
 			var cardSep = 8;
-			// Cards are laid out with a stride of CARD_WIDTH + cardSep = 58, while totalWidth
-			// counts only the gaps, so left alignment puts the last card at x = 0.
-			var totalWidth = cardWidth + cardSep * ( count - 1 );
+			// Cards are laid out with a stride of CARD_WIDTH + cardSep = 58, and totalWidth
+			// spans the whole row, so left alignment puts the last card at x = 0.
+			var totalWidth = cardWidth + ( cardWidth + cardSep ) * ( count - 1 );
 			var offset = cardWidth * idx + cardSep * idx;
 			if( alignToRight )
 			{
@@ -121,7 +121,7 @@ namespace Holdem
 			}
 			else
 			{
-				// With 5 cards, index 0 lands at -(50 + 32) + 50 + 0 = -32 and index 4 at 200.
+				// With 5 cards, index 0 lands at -282 + 50 + 0 = -232 and index 4 at 0.
 				return new Vector3( -totalWidth + cardWidth + offset, 0f, 0f );
 			}
 		}
@@ -254,7 +254,7 @@ namespace Holdem
 			UIPanel        newCardPanel = cardObject.AddComponent<UIPanel>();
 		
 			// A temporary panel keeps the flying card drawn above the table; it is removed when
-			// the tween finishes.
+			// the tween finishes, or at once when not animated.
 			newCardPanel.depth = 1100;
 
 			newCard.transform.parent = transform;
@@ -314,6 +314,7 @@ namespace Holdem
 					card.alpha = 1;
 					card.transform.localPosition = position;
 					card.transform.localScale = Vector3.one;
+					DestroyImmediate( newCardPanel );
 
 					if( !isPublic )
 					{
