@@ -133,6 +133,7 @@ namespace Holdem
             }
             else
             {
+                this.playingDeckActions = true;
                 DeckAction action = this.showDeckActionQueue[0];
                 this.showDeckActionQueue.RemoveAt(0);
                 long gotMoney = action.deck.tplayer.game.gotMoney;

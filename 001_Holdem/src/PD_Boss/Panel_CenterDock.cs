@@ -40,7 +40,7 @@ namespace PD_Boss
 		{
 			foreach(Cell_OneCard oneCard in this.sprites)
 			{
-				Utility.SetActiveNGUI(oneCard, _isHide);
+				Utility.SetActiveNGUI(oneCard, !_isHide);
 			}
 		}
 
