@@ -124,7 +124,7 @@ namespace Holdem
                 R_carda.cardID = arrDecks[2];
                 R_card.cardID = arrDecks[3];
             }
-            else if (deck.tplayer.game.jokboName == "PS0211" || deck.tplayer.game.jokboName == "PS0208")
+            else if (arrDecks.Count > 4 && (deck.tplayer.game.jokboName == "PS0211" || deck.tplayer.game.jokboName == "PS0208"))
             {
                 L_card.cardID = arrDecks[0];
                 L_carda.cardID = arrDecks[2];
