@@ -243,13 +243,13 @@ public class HoldemRoom
                             this.troom = m.room;
                         }
 
-                        // The player's id is matched against the seat index, so a seat is replaced
-                        // only when the id equals its position in the list.
+                        // The player's id is matched against each seat's player id, so the seat
+                        // holding that player is replaced.
                         if (m.player != null)
                         {
                             for (int i = 0; i < this.troom.players.Count; i++)
                             {
-                                if (i == m.player.id)
+                                if (this.troom.players[i].id == m.player.id)
                                 {
                                     this.troom.players[i] = m.player;
                                 }
@@ -260,7 +260,7 @@ public class HoldemRoom
                         {
                             for (int i = 0; i < this.troom.players.Count; i++)
                             {
-                                if (i == m.dealerPlayer.id)
+                                if (this.troom.players[i].id == m.dealerPlayer.id)
                                 {
                                     this.troom.players[i] = m.dealerPlayer;
                                 }
