@@ -88,7 +88,7 @@ public class JackpotLabel : MonoBehaviour {
 
 		public void Hide ()
 		{
-			UpdateLabel(upLabel, NUMBER_HIDE);
+			UpdateLabel(upLabel, current = NUMBER_HIDE);
 		}
 
 		public void Update ()
