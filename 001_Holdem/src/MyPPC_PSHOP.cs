@@ -94,9 +94,8 @@ public class MyPPC_PSHOP : MonoBehaviour
         PPC_ShopItems.RemoveAt(id_movieVoucher + 1);
         
         // Cells are made for the longer list, and the shorter list fills the cells' other side.
-        // CHIP_ShopItems already includes the diamond packs, so adding DIA_ShopItems.Count again
-        // counts them twice.
-        if (PPC_ShopItems.Count >= CHIP_ShopItems.Count + DIA_ShopItems.Count)
+        // CHIP_ShopItems already includes the diamond packs.
+        if (PPC_ShopItems.Count >= CHIP_ShopItems.Count)
         {
             for (int i = 0; i < PPC_ShopItems.Count; i++)
             {
@@ -111,7 +110,7 @@ public class MyPPC_PSHOP : MonoBehaviour
             // and indexes the other list by that count.
             Cell_One_PShop[] cell_PShop = GetComponentsInChildren<Cell_One_PShop>();
 
-            for (int i = 0; i < cell_PShop.Length; i++)
+            for (int i = 0; i < cell_PShop.Length && i < CHIP_ShopItems.Count; i++)
             {
                 cell_PShop[i].SetProductBottom(CHIP_ShopItems[i], false);
             }
@@ -129,7 +128,7 @@ public class MyPPC_PSHOP : MonoBehaviour
 
             Cell_One_PShop[] cell_PShop = GetComponentsInChildren<Cell_One_PShop>();
 
-            for (int i = 0; i < cell_PShop.Length; i++)
+            for (int i = 0; i < cell_PShop.Length && i < PPC_ShopItems.Count; i++)
             {
                 cell_PShop[i].SetProductTop(PPC_ShopItems[i], false);
             }
