@@ -197,7 +197,7 @@ public class PDBossRoom
                         {
                             for (int i = 0; i < this.troom.players.Count; i++)
                             {
-                                if (i == re.player.id)
+                                if (this.troom.players[i].id == re.player.id)
                                 {
                                     this.troom.players[i] = re.player;
                                 }
@@ -208,7 +208,7 @@ public class PDBossRoom
                         {
                             for (int i = 0; i < this.troom.players.Count; i++)
                             {
-                                if (i == re.dealerPlayer.id)
+                                if (this.troom.players[i].id == re.dealerPlayer.id)
                                 {
                                     this.troom.players[i] = re.dealerPlayer;
                                 }
