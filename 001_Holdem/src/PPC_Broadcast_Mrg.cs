@@ -223,8 +223,9 @@ public class PPC_Broadcast_Mrg : Popup_Base
 
     public void OnDestroy()
     {
-        // Appends to the shared list without clearing it, and Start copies that list again the
-        // next time.
+        // Replaces the shared list's contents with the remaining broadcasts, and Start copies that
+        // list again the next time.
+        GameManager.Get().broad_text.Clear();
         GameManager.Get().broad_text.AddRange(broad_text);
     }
 }
