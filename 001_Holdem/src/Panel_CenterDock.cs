@@ -30,8 +30,8 @@ public class Panel_CenterDock : MonoBehaviour
 
 	public void HideCardsOnDealer(bool _isHide) {
 		foreach(Cell_OneCard oc in sprites) {
-			// The flag is passed straight to SetActiveNGUI, so true shows the pile.
-			oc.SetActiveNGUI(_isHide);
+			// The flag is inverted for SetActiveNGUI, so true hides the pile.
+			oc.SetActiveNGUI(!_isHide);
 		}
 	}
 	
