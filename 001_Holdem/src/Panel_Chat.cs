@@ -105,9 +105,9 @@ public class Panel_Chat : MonoBehaviour, EventListener
     }
 
     /// <summary>
-    /// A null category reads the value from the last clicked collider's CustomData and the category
-    /// from its parent's name. The default empty strings take the else branch, match neither
-    /// category and send an empty Say.
+    /// A null or empty category reads the value from the last clicked collider's CustomData and the
+    /// category from its parent's name, so a call with the default arguments uses the clicked
+    /// collider.
     /// </summary>
     public void OnClickCell(string _category = "", string _data = "")
     {
@@ -115,7 +115,7 @@ public class Panel_Chat : MonoBehaviour, EventListener
         // 선택한 셀의 값을 가져온다
         string targetValue = string.Empty;
         string category = string.Empty;
-        if (_category == null)
+        if (string.IsNullOrEmpty(_category))
         {
             Collider collider = UICamera.lastHit.collider;
             CustomData customData;
