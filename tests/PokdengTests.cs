@@ -220,6 +220,11 @@ public class PokdengTests : HostTest
             shell.Wait(1);
             Assert.Equal(State.StartJewel + State.NewbieGuideJewels, Me.T.@base.jewel);
             Assert.Contains("Scene_Lobby/label_diamond  \"15\"", Show());
+            // scrolled to the end again once the reward's effect is over: the button is offered only
+            // while the reward is unclaimed
+            shell.Wait(1);
+            Do("call Popup_NewbieGuide_Pokdeng CheckBottom");
+            Assert.Equal(time == 2, ((Popup_NewbieGuide_Pokdeng)shell.Find("Popup_NewbieGuide_Pokdeng")).obj_final_reward.activeSelf);
             Do("call Popup_NewbieGuide_Pokdeng OnOK");
             shell.Wait(1);
             // a new start of the client knows of no guide done: the server does

@@ -35,7 +35,7 @@ public class Popup_NewbieGuide_Channel : Popup_Base
     public void CheckBottom()
     {
         // -1150 is the clip offset treated as the end of the content, as at the Pokdeng guide; the
-        // reward button appears only if the guide was not completed when the popup opened.
+        // reward button appears only while the guide's reward is unclaimed.
         if (scrollview.panel.clipOffset.y <= -1150 && !isComplete)
         {
             obj_final_reward.SetActive(true);
@@ -88,6 +88,7 @@ public class Popup_NewbieGuide_Channel : Popup_Base
 
                 // Add Complete
                 GameManager.Get().newbieGuide.Add(Constants.NEWBIEBUIDE_TYPE.GUIDE_CHANNEL);
+                isComplete = true;
 
                 // 팝업닫기 완료처리
                 doit = result =>

@@ -94,8 +94,7 @@ public class Popup_NewbieGuide_Holdem : Popup_Base
         {
             SetIrin = Popup_NewbieGuide_Main.IRIN_TYPE.SMILE;
             label_desc.text = Localization.Get("P00582");
-            // The reward button is only offered when the guide was not already completed before
-            // the popup opened.
+            // The reward button is only offered while the guide's reward is unclaimed.
             if (!isComplete)
             {
                 obj_final_reward.SetActive(true);
@@ -208,6 +207,7 @@ public class Popup_NewbieGuide_Holdem : Popup_Base
 
                                             // Add Complete
                                             GameManager.Get().newbieGuide.Add(Constants.NEWBIEBUIDE_TYPE.GUIDE_HOLDEM);
+                                            isComplete = true;
 
                                             // 팝업닫기 완료처리
                                             doit = result =>

@@ -90,7 +90,7 @@ public class Popup_NewbieGuide_Pokdeng : Popup_Base
         {
             SetIrin = Popup_NewbieGuide_Main.IRIN_TYPE.SMILE;
             label_desc.text = Localization.Get("P00578");
-            // The reward button appears only if the guide was not completed when the popup opened.
+            // The reward button appears only while the guide's reward is unclaimed.
             if (!isComplete)
             {
                 obj_final_reward.SetActive(true);
@@ -195,6 +195,7 @@ public class Popup_NewbieGuide_Pokdeng : Popup_Base
 
                                             // Add Complete
                                             GameManager.Get().newbieGuide.Add(Constants.NEWBIEBUIDE_TYPE.GUIDE_POKDENG);
+                                            isComplete = true;
 
                                             // 팝업닫기 완료처리
                                             doit = result =>
