@@ -307,6 +307,9 @@ public class PrivateLoungeTests : HostTest, IDisposable
         string shown = Show();
         Assert.Contains("Scene_Main/Popup_PrivateRoom_InviteCard/label_title  \"P00971\"", shown);
         Assert.Contains("Scene_Main/Popup_PrivateRoom_InviteCard/label_hostName  \"" + friendPlayer.@base.name + "\"", shown);
+        // the next scene's card shows the same invitation
+        Do("call Scene_Main OnClickPrivateLounge");
+        Until(() => Show().Contains("Scene_Private_Lounge/Popup_PrivateRoom_InviteCard/label_title  \"P00971\""));
 
         Do("call Popup_PrivateRoom_InviteCard JoinToPrivateRoom");
         Until(() => Show().Contains("Scene_Game_Holdem/nameLabel  \"NO." + id + "\""));

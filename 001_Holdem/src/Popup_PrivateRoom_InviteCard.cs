@@ -26,6 +26,16 @@ public class Popup_PrivateRoom_InviteCard : Popup_Base
         {
             obj_card.SetActive(true);
             transform.DOLocalMoveX(-354f, 0.5f);
+
+            if (GameManager.Get().pRoomInfo.game == Game.POKDENG )
+                label_title.text = string.Format(Localization.Get("P00969"), GameManager.Get().pRoomInfo.id);
+            else if (GameManager.Get().pRoomInfo.game == Game.SYRIBEX)
+                label_title.text = string.Format(Localization.Get("P00970"), GameManager.Get().pRoomInfo.id);
+            else if (GameManager.Get().pRoomInfo.game == Game.HOLDEM)
+                label_title.text = string.Format(Localization.Get("P00971"), GameManager.Get().pRoomInfo.id);
+
+            label_hostName.text = GameManager.Get().pRoomInfo.hostName;
+            TextureManager.Get().LoadImage(GameManager.Get().pRoomInfo.hostProfileImg, host_avata);
         }
 
         base.Awake();
