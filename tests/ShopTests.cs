@@ -74,6 +74,9 @@ public class ShopTests : HostTest
         shown = Show();
         Assert.Contains("ChipsItems[0]/buyLabel  \"10\"", shown);
         Assert.Contains("ChipsItems[2]/quantityLabel  \"25,000,000\"", shown);
+        // back to a method of one item: the other cells are hidden
+        Do("call Popup_Shop OnBankAccountTransfer");
+        Assert.DoesNotContain("ChipsItems[2]/", Show());
 
         Do("call Popup_Shop OnDiamond");
         Do("call Popup_Shop OnMARKET_FB");

@@ -639,22 +639,24 @@ public class Popup_Shop : Popup_ShopBase
                 }
             }
 
-            // When fewer than six items match, only the last cell is hidden. Cells 0 to 4 keep
-            // whatever state an earlier refresh left on them.
+            // When fewer than six items match, every cell from the first unused index onward is
+            // hidden.
             if (i != 6)
             {
-                Utility.SetActiveNGUI(ChipsItems[5], false);
+                for (int j = i; j < ChipsItems.Length; ++j)
+                    Utility.SetActiveNGUI(ChipsItems[j], false);
             }
         }
         else if (_SelectedUpperTap == UpperTap.DIAMOND)
         {
             Utility.SetActiveNGUI(DiamondContents, true);
 
-            // This loop has no cap on the index. More than six matching diamond items would run
-            // past the six cells this tab hides at the end.
+            // The index is capped at the number of diamond cells. Later matches are ignored.
             int i = 0;
             foreach (TShopItem item in ShopItems)
             {
+                if (i >= DiamondItems.Length)
+                    break;
                 // 1001 equals UpperTap.DIAMOND, so chargeType marks which tab an item belongs to.
                 if (item.chargeType == 1001)
                 {
@@ -678,10 +680,11 @@ public class Popup_Shop : Popup_ShopBase
                 }
             }
 
-            // As on the chip tab, only cell 5 is hidden when fewer than six items matched.
+            // As on the chip tab, every unused cell is hidden when fewer than six items matched.
             if (i != 6)
             {
-                Utility.SetActiveNGUI(DiamondItems[5], false);
+                for (int j = i; j < DiamondItems.Length; ++j)
+                    Utility.SetActiveNGUI(DiamondItems[j], false);
             }
         }
         else
