@@ -145,7 +145,7 @@ public class Popup_Vault : Popup_Base {
 				int bankMoneyLevel = GameManager.Get().myPlayer.tplayer.@private.bankMoneyUpgradeLevel;
 				// Needs VaultData filled, so this only gives a real result after Refresh has
 				// loaded the table.
-				long left = VaultData[bankMoneyLevel - 1, 0] - bankMoney;
+				long left = Math.Max(VaultData[bankMoneyLevel - 1, 0], MaxLimitItemVault) - bankMoney;
 				// A full deposit vault below level 10 keeps the confirm button white, so pressing
 				// it opens the upgrade panel instead of doing nothing.
 				if(left == 0) {
