@@ -216,9 +216,9 @@ public class Room
                         {
                             for (int i = 0; i < this.troom.players.Count; i++)
                             {
-                                // The player's id is matched against the seat index, so a seat is
-                                // replaced only when the id equals its position.
-                                if (i == m.player.id)
+                                // The player's id is matched against each seat's player id, so the
+                                // seat holding that player is replaced.
+                                if (this.troom.players[i].id == m.player.id)
                                 {
                                     this.troom.players[i] = m.player;
                                 }
@@ -229,7 +229,7 @@ public class Room
                         {
                             for (int i = 0; i < this.troom.players.Count; i++)
                             {
-                                if (i == m.dealerPlayer.id)
+                                if (this.troom.players[i].id == m.dealerPlayer.id)
                                 {
                                     this.troom.players[i] = m.dealerPlayer;
                                 }
