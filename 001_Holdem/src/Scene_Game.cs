@@ -260,7 +260,7 @@ public class Scene_Game : Scene_Base {
 						if ( body.type == (int)Constants.Room.EventType.RESULT_SCORE ||  body.type == (int)Constants.Room.EventType.RESULT_MONEY ) {
 							if ( deck.visible ) {
 								if ( body.playerID == -1 || deck.tplayer.id == body.playerID ) {
-									TPlayer result = body.room.players.Find( obj => obj.id == body.playerID );
+									TPlayer result = body.room.players.Find( obj => obj.id == deck.tplayer.id );
 									deck.HandleRoomEvent(body.type, body.param1, body.param2, result);
 								}
 							}

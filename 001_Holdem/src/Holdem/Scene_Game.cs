@@ -679,7 +679,7 @@ namespace Holdem
 											// Rebuy and all-in recovery take player data from the
 											// event's own room snapshot, not from the locally held
 											// room.
-											HdPlayer player = parsed.room.players.Find(obj => obj.id == parsed.playerID);
+											HdPlayer player = parsed.room.players.Find(obj => obj.id == deck.tplayer.id);
 											deck.HandleRoomEvent(parsed.type, parsed.param1, parsed.param2, player);
 										}
 									}

@@ -455,8 +455,7 @@ namespace PD_Boss
               foreach (var deck in decks)
               {
                 // Mission and event alerts take the player object from the packet's room snapshot,
-                // matched by packet.playerID. With a broadcast id of -1, Find gets no match and
-                // passes null.
+                // matched by the deck's player, so a broadcast id of -1 gives each deck its own.
                 if (packet.type == (int)PDBossFireRoomEvent.TYPE.MISSION_ALERT
                   || packet.type == (int)PDBossFireRoomEvent.TYPE.EVENT_ALERT)
                 {
@@ -466,7 +465,7 @@ namespace PD_Boss
                   // deck receives the event.
                   if (!(packet.playerID == -1 || deck.tplayer.id == packet.playerID))
                     continue;
-                  var roomPlayer = packet.room.players.Find(obj => obj.id == packet.playerID);
+                  var roomPlayer = packet.room.players.Find(obj => obj.id == deck.tplayer.id);
                   deck.HandleRoomEvent(packet.type, packet.param1, packet.param2, roomPlayer);
                   continue;
                 }
