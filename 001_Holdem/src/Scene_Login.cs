@@ -234,9 +234,9 @@ public class Scene_Login : Scene_Base
             if (result.Error == null)
             {
                 aToken = AccessToken.CurrentAccessToken;
-                if (result.Cancelled == true && UserIDFromServer.Contains("FB_"))
+                if (result.Cancelled == true)
                 {
-                    ShowLoginButtons(true, true);
+                    ShowLoginButtons(true, UserIDFromServer.Contains("FB_"));
                     return;
                 }
 
