@@ -388,7 +388,7 @@ public class Scene_Private_Lounge : Scene_Base
                 {
                     if (re.status != "PS0010")
                     {
-                        if (!StatusCode.isSuccess(re.status) && GameManager.Get().pRoomInfo != null)
+                        if (!StatusCode.isSuccess(re.status))
                         {
                             if (re.status == "P00907")
                             {
