@@ -28,13 +28,21 @@ namespace Syribex
 			center_pot.MakeChip (money, false);
 
 			long gap = 0;
-			// When the chips do not match the scene's total bet after adding money, the absolute
-			// difference is added again as chips.
+			// When the chips do not match the scene's total bet after adding money, a shortfall
+			// is added as chips and an excess is rebuilt from the total.
 			if(center_pot.chipValue != Scene_Game.Get().total_beting_money)
 			{
-				gap = System.Math.Abs(Scene_Game.Get().total_beting_money - center_pot.chipValue);
+				gap = Scene_Game.Get().total_beting_money - center_pot.chipValue;
 				
-				center_pot.MakeChip(gap, false);
+				if(gap > 0)
+				{
+					center_pot.MakeChip(gap, false);
+				}
+				else
+				{
+					center_pot.RemoveAllChips();
+					center_pot.MakeChip(Scene_Game.Get().total_beting_money, false);
+				}
 				
 			}
 		}
