@@ -263,9 +263,11 @@ namespace Syribex
 		public void AddShowDeckActionQueue(Cell_Deck deck, int winLose, bool isAlone)
 		{
 			this.showDeckActionQueue.Add (new DeckAction (deck, winLose));
-			// Starting the queue on each add shows every result at once rather than one after
-			// another.
-			PlayShowDeckActionQueue(isAlone);
+			// The queue is started only when it is idle, so results are shown one after another.
+			if (!playingDeckActions) {
+				playingDeckActions = true;
+				PlayShowDeckActionQueue(isAlone);
+			}
 		}
 	
 		public void HandleBeginState (int state)
