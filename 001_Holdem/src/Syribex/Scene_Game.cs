@@ -655,7 +655,7 @@ namespace Syribex
                                         // Bet events take the player from the room snapshot sent
                                         // with the event, not from local state, so amounts reflect
                                         // the sender's view.
-                                        Bet9Player tmpplayer = ll.room.players.Find((Bet9Player obj) => { return obj.id == ll.playerID; });
+                                        Bet9Player tmpplayer = ll.room.players.Find((Bet9Player obj) => { return obj.id == deck.tplayer.id; });
                                         deck.HandleRoomEvent(ll.type, ll.param1, ll.param2, tmpplayer);
                                     }
                                 }
