@@ -31,6 +31,11 @@ namespace Syribex
 		Vector3	v_lDeco;
 		Vector3	v_rDeco;
 
+		int l_depth;
+		int m_depth;
+		int r_depth;
+		bool depthSaved = false;
+
 		// Use this for initialization
 		void Start()
 		{
@@ -92,16 +97,24 @@ namespace Syribex
 			if ( decks.Count < 3 ) return false;
 			decks.Sort();
 
+			if ( depthSaved == false )
+			{
+				l_depth = L_card.sprite1.GetComponent<UISprite>().depth;
+				m_depth = M_card.sprite1.GetComponent<UISprite>().depth;
+				r_depth = R_card.sprite1.GetComponent<UISprite>().depth;
+				depthSaved = true;
+			}
+
 			L_card.cardID = decks[0];
-			// Depths only ever grow by 100, 300 and 600 on each call, which keeps the right card
-			// above the middle and the middle above the left.
-			L_card.sprite1.GetComponent<UISprite>().depth += 100;
+			// Depths are set 100, 300 and 600 above their starting values on each call, which keeps
+			// the right card above the middle and the middle above the left.
+			L_card.sprite1.GetComponent<UISprite>().depth = l_depth + 100;
 
 			M_card.cardID = decks[1];
-			M_card.sprite1.GetComponent<UISprite>().depth += 300;
+			M_card.sprite1.GetComponent<UISprite>().depth = m_depth + 300;
 
 			R_card.cardID = decks[2];
-			R_card.sprite1.GetComponent<UISprite>().depth += 600;
+			R_card.sprite1.GetComponent<UISprite>().depth = r_depth + 600;
 			return true;
 		}
 
