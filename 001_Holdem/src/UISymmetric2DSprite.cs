@@ -270,6 +270,11 @@ public class UISymmetric2DSprite : UICustom2DSprite
 								tempUV [6].x = tempUV [1].x;
 								tempUV [7].x = tempUV [0].x;
 						} else {
+								tempX [1] = dims.x + br.z;
+								tempX [2] = tempX [1];
+								tempX [3] = dims.z - br.x;
+								tempX [4] = tempX [3];
+
 								tempUV [0].x = mOuterUV.xMax;
 								tempUV [1].x = mInnerUV.xMax;
 								tempUV [2].x = tempUV [1].x;
@@ -446,6 +451,7 @@ public class UISymmetric2DSprite : UICustom2DSprite
 
 				while (y0 < dims.w) {
 						x0 = dims.x;
+						leftToRight = true;
 
 						float y1 = y0 + size.y;
 						float v1 = inner.w;
@@ -664,7 +670,7 @@ public class UISymmetric2DSprite : UICustom2DSprite
 										if (mFillAmount > 0.5f) {
 												height = 4;
 					
-												if (!mInvert) {
+												if (mInvert) {
 														tempY [0] = (dims.y + dims.w) * 0.5f - (dims.w - dims.y) * (mFillAmount - 0.5f);
 														tempY [1] = (dims.y + dims.w) * 0.5f;
 														tempY [2] = tempY [1];
@@ -688,7 +694,7 @@ public class UISymmetric2DSprite : UICustom2DSprite
 										} else {
 												height = 2;
 						
-												if (!mInvert) {
+												if (mInvert) {
 														tempY [0] = dims.w - (dims.w - dims.y) * fillAmount;
 														tempY [1] = dims.w;
 							
@@ -841,8 +847,10 @@ public class UISymmetric2DSprite : UICustom2DSprite
 								tempUV [6].x = tempUV [1].x;
 								tempUV [7].x = tempUV [0].x;
 						} else {
-				mTempPos [1].x = mTempPos [0].x + br.z;
-				mTempPos [2].x = mTempPos [3].x - br.x;
+								tempX [1] = dims.x + br.z;
+								tempX [2] = tempX [1];
+								tempX [3] = dims.z - br.x;
+								tempX [4] = tempX [3];
 
 
 
