@@ -473,6 +473,7 @@ public class UISymmetricSprite : UICustomSprite
         while (y1 < v.w)
         {
             x1 = v.x;
+            mirrorX = true;
             float y2 = y1 + size.y;
             float uy1 = u.w;
 
@@ -531,9 +532,8 @@ public class UISymmetricSprite : UICustomSprite
                 cols.Add(c);
                 cols.Add(c);
 
-                // mirrorX toggles after every tile and is not reset at the start of a row. Whether
-                // a row starts mirrored therefore depends on how many tiles the rows before it
-                // held.
+                // mirrorX toggles after every tile and is reset at the start of each row, so
+                // every row starts in the same state.
                 if (mSymmetricType == SymmetricType.Horizontal || mSymmetricType == SymmetricType.Both)
                     mirrorX = !mirrorX;
 
@@ -629,7 +629,7 @@ public class UISymmetricSprite : UICustomSprite
                         xx = 4;
                         if (mInvert)
                         {
-                            tempX[0] = u.x - (v.z - v.x) * (mFillAmount - 0.5f);
+                            tempX[0] = (v.x + v.z) * 0.5f - (v.z - v.x) * (mFillAmount - 0.5f);
                             tempX[1] = (v.x + v.z) * 0.5f;
                             tempX[2] = tempX[1];
                             tempX[3] = v.z;
@@ -707,16 +707,14 @@ public class UISymmetricSprite : UICustomSprite
             {
                 if (mSymmetricType == SymmetricType.Vertical || mSymmetricType == SymmetricType.Both)
                 {
-                    // The vertical mirrored branch uses the inverse sense of mInvert compared with
-                    // the horizontal one. Its arithmetic otherwise matches the horizontal case on
-                    // y/w.
+                    // The vertical mirrored branch matches the horizontal case on y/w.
                     ux0 = (u.w - u.y) * (mFillAmount - 0.5f) * 2;
                     if (mFillAmount > 0.5f)
                     {
                         yy = 4;
-                        if (!mInvert)
+                        if (mInvert)
                         {
-                            tempY[0] = u.y - (v.w - v.y) * (mFillAmount - 0.5f);
+                            tempY[0] = (v.y + v.w) * 0.5f - (v.w - v.y) * (mFillAmount - 0.5f);
                             tempY[1] = (v.y + v.w) * 0.5f;
                             tempY[2] = tempY[1];
                             tempY[3] = v.w;
@@ -742,7 +740,7 @@ public class UISymmetricSprite : UICustomSprite
                     else
                     {
                         yy = 2;
-                        if (!mInvert)
+                        if (mInvert)
                         {
                             tempY[0] = v.w - (v.w - v.y) * fillAmount;
                             tempY[1] = v.w;
