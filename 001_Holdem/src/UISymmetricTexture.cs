@@ -405,10 +405,9 @@ public class UISymmetricTexture : UICustomTexture {
 		bool tiledY = true;
 
 		while (y0 < dim.w) {
-			// tiledX is not reset at the start of each row. Its phase carries over from the end of
-			// the previous row, so the first tile of a row may start mirrored, depending on how
-			// many tiles the row before held.
+			// tiledX is reset at the start of each row, so every row starts in the same state.
 			x0 = dim.x;
+			tiledX = true;
 
 			float y1 = y0 + size.y;
 			float v1 = u.w;
@@ -547,7 +546,7 @@ public class UISymmetricTexture : UICustomTexture {
 						numX = 4;
 
 						if (this.mInvert) {
-							tempX[0] = uv.x - (dim.z - dim.x) * (this.mFillAmount - 0.5f);
+							tempX[0] = (dim.x + dim.z) * 0.5f - (dim.z - dim.x) * (this.mFillAmount - 0.5f);
 							tempX[1] = (dim.x + dim.z) * 0.5f;
 							tempX[2] = tempX[1];
 							tempX[3] = dim.z;
@@ -602,8 +601,8 @@ public class UISymmetricTexture : UICustomTexture {
 					if (this.mFillAmount > 0.5f) {
 						numY = 4;
 
-						if (!this.mInvert) {
-							tempY[0] = uv.y - (dim.w - dim.y)*(this.mFillAmount - 0.5f);
+						if (this.mInvert) {
+							tempY[0] = (dim.y + dim.w) * 0.5f - (dim.w - dim.y)*(this.mFillAmount - 0.5f);
 							tempY[1] = (dim.y + dim.w) * 0.5f;
 							tempY[2] = tempY[1];
 							tempY[3] = dim.w;
@@ -624,7 +623,7 @@ public class UISymmetricTexture : UICustomTexture {
 					} else {
 						numY = 2;
 
-						if (!this.mInvert) {
+						if (this.mInvert) {
 							tempY[0] = dim.w - (dim.w - dim.y)*this.fillAmount;
 							tempY[1] = dim.w;
 							tempUV[0].y = uv.w + cutoff;
