@@ -173,6 +173,22 @@ public class FriendsTests : HostTest, IDisposable
     }
 
     [Fact]
+    public void AFriendUncheckedAfterSelectAllIsNotInvited()
+    {
+        Environment.SetEnvironmentVariable("FB_INVITABLE_FRIENDS", "3001:Nok,3002:Dao,3003:Mali");
+        LoginFacebook("2001", "Anan");
+        OpenFriends();
+        Do("call Popup_Friend OnTabFacebook");
+        shell.Wait(1);
+        Do("call Popup_Friend InviteAll");
+        Do("call Cell_Facebook_Friend#2 OnChecked");
+        Do("call Popup_Friend SendInvitationFB");
+        shell.Wait(1);
+        Assert.Equal(2, Me.Invited.Count);
+        Assert.DoesNotContain(((Cell_Facebook_Friend)shell.Find("Cell_Facebook_Friend#2")).ID, Me.Invited);
+    }
+
+    [Fact]
     public void AGuestConnectsToFacebookAndIsThatUserFromTheNextStart()
     {
         LoginGuest();

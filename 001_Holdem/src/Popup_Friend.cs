@@ -700,8 +700,8 @@ public override void Awake()
         {
             isClickedAll = true;
             Utility.SetActiveNGUI(select_all, true);
-            Request_Friend.Clear();
             BroadcastMessage("OnCheckedbyAll", false);
+            Request_Friend.Clear();
             foreach (var _p in m_FBlist)
             {
                 Dictionary<string, object> pData = _p as Dictionary<string, object>;
