@@ -58,11 +58,11 @@ namespace Holdem
 				{
 					return transform.TransformPoint(Vector3.zero);
 				}
-				int num = CARD_WIDTH;
-				int num2 = 32;
+				int cardWidth = CARD_WIDTH;
+				int cardSep = 32;
 				int count = cards.Count;
-				int num3 = num + (num - num2) * (count - 1);
-				return transform.TransformPoint(new Vector3((!alignToRight) ? (-num3 / 2f - 7f) : (num3 / 2f + 7f), 0f));
+				int totalWidth = cardWidth + (cardWidth - cardSep) * (count - 1);
+				return transform.TransformPoint(new Vector3((!alignToRight) ? (-totalWidth / 2f - 7f) : (totalWidth / 2f + 7f), 0f));
 			}
 		}
 
@@ -73,11 +73,11 @@ namespace Holdem
 		{
 			get
 			{
-				int num = CARD_WIDTH;
-				int num2 = 32;
-				int num3 = 3;
-				int num4 = num + (num - num2) * (num3 - 1);
-				return transform.TransformPoint(new Vector3((!alignToRight) ? (-num4 / 2f - 7f) : (num4 / 2f + 7f), 0f));
+				int cardWidth = CARD_WIDTH;
+				int cardSep = 32;
+				int count = 3;
+				int totalWidth = cardWidth + (cardWidth - cardSep) * (count - 1);
+				return transform.TransformPoint(new Vector3((!alignToRight) ? (-totalWidth / 2f - 7f) : (totalWidth / 2f + 7f), 0f));
 			}
 		}
 
@@ -92,17 +92,17 @@ namespace Holdem
 			{
 				return Vector3.zero;
 			}
-			int num = CARD_WIDTH;
-			int num2 = 32;
+			int cardWidth = CARD_WIDTH;
+			int cardSep = 32;
 			// Full span uses the 32-unit step here, unlike centerPosition's overlap form; with
 			// count 3 it is 114.
-			int num3 = num + num2 * (count - 1);
-			int num4 = num2 * idx;
+			int totalWidth = cardWidth + cardSep * (count - 1);
+			int offset = cardSep * idx;
 			if (!alignToRight)
 			{
-				return new Vector3(-num3 + num / 2 + num4, 0f);
+				return new Vector3(-totalWidth + cardWidth / 2 + offset, 0f);
 			}
-			return new Vector3((float)num4 + (float)num / 2f, 0f, 0f);
+			return new Vector3(offset + cardWidth / 2f, 0f, 0f);
 		}
 
 		public void Awake()
@@ -167,36 +167,34 @@ namespace Holdem
 		/// </summary>
 		public void HandleUpdatedDecks(Cell_Deck deck, HdPlayer tplayer, bool initFirst)
 		{
-			List<int> list = _decks;
+			List<int> oldDecks = _decks;
 			_decks = tplayer.game.decks;
 			// A null or empty previous deck means a first load, so it goes the refresh path
 			// instead of animating.
-			if (list != null && list.Count != 0 && _decks.Count > list.Count)
+			if (oldDecks != null && oldDecks.Count != 0 && _decks.Count > oldDecks.Count)
 			{
-				CoroutineManager.Callback del = null;
-				float num = 0f;
-				for (int i = list.Count; i < _decks.Count; i++)
+				float totalDelay = 0f;
+				for (int i = oldDecks.Count; i < _decks.Count; i++)
 				{
-					float num2 = scene.centerDockPanel.addCardDelay;
+					float delay = scene.centerDockPanel.addCardDelay;
 					if (isPublic)
 					{
-						AddCard(scene.centerDockPanel.PopCard(), true, num2);
+						AddCard(scene.centerDockPanel.PopCard(), true, delay);
 					}
 					else
 					{
-						AddCard(scene.centerDockPanel.CreateCard(), true, num2);
+						AddCard(scene.centerDockPanel.CreateCard(), true, delay);
 					}
 					// Total delay equals addCardDelay times the number of new cards; the event
 					// fires only if that is positive.
-					num += num2;
+					totalDelay += delay;
 				}
-				if (num > float.Epsilon)
+				if (totalDelay > float.Epsilon)
 				{
-					del = delegate
+					CoroutineManager.PerformWithDelay(delegate
 					{
 						deck.HandleEvent(new GameEvent(GameEventType.GOT_NEW_CARD, null, null));
-					};
-					CoroutineManager.PerformWithDelay(del, num);
+					}, totalDelay);
 				}
 			}
 			else if (scene.room.state >= 1)
@@ -269,7 +267,7 @@ namespace Holdem
 			}
 			for (int i = 0; i < cards.Count; i++)
 			{
-				Vector3 vector = PositionForCard(i, cards.Count);
+				Vector3 position = PositionForCard(i, cards.Count);
 				Cell_OneCard card = cards[i];
 				card.cardID = _decks[i];
 				card.depth = 80 + i;
@@ -283,7 +281,7 @@ namespace Holdem
 						}, delay);
 					}
 					card.DoRotate();
-					TweenPosition tweenPosition = TweenPosition.Begin(card.gameObject, 0.3f, vector);
+					TweenPosition tweenPosition = TweenPosition.Begin(card.gameObject, 0.3f, position);
 					tweenPosition.delay = delay;
 					tweenPosition.onFinished.Add(new EventDelegate(delegate
 					{
@@ -304,7 +302,7 @@ namespace Holdem
 				else
 				{
 					card.alpha = 1f;
-					card.transform.localPosition = vector;
+					card.transform.localPosition = position;
 					card.transform.localScale = Vector3.one;
 					if (!isPublic)
 					{
@@ -418,8 +416,7 @@ namespace Holdem
 					if (scene.room.state == 1)
 					{
 						Utility.SetActiveNGUI(deck.MyHands, true);
-						TypingStr component = deck.MyHands.GetComponent<TypingStr>();
-						component.SetString(deck.HandsName, 0.5f);
+						deck.MyHands.GetComponent<TypingStr>().SetString(deck.HandsName, 0.5f);
 						CoroutineManager.PerformWithDelay(delegate
 						{
 							Utility.SetActiveNGUI(deck.MyHands, false);
@@ -432,8 +429,7 @@ namespace Holdem
 						{
 							Scene_Game.Get().PlayFX("SE_Made");
 							Utility.SetActiveNGUI(deck.MyHands, true);
-							TypingStr component2 = deck.MyHands.GetComponent<TypingStr>();
-							component2.SetString(deck.HandsName, 0.5f);
+							deck.MyHands.GetComponent<TypingStr>().SetString(deck.HandsName, 0.5f);
 							CoroutineManager.PerformWithDelay(delegate
 							{
 								Utility.SetActiveNGUI(deck.MyHands, false);
@@ -553,13 +549,13 @@ namespace Holdem
 				TurnBack(false);
 				TurnFront(true);
 				Scene_Game.Get().PlayFX("SE_ResultTurn");
-				int num = 0;
-				Vector2 vector = ((!alignToRight) ? PositionForCard(cards.Count - 1, cards.Count) : PositionForCard(0, cards.Count));
+				int index = 0;
+				Vector2 firstPosition = ((!alignToRight) ? PositionForCard(cards.Count - 1, cards.Count) : PositionForCard(0, cards.Count));
 				{
 					foreach (Cell_OneCard card in cards)
 					{
-						card.transform.localPosition = vector;
-						TweenPosition tweenPosition = TweenPosition.Begin(card.gameObject, 0.4f, PositionForCard(num++, cards.Count));
+						card.transform.localPosition = firstPosition;
+						TweenPosition tweenPosition = TweenPosition.Begin(card.gameObject, 0.4f, PositionForCard(index++, cards.Count));
 						tweenPosition.delay = 0f;
 					}
 					return;

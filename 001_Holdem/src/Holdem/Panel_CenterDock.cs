@@ -26,9 +26,9 @@ namespace Holdem
         {
             get
             {
-                float num = this._addCardDelay;
+                float result = this._addCardDelay;
                 this._addCardDelay += 0.3f;
-                return num;
+                return result;
             }
         }
 
@@ -61,15 +61,15 @@ namespace Holdem
         public Cell_OneCard CreateCard()
         {
             Cell_Deck dealerDeck = this.scene.dealerDeck;
-            Cell_OneCard component = NGUITools.AddChild(base.gameObject, this.baseCardPrefab).GetComponent<Cell_OneCard>();
-            component.TurnBack(false);
-            component.transform.localScale = Vector3.one * 0.6f;
-            NGUITools.SetActive(component.gameObject, true);
+            Cell_OneCard card = NGUITools.AddChild(base.gameObject, this.baseCardPrefab).GetComponent<Cell_OneCard>();
+            card.TurnBack(false);
+            card.transform.localScale = Vector3.one * 0.6f;
+            NGUITools.SetActive(card.gameObject, true);
             if (dealerDeck != null)
             {
-                component.transform.position = dealerDeck.dealerSprite.transform.position;
+                card.transform.position = dealerDeck.dealerSprite.transform.position;
             }
-            return component;
+            return card;
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace Holdem
                 this.playingOpenDecks = true;
                 Cell_Deck deck = this.ShowOpenDecksQueue[0];
                 this.ShowOpenDecksQueue.RemoveAt(0);
-                float num = !_fastMode ? 0.5f : 0f;
+                float delay = !_fastMode ? 0.5f : 0f;
                 CoroutineManager.PerformWithDelay(delegate {
                     deck.ShowSpotLight(true);
                     deck.showingDeck = true;
@@ -181,11 +181,11 @@ namespace Holdem
                         deck.cellCards.RefreshCards(deck.tplayer);
                         deck.cellCards.Show(true);
                     }
-                }, num);
+                }, delay);
                 CoroutineManager.PerformWithDelay(delegate {
                     deck.ShowSpotLight(false);
                     this.PlayShowOpenDeckQueue(_fastMode);
-                }, num + 0.2f);
+                }, delay + 0.2f);
             }
             else
             {
