@@ -237,7 +237,7 @@ public class Cell_BacOneCard : MonoBehaviour {
 
 	public void RemovePanel()
 	{
-		UIPanel _panel = (UIPanel) this.gameObject.GetComponent<UIPanel>();
+		UIPanel _panel = this.gameObject.GetComponent<UIPanel>();
 		if(_panel != null)
 		{
 			UnityEngine.Object.Destroy(_panel);
@@ -251,7 +251,7 @@ public class Cell_BacOneCard : MonoBehaviour {
 
 	public void Enable_Button(bool _flag)
 	{
-		UIButton _btn = (UIButton) this.gameObject.GetComponent<UIButton>();
+		UIButton _btn = this.gameObject.GetComponent<UIButton>();
 		if(_btn == null) return;
 		
 		_btn.isEnabled = _flag;

@@ -31,7 +31,7 @@ public class Event_PiggyBank : MonoBehaviour
         // fill NaN.
         float _period = GameManager.Get().period_PiggyBank * 60 * 60;
         float _currTimeTotal = _period - (float)tmpTimeSpan.TotalSeconds;
-        float _percent01 = (float)_currTimeTotal / _period;
+        float _percent01 = _currTimeTotal / _period;
         sprite_back.fillAmount = _percent01;
 
         if (tmpTimeSpan.TotalSeconds > 0)

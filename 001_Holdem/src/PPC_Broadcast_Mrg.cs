@@ -57,12 +57,12 @@ public class PPC_Broadcast_Mrg : Popup_Base
 
         // The label is recycled once it has scrolled past twice its own width, but never before x
         // = -800.
-        float num = 100f - (1* label_text.localSize.x * 2f);
+        float recycleX = 100f - (1* label_text.localSize.x * 2f);
 
-        if (num > -800f)
-            num = -800f;
+        if (recycleX > -800f)
+            recycleX = -800f;
 
-        if (label_text.transform.localPosition.x < num)    // 메세지 체크 시작점
+        if (label_text.transform.localPosition.x < recycleX)    // 메세지 체크 시작점
         {
             string text = PopText();
             // A null return means a pop is already running, so the label keeps its text and the

@@ -245,7 +245,7 @@ namespace Baccara
 
 		public void GatheringChips()
 		{
-			Sprite_Chip[] _chips = (Sprite_Chip[]) this.GetComponentsInChildren<Sprite_Chip>();
+			Sprite_Chip[] _chips = this.GetComponentsInChildren<Sprite_Chip>();
 			
 			foreach(Sprite_Chip _chip in _chips)
 			{
