@@ -50,7 +50,7 @@ namespace Baccara
 			label_memebr.text = _info.count.ToString();
 			label_percent.text = string.Format(_info.rate.ToString() + "%");
 			// rate is a percentage, so 25 fills a quarter of the bar.
-			sprite_percent.fillAmount = (float) _info.rate / (float) 100.0f;
+			sprite_percent.fillAmount = _info.rate / 100.0f;
 			
 			// The top bettor's avatar is shown only when at least one bet exists.
 			if(_info.count > 0)
