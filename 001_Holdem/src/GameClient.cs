@@ -243,14 +243,14 @@ public class GameClient : EventPublisher
 
     void DoRead( IAsyncResult ar )
     {
+        // a read of an earlier connection (closed, perhaps with a new Connect since) ends here, closing nothing
+        if (state.Client != ar.AsyncState)
+        {
+            return;
+        }
         if (state.Client == null)
         {
             Close();
-            return;
-        }
-        // a read of an earlier connection (closed, then a new Connect) ends here
-        if (state.Client != ar.AsyncState)
-        {
             return;
         }
 
