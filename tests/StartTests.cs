@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using GameServer;
 using UnityEngine;
@@ -79,6 +80,39 @@ public class StartTests : HostTest
     {
         Start(new Settings { Language = "en" });
         Assert.Equal("English", Localization.language);
+    }
+
+    // the connection: its ping measures the round trip; the server closing it takes the main menu back to
+    // Scene_Login, announced on the thread that runs the frames
+    [Fact]
+    public void ThePingMeasuresTheRoundTripAndAClosedConnectionIsAnnouncedOnTheGamesThread()
+    {
+        LoginGuest();
+        Until(() => GameClient.Get().latency > 0);
+
+        Disconnects heard = new Disconnects();
+        GameClient.Get().AddListener(heard);
+        server.Stop();
+        Until(() => Application.loadedLevelName == "Scene_Login");
+        GameClient.Get().RemoveListener(heard);
+        Assert.NotEmpty(heard.Threads);
+        Assert.All(heard.Threads, thread => Assert.Equal(Environment.CurrentManagedThreadId, thread));
+    }
+
+    class Disconnects : EventListener
+    {
+        public readonly List<int> Threads = new List<int>();
+
+        public void HandleEvent(GameEvent e)
+        {
+            if (e.type == GameEventType.SOCKET_DISCONNECTED)
+            {
+                lock (Threads)
+                {
+                    Threads.Add(Environment.CurrentManagedThreadId);
+                }
+            }
+        }
     }
 
     [Fact]

@@ -262,8 +262,9 @@ public class GameClient : EventPublisher
             {
                 if (numberOfReadBytes == 0)
                 {
+                    // LateUpdate sees the closed client and announces the disconnect on the main thread
                     if (!_isStopPing)
-                        Close();
+                        state.Client.Close();
                 }
 
                 return;
@@ -328,7 +329,7 @@ public class GameClient : EventPublisher
         else if (packet.type == Packet.Type.Pong)
         {
             //	handle pong
-            latency = (latency + Mathf.Max(0, (float)SystemTime.time - lastPingAt - 5f)) / 2;
+            latency = (latency + Mathf.Max(0, (float)SystemTime.time - lastPingAt)) / 2;
             GameEvent ev = new GameEvent(GameEventType.SOCKET_LATENCY_UPDATED);
             DispatchEvent(ev);
             return;
