@@ -337,20 +337,17 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [7]));
 					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [4]);
 				} else if (i == 1 && target [i].minBet == value) {
-					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [4]));
-					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [5]));
-					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [6]));
-					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [7]));
-					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [4]);
-				} else if (i == 2 && target [i].minBet == value) {
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [5]));
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [6]));
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [7]));
 					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [5]);
-				} else if (i == 3 && target [i].minBet == value) {
+				} else if (i == 2 && target [i].minBet == value) {
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [6]));
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [7]));
 					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [6]);
+				} else if (i == 3 && target [i].minBet == value) {
+					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [7]));
+					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [7]);
 				}
 			}
 			
@@ -367,20 +364,17 @@ public class Popup_PrivateLounge_ManageRoom : Popup_Base
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [11]));
 					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [8]);
 				} else if (i == 1 && target [i].minBet == value) {
-					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [8]));
-					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [9]));
-					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [10]));
-					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [11]));
-					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [8]);
-				} else if (i == 2 && target [i].minBet == value) {
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [9]));
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [10]));
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [11]));
 					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [9]);
-				} else if (i == 3 && target [i].minBet == value) {
+				} else if (i == 2 && target [i].minBet == value) {
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [10]));
 					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [11]));
 					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [10]);
+				} else if (i == 3 && target [i].minBet == value) {
+					MinChip_popup.AddItem (string.Format ("{0:#,##0}", MinEntry [11]));
+					MinChip_popup.value = string.Format ("{0:#,##0}", MinEntry [11]);
 				}
 			}
 		}
